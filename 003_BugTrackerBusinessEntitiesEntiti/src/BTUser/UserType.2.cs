@@ -1,0 +1,14 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.BTUser
+{
+    /// <summary>
+    /// Serializable is not inherited, so this class declares it.
+    /// </summary>
+    [Serializable]
+    public class UserType : BaseEntity
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.Issue
+{
+    /// <summary>
+    /// New fields added here serialize too unless marked NonSerialized.
+    /// </summary>
+    [Serializable]
+    public  class Issue : BaseEntity
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.Issue
+{
+    /// <summary>
+    /// Without this attribute, serializing an instance throws despite the base.
+    /// </summary>
+    [Serializable]
+    public class IssuePriorityType :BaseEntity
+    {
+    }
+}

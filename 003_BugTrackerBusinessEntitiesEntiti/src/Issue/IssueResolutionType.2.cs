@@ -1,0 +1,13 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.Issue
+{
+    /// <summary>
+    /// The attribute must stay here because derived types never inherit Serializable.
+    /// </summary>
+    [Serializable]
+    public  class IssueResolutionType: BaseEntity
+    {
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.Issue
+{
+    /// <summary>
+    /// Reproduced is the lookup behind Issue.ReproducedID, and unlike most other issue lookups it
+    /// carries no Image.
+    /// </summary>
+    [Serializable]
+    public class Reproduced : BaseEntity
+    {
+        public Int32 ReproducedID
+        {
+            get;
+            set;
+        }
+
+        public String Name
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsActive
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsDeleted
+        {
+            get;
+            set;
+        }
+
+        public Guid RowGuid
+        {
+            get;
+            set;
+        }
+
+        public DateTime CreatedOn { get; set; }
+
+        public DateTime ModifiedOn { get; set; }
+
+    }
+
+    /// <summary>
+    /// Issue.IssueSeverityTypeID refers to this class, which has the same shape as the priority and
+    /// status lookups, Image included.
+    /// </summary>
+    [Serializable]
+    public class IssueSeverityType : BaseEntity
+    {
+        public Int32 IssueSeverityTypeID
+        {
+            get;
+            set;
+        }
+
+        public String Name
+        {
+            get;
+            set;
+        }
+        public Byte[] Image
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsActive
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsDeleted
+        {
+            get;
+            set;
+        }
+
+        public Guid RowGuid
+        {
+            get;
+            set;
+        }
+
+        public DateTime CreatedOn { get; set; }
+
+        public DateTime ModifiedOn { get; set; }
+    }
+
+    /// <summary>
+    /// Issue.CategoryID refers to Category, which, like Reproduced, has no Image.
+    /// </summary>
+    [Serializable]
+    public class Category : BaseEntity
+    {
+        public Int32 CategoryID
+        {
+            get;
+            set;
+        }
+
+        public String Name
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsActive
+        {
+            get;
+            set;
+        }
+
+        public Boolean IsDeleted
+        {
+            get;
+            set;
+        }
+
+        public Guid RowGuid
+        {
+            get;
+            set;
+        }
+
+        public DateTime CreatedOn { get; set; }
+
+        public DateTime ModifiedOn { get; set; }
+
+    }
+
+}

@@ -1,0 +1,13 @@
+using System;
+using BugTracker.Core.Infrastructure.Entities;
+
+namespace BugTracker.BusinessEntities.Entities.Project
+{
+    /// <summary>
+    /// Removing the attribute makes runtime serialization of builds fail.
+    /// </summary>
+    [Serializable]
+    public class Build : BaseEntity
+    {
+    }
+}

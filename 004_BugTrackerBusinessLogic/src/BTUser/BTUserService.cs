@@ -1,0 +1,212 @@
+using BugTracker.BusinessEntities.Entities.BTUser;
+using BugTracker.DataAccess.Data;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Dynamic;
+using BugTracker.Core.Infrastructure.Interfaces;
+using BTUserBTUser = BugTracker.BusinessEntities.Entities.BTUser.BTUser;
+
+namespace BugTracker.BusinessLogic.BTUser
+{
+    public class BTUserService : IBTUserService, IDataService<BTUserBTUser>
+    {
+        private BugTrackerEntities db = null;
+        private IBTUserMapper mapper = null;
+
+        public BTUserService(BugTrackerEntities db, BTUserMapper mapper)
+        {
+            if (db == null) { throw new ArgumentNullException("db"); }
+            if (mapper == null) { throw new ArgumentNullException("mapper"); }
+            this.db = db;
+            this.mapper = mapper;
+        }
+
+        #region IDataService Implementation
+        public IList<BTUserBTUser> Load()
+        {
+            IList<BTUserBTUser> list = null;
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false);
+            if (user != null)
+            {
+                list = new List<BTUserBTUser>();
+                foreach (var m in user) { list.Add(mapper.Map(m)); }
+            }
+            return list;
+        }
+
+        public IList<BTUserBTUser> LoadIncludeInactive()
+        {
+            IList<BTUserBTUser> list = null;
+            var user = db.BTUsers.Where(models => models.IsDeleted == false);
+            if (user != null)
+            {
+                list = new List<BTUserBTUser>();
+                foreach (var m in user) { list.Add(mapper.Map(m)); }
+            }
+            return list;
+        }
+
+        public IList<BTUserBTUser> Page(int pageIndex, int pageSize, out int count)
+        {
+            IList<BTUserBTUser> list = null;
+            var skipAmount = pageIndex * pageSize;
+            count = Count();
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Skip(skipAmount).Take(pageSize);
+            if (user != null)
+            {
+                list = new List<BTUserBTUser>();
+                foreach (var m in user) { list.Add(mapper.Map(m)); }
+            }
+            return list;
+        }
+
+        public IList<BTUserBTUser> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
+        {
+            IList<BTUserBTUser> list = null;
+            var skipAmount = pageIndex * pageSize;
+            count = Count();
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            if (user != null)
+            {
+                list = new List<BTUserBTUser>();
+                foreach (var m in user) { list.Add(mapper.Map(m)); }
+            }
+            return list;
+        }
+
+        public IList<BTUserBTUser> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
+        {
+            IList<BTUserBTUser> list = null;
+            var skipAmount = pageIndex * pageSize;
+            count = Count();
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            if (user != null)
+            {
+                list = new List<BTUserBTUser>();
+                foreach (var m in user) { list.Add(mapper.Map(m)); }
+            }
+            return list;
+        }
+
+        public BTUserBTUser LoadById(int id)
+        {
+            var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
+            return mapper.Map(user);
+        }
+
+        public BTUserBTUser LoadByGuid(Guid guid)
+        {
+            var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
+            return mapper.Map(user);
+        }
+
+        public int Count()
+        {
+            return db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Count();
+        }
+
+        public int CountIncludeInactive()
+        {
+            return db.BTUsers.Where(models => models.IsDeleted == false).Count();
+        }
+
+        public Boolean HasChanged(int id)
+        {
+            return (Convert.ToDateTime((from models in db.BTUsers where models.BTUserID == id && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First()) > DateTime.Now) ? true : false;
+        }
+
+        public Boolean HasChanged(Guid guid)
+        {
+            return (Convert.ToDateTime((from models in db.BTUsers where models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First()) > DateTime.Now) ? true : false;
+        }
+        #endregion
+
+        #region IOnlineBusinessService Implementation
+        public void MakeInactive(BTUserBTUser value)
+        {
+            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
+            if (user != null) 
+            { 
+                user.IsActive = false;
+                db.SaveChanges();
+            }
+        }
+        #endregion
+
+        #region IOnlineDataService Implementation
+        public void InsertObject(BTUserBTUser value)
+        {
+            db.BTUsers.AddObject(mapper.Map(value));
+            db.SaveChanges();
+        }
+
+        public void UpdateObject(BTUserBTUser value)
+        {
+            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
+            if (user != null) 
+            { 
+                mapper.Map(user, value);
+                db.SaveChanges();
+            }
+        }
+
+        public void DeleteObject(BTUserBTUser value)
+        {
+            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
+            if (user != null) 
+            { 
+                user.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+        public void DeleteObject(int id)
+        {
+            var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).First();
+            if (user != null) 
+            { 
+                user.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+        public void DeleteObject(Guid guid)
+        {
+            var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).First();
+            if (user != null) 
+            { 
+                user.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+        public Boolean HasDuplicate(BTUserBTUser value)
+        {
+            var user = db.BTUsers
+                .Where(models =>
+                    models.FirstName == value.FirstName &&
+                    models.LastName == value.LastName &&
+                    models.Email == value.Email &&
+                    models.IsActive == true &&
+                    models.IsDeleted == false
+                ).FirstOrDefault();
+
+            return (user != null) ? true : false;
+        }
+        #endregion
+
+        #region Custom Methods
+        public int GetBTUserIDByMembershipId(Guid userId)
+        {
+            int id = (from models in db.BTUsers
+                      where
+                      models.UserId == userId &&
+                      models.IsActive == true &&
+                      models.IsDeleted == false
+                      select models.BTUserID).FirstOrDefault();
+            return Convert.ToInt32(id);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,257 @@
+using System.Linq;
+using BugTracker.BusinessEntities.Entities.Project;
+using BugTracker.DataAccess.Data;
+using System;
+using System.Collections.Generic;
+using System.Linq.Dynamic;
+using BugTracker.Core.Infrastructure.Interfaces;
+using PlatformType = BugTracker.BusinessEntities.Entities.Project.PlatformType;
+
+namespace BugTracker.BusinessLogic.Project
+{
+    #region Class :  PlatformTypeService
+
+    /// <summary>
+    /// Service class for the CRUD service of the PlatformType
+    /// </summary>
+    /// <remarks>
+    /// Model:PlatformType
+    /// PrimaryKey:PlatformTypeID
+    /// </remarks>
+    public class PlatformTypeService  : IPlatformTypeService, IDataService<PlatformType>
+    {
+        BugTrackerEntities db = null;
+        IPlatformTypeMapper mapper = null;
+
+        public PlatformTypeService(BugTrackerEntities db, PlatformTypeMapper mapper)
+        {
+            if (db == null)
+                throw new ArgumentNullException("db");
+
+            if (mapper == null)
+                throw new ArgumentNullException("mapper");
+
+            this.db = db;
+            this.mapper = mapper;
+        }
+
+        #region Implementation of IDataService
+
+        public System.Collections.Generic.IList<PlatformType> Load()
+        {
+            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false);
+
+            if (query != null)
+            {
+                PlatformTypes = new List<PlatformType>();
+
+                foreach (var platformtype in query)
+                    PlatformTypes.Add(mapper.Map(platformtype));
+            }
+
+            return PlatformTypes;
+        }
+
+
+        public System.Collections.Generic.IList<PlatformType> LoadIncludeInactive()
+        {
+            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false);
+
+            if (query != null)
+            {
+                PlatformTypes = new List<PlatformType>();
+
+                foreach (var platformtype in query)
+                    PlatformTypes.Add(mapper.Map(platformtype));
+            }
+
+            return PlatformTypes;
+        }
+
+
+        public System.Collections.Generic.IList<PlatformType> Page(int pageIndex, int pageSize, out int count)
+        {
+            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            count = Count();
+
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+
+            if (query != null)
+            {
+                PlatformTypes = new List<PlatformType>();
+
+                foreach (var platformtype in query)
+                    PlatformTypes.Add(mapper.Map(platformtype));
+            }
+
+            return PlatformTypes;
+        }
+
+
+        public System.Collections.Generic.IList<PlatformType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
+        {
+            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            count = Count();
+
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+
+            if (query != null)
+            {
+                PlatformTypes = new List<PlatformType>();
+
+                foreach (var platformtype in query)
+                    PlatformTypes.Add(mapper.Map(platformtype));
+            }
+
+            return PlatformTypes;
+        }
+
+
+        public System.Collections.Generic.IList<PlatformType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
+        {
+            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            count = Count();
+
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+
+            if (query != null)
+            {
+                PlatformTypes = new List<PlatformType>();
+
+                foreach (var platformtype in query)
+                    PlatformTypes.Add(mapper.Map(platformtype));
+            }
+
+            return PlatformTypes;
+        }
+
+
+        public PlatformType LoadById(int id)
+        {
+            var PlatformType = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
+
+            return mapper.Map(PlatformType);
+        }
+
+
+        public PlatformType LoadByGuid(Guid guid)
+        {
+            var PlatformType = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
+
+            return mapper.Map(PlatformType);
+        }
+
+
+        public int Count()
+        {
+            return db.PlatformTypes.Where(models => models.IsDeleted == false).Count();
+        }
+
+
+        public int CountIncludeInactive()
+        {
+            return db.PlatformTypes.Where(models => models.IsDeleted == false).Count();
+        }
+
+
+        public bool HasChanged(int id)
+        {
+            var modifyDate = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First();
+
+            return modifyDate > DateTime.Now ? true : false;
+        }
+
+
+        public bool HasChanged(Guid guid)
+        {
+            var modifyDate = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First();
+
+            return modifyDate > DateTime.Now ? true : false;
+        }
+
+
+        public void MakeInactive(PlatformType value)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            if (PlatformTypeResult != null)
+            {
+                PlatformTypeResult.IsActive = false;
+                db.SaveChanges();
+            }
+        }
+
+
+        public void InsertObject(PlatformType value)
+        {
+            db.PlatformTypes.AddObject(mapper.Map(value));
+            db.SaveChanges();
+        }
+
+
+        public void UpdateObject(PlatformType value)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            if (PlatformTypeResult != null)
+            {
+                mapper.Map(value, PlatformTypeResult);
+                db.SaveChanges();
+            }
+        }
+
+        public void DeleteObject(PlatformType value)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            if (PlatformTypeResult != null)
+            {
+                PlatformTypeResult.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+
+        public void DeleteObject(int id)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).First();
+            if (PlatformTypeResult != null)
+            {
+                PlatformTypeResult.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+
+        public void DeleteObject(Guid guid)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            if (PlatformTypeResult != null)
+            {
+                PlatformTypeResult.IsDeleted = true;
+                db.SaveChanges();
+            }
+        }
+
+
+        public bool HasDuplicate(PlatformType value)
+        {
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
+
+            return PlatformTypeResult != null ? true : false;
+        }
+
+        #endregion
+
+        #region PlatformType specific methods
+
+        public byte[] LoadImageById(Int32 id)
+        {
+            return db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.Image).FirstOrDefault();
+        }        
+
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,13 @@
+namespace BugTracker.WebUX.Admin.Modules.Company
+{
+    public partial class UCCompanyList
+    {
+        protected global::BugTracker.InfoBox.InfoBox ActionInfoBox;
+
+        protected global::BugTracker.BTGridView.BTGridView ModelBTGridView;
+
+        protected global::System.Web.UI.WebControls.Label AddLabel;
+
+        protected global::System.Web.UI.WebControls.ImageButton AddImageButton;
+    }
+}

@@ -1,0 +1,394 @@
+using System;
+using System.Web;
+using Microsoft.Practices.Unity;
+using BugTracker.BusinessEntities.Entities.Issue;
+using BugTracker.BusinessLogic.Issue;
+using BugTracker.Core.Infrastructure.Exceptions;
+using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
+using Global;
+
+namespace BugTracker.WebUX.Admin.Modules.Issue
+{
+  
+  public partial class UCIssueSeverityTypeDetail : Admin.Modules.AppCode.BTUserControlBase
+  {
+
+    /// <summary>
+    /// Survives postbacks in view state; true only after a valid preview stored a thumbnail in the
+    /// session, and SaveAdding then reuses that thumbnail instead of the upload.
+    /// </summary>
+    private bool IsFileSelected
+    {
+      get
+      {
+        // An absent entry means no preview has happened yet, so it reads as false.
+        return ViewState["IsFileSelected"] == null ? false : (bool)ViewState["IsFileSelected"];
+      }
+      set
+      {
+        ViewState["IsFileSelected"] = value;
+      }
+    }
+    
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+      // Page_Load runs on every request, so these messages are reset each time and the edit and
+      // save paths overwrite them later in the request.
+      ActionInfoBox.Text = "Ready";
+      SetInfoBoxAdding();
+      if (!Page.IsPostBack)
+      {
+        // Only the first GET reads the query string; on postbacks Key, IsEdit and Entity are
+        // expected to hold the record being edited.
+        ValidateUrlParam();
+       
+      }
+      InitButtonPanel();
+      
+    }
+    //--------------------------validation
+    private void ValidateUrlParam()
+    {
+      string imageid = Request.QueryString["imageid"];
+      if (!string.IsNullOrEmpty(imageid))
+      {
+        int myid = 0;
+        // A missing or non-numeric id parses to 0 and is treated as adding a new record, so id 0
+        // can never be edited.
+        int.TryParse(imageid, out myid);
+        if (myid != 0)
+        {
+            Key = myid;
+            IsEdit = true;
+            SetInfoBoxUpdating();
+            BindData(myid);
+          
+        }
+        
+      }
+    }
+    //-----------------------------data
+    private void BindData(int id)
+    {
+      try
+      {
+        IssueSeverityType someObject = IoC.Container.
+          Resolve<IIssueSeverityTypeService>().LoadById(id);
+        if (someObject != null)
+        {
+          //-----------------------set the session entity
+          this.Entity = someObject;
+          this.NameTextBox.Text = CommonRoutines.Decode(someObject.Name);
+          IsActiveCheckBox.Checked = someObject.IsActive;
+          // The stored icon goes into the session so the image handler can serve it and a later
+          // save without a new upload keeps it.
+          BTSession.Image = someObject.Image;
+          // A fresh GUID makes each preview URL unique, so the browser cannot show a cached older
+          // image.
+          PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+        }
+        
+      }
+      catch (BugTrackerExpection ex)
+      {
+        SetInfoBoxError(ex.Message);
+        
+
+      }
+      
+
+    }
+
+    //========-Controller Buttonpanel
+    private void InitButtonPanel()
+    {
+      ButtonPanel.PrepareResources();
+      ButtonPanel.Preview.Visible = true;
+      ButtonPanel.Submit.Visible = true;
+      ButtonPanel.Return.Visible = true;
+
+      // Handlers are attached on every load because event wiring is not kept across postbacks;
+      // they must be in place before postback events fire.
+      ButtonPanel.Preview.Click += PreviewButton_Click;
+      ButtonPanel.Submit.Click += SubmitButton_Click;
+      ButtonPanel.Return.Click += ReturnButton_Click;
+      // Runs after ValidateUrlParam so an edit request already sees IsEdit set.
+      if (IsEdit)
+        ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+      else
+        ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Save;
+    }
+
+    //=======Boundary-MessagePanel-Set information
+    void SetInfoBoxFileInvalid()
+    {
+      ActionInfoBox.Visible = true;
+      ActionInfoBox.Text = Resources.Phrases.FileIsInvalid;
+      ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+    }
+    void SetInfoBoxNoFileSelected()
+    {
+      ActionInfoBox.Visible = true;
+      ActionInfoBox.Text= Resources.Phrases.NoFileSelected;
+      ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+    }
+    void SetInfoBoxFileHasInvalidLength()
+    {
+      ActionInfoBox.Visible = true;
+      ActionInfoBox.Text = Resources.Phrases.IncorrectFileLength;
+      ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+    }
+    void SetInfoBoxFileHasIncorrectFormat()
+    {
+      ActionInfoBox.Visible = true;
+      ActionInfoBox.Text = Resources.Phrases.IncorrectFileFormat;
+      ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+    }
+    void SetInfoBoxAdding()
+    {
+      MessageInfoBox.Visible = true;
+      MessageInfoBox.Text = Resources.Phrases.AddingRecord;
+      MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
+
+    }
+    void SetInfoBoxUpdating()
+    {
+      MessageInfoBox.Visible = true;
+      MessageInfoBox.Text =  Resources.Phrases.EditingRecord;
+      MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
+
+    }    
+    void SetInfoBoxError(string message)
+    {
+      ActionInfoBox.Visible = true;
+      ActionInfoBox.Text= message;
+      ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Error;
+    }
+
+    //==================Boundary-FileManagement
+    bool SessionHasFile() {
+      // Both previewing and loading an existing record fill this slot.
+      if (BTSession.Image != null)
+        return true;
+      else
+        return false;
+    }
+    bool IsFileLengthValid(System.Web.HttpPostedFile file) {
+      // An empty upload has a ContentLength of 0 and is rejected.
+      if(file.ContentLength > 0)
+        return true;
+      else
+        return false;
+    }
+    bool IsFileExtensionValid(System.Web.HttpPostedFile file) {
+      return CommonRoutines.IsImageFileExtension(file);
+      
+    }
+    bool IsFileValid(System.Web.HttpPostedFile file) {
+
+      // The length check comes first, so an empty file never reaches the extension check.
+      if (IsFileLengthValid(file) && IsFileExtensionValid(file))
+        return true;
+      else
+        return false;
+    }
+    void SaveFileToSession(System.Web.HttpPostedFile file) {
+      BTSession.PostedFile = file;
+    }
+    //===========Bound-Business action routines
+    private void ViewImage() {
+
+      if (ImageFileUpload.HasFile)
+      {
+        // The raw posted file goes into the session even when it then fails validation.
+        SaveFileToSession(ImageFileUpload.PostedFile);
+        if (IsFileValid(ImageFileUpload.PostedFile))
+        {
+            //get byte[] from postedfile
+            var imageByteArray=CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+            //make thumbnail
+            var imageThumb = CommonRoutines.MakeThumb(imageByteArray, 32, 32);
+            //save thumb to session
+            BTSession.Image = imageThumb;
+            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler+"?d="+System.Guid.NewGuid().ToString("D");
+            //set the IsFileSelected flag
+            IsFileSelected = true;
+  
+
+        }
+        else {
+          //----------------File is invalid
+          SetInfoBoxFileInvalid();
+          
+        }
+      }
+      else {
+        //-----no file selected
+        SetInfoBoxNoFileSelected();
+      }
+
+    }
+    //==================Bound- BusinessLogic service calls
+    void SaveAdding()  {
+        var definedObject = new IssueSeverityType();
+        var myGuid = System.Guid.NewGuid();
+
+
+        // Zero marks a new row; the real key comes from the database on insert.
+        definedObject.IssueSeverityTypeID = 0;
+        // The name is cut to 50 characters before it is encoded, so the stored encoded text can be
+        // longer than 50.
+        definedObject.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+        if (IsFileSelected)
+        { //-----user has clicked view and image is in preview image
+          //-----so just use the session image
+          definedObject.Image = BTSession.Image;
+
+        }
+        else {
+          //-----user has used file dialogue but not viewed the photo
+          //-----so load image from file and check its valid
+
+          if (ImageFileUpload.HasFile)
+          {
+            if (IsFileValid(ImageFileUpload.PostedFile))
+            {
+                //-----copy thumbnail
+                var imageByteArray = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+                var thumb=CommonRoutines.MakeThumb(imageByteArray, 32, 32);
+                definedObject.Image = thumb;
+                BTSession.Image = thumb;
+                PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+
+            }
+            else {
+              // An invalid file only shows a warning; the insert still goes ahead with no image.
+              SetInfoBoxFileInvalid();
+            }
+          }
+          else {
+              SetInfoBoxNoFileSelected();
+            //-----could not save the image selected so ask user to try again
+              return;
+          }
+
+        }
+
+
+        definedObject.IsActive = IsActiveCheckBox.Checked;
+        definedObject.IsDeleted = false;
+        // The GUID set here is the only way to find the new row again, because the key is assigned
+        // during insert.
+        definedObject.RowGuid = myGuid;
+        definedObject.CreatedOn = DateTime.UtcNow;
+        definedObject.ModifiedOn = DateTime.UtcNow;
+        
+        
+        try
+        {
+          IoC.Container.Resolve<IIssueSeverityTypeService>().InsertObject(definedObject);
+          // Reloading by GUID puts the stored row, with its real key, into Entity.
+          Entity = IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myGuid);
+          ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
+          ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
+          MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+          MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Normal;
+          // The button now reads Update, but IsEdit is left unchanged, so a second submit goes
+          // through SaveAdding and inserts again.
+          ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+
+        }
+        catch (BugTrackerExpection ex)
+        {
+
+          SetInfoBoxError(ex.Message);
+
+        }
+    }
+    void SaveEditing()
+    {
+      IssueSeverityType myObject = (IssueSeverityType)Entity;
+      myObject.Name=CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+      if (ImageFileUpload.HasFile)
+      {
+        if (IsFileValid(ImageFileUpload.PostedFile))
+        {
+            //-----copy thumbnail
+            var imageByteArray = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+            var thumb = CommonRoutines.MakeThumb(imageByteArray, 32, 32);
+            myObject.Image = thumb;
+            BTSession.Image = thumb;
+            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+        }
+        else {
+          // An invalid upload only warns; the entity keeps the image it loaded with and is still
+          // updated.
+          SetInfoBoxFileInvalid();
+          
+        }
+      }
+      else {//if there is no file then the session has the correct source
+        // With no upload the session holds the icon set by BindData or by the last preview.
+        myObject.Image = BTSession.Image;
+      }
+
+
+
+      myObject.IsActive = IsActiveCheckBox.Checked;
+      myObject.IsDeleted = false;
+      myObject.ModifiedOn = DateTime.UtcNow;
+
+      try
+      {
+        IoC.Container.Resolve<IIssueSeverityTypeService>().UpdateObject(myObject);
+        // RowGuid does not change on update, so the same row is reloaded into Entity.
+        Entity = IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myObject.RowGuid);
+        ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
+        ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
+
+      }
+      catch (BugTrackerExpection ex)
+      {
+        SetInfoBoxError(ex.Message);
+      }
+    }
+    
+
+    private void Save()
+    {
+        // Nothing is saved while the page validators fail.
+        if (Page.IsValid)
+        {
+            if (!IsEdit)
+            {
+                SaveAdding();
+            }
+            else
+            {
+                // An edit with no loaded entity does nothing.
+                if (this.Entity != null)
+                {
+                    SaveEditing();
+                }
+            }
+        }
+    }
+    //==========Boundary Events
+    protected void PreviewButton_Click(object sender, EventArgs e)
+    {
+      ViewImage();
+    }
+    protected void SubmitButton_Click(object sender, EventArgs e)
+    {
+      Save();
+    }
+    protected void ReturnButton_Click(object sender, EventArgs e)
+    {
+      // Response.Redirect ends the request here.
+      Response.Redirect(BTHttpApplication.AppPaths.IssueSeverityTypeList);
+    }
+
+  }
+}

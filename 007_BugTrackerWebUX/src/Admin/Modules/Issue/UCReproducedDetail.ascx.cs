@@ -1,0 +1,218 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using BugTracker.Core.Infrastructure.Exceptions;
+using BugTracker.WebUX.WebCode;
+
+using Microsoft.Practices.Unity;
+using BugTracker.BusinessLogic.Issue;
+using BugTracker.BusinessEntities.Entities.Issue;
+
+namespace BugTracker.WebUX.Admin.Modules.Issue
+{
+    public partial class UCReproducedDetail : BugTracker.WebUX.Admin.Modules.AppCode.BTUserControlBase
+    {
+
+        #region Life Cycle
+
+        /// <summary>
+        /// Runs on every request: the info boxes are reset and the button handlers re-attached; the
+        /// query string is only read on the first load.
+        /// </summary>
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+            ActionInfoBox.Text = "Ready";
+            SetInfoBoxAdding();
+            if (!this.Page.IsPostBack)
+            {
+                ValidateUrlParam();
+            }
+            InitButtonPanel();
+        }
+
+        #endregion Life Cycle
+
+        #region Local Methods
+        
+        /// <summary>
+        /// Only a nonzero integer "id" starts edit mode; anything else leaves the control in add
+        /// mode.
+        /// </summary>
+        private void ValidateUrlParam()
+        {
+            string param_id = Request.QueryString["id"];
+            if (!String.IsNullOrEmpty(param_id))
+            {
+                int status_id = 0;
+                int.TryParse(param_id, out status_id);
+                if (status_id != 0)
+                {
+                    this.Key = status_id;
+                    this.IsEdit = true;
+                    SetInfoBoxUpdating();
+                    BindData(status_id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the form from the stored record; a null result leaves the form empty and Entity
+        /// unset.
+        /// </summary>
+        private void BindData(int id)
+        {
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
+                Reproduced st = (Reproduced)Stx.LoadById(id);
+                if (st != null)
+                {
+                    this.Entity = st;
+                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(st.Name);
+                    IsActiveCheckBox.Checked = st.IsActive;
+                }
+            }
+            catch (BugTrackerExpection btex)
+            {
+                SetInfoBoxError(btex.Message);
+            }
+        }
+
+        private void InitButtonPanel()
+        {
+            ButtonPanel.PrepareResources();
+            ButtonPanel.Submit.Visible = true;
+            ButtonPanel.Return.Visible = true;
+            ButtonPanel.Submit.Click += new System.EventHandler(this.SubmitButton_Click);
+            ButtonPanel.Return.Click += new System.EventHandler(this.ReturnButton_Click);
+            if (this.IsEdit)
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+            else
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Save;
+        }
+
+        private void SetInfoBoxAdding()
+        {
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.AddingRecord;
+            MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+        }
+
+        private void SetInfoBoxUpdating()
+        {
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+            MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+        }
+
+        private void SetInfoBoxError(string message)
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = message;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
+        }
+        
+        /// <summary>
+        /// New record tagged with a fresh RowGuid, which is then used to reload the inserted row.
+        /// </summary>
+        private void SaveAdding()
+        {
+            Reproduced news = new Reproduced();
+            Guid row_guid = System.Guid.NewGuid();
+            news.ReproducedID = 0;
+            // The name is cut to 50 characters before encoding, so the stored encoded value may be
+            // longer than 50.
+            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            news.IsActive = IsActiveCheckBox.Checked;
+            news.IsDeleted = false;
+            news.RowGuid = row_guid;
+            news.CreatedOn = System.DateTime.UtcNow;
+            news.ModifiedOn = System.DateTime.UtcNow;
+
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
+                Stx.InsertObject(news);
+                // Setting Entity here means the next Submit goes through SaveEditing rather than
+                // inserting a duplicate.
+                Entity = Stx.LoadByGuid(row_guid);
+
+                ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
+                ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+                MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+                MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success2;
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+
+                this.IsEdit = true;
+            }
+            catch (BugTrackerExpection btex)
+            {
+                SetInfoBoxError(btex.Message);
+            }
+        }
+        
+        /// <summary>
+        /// Changes the loaded entity in place and reloads it by RowGuid so the form state matches
+        /// what was stored.
+        /// </summary>
+        private void SaveEditing()
+        {
+            Reproduced news = (Reproduced)Entity;
+            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            news.IsActive = IsActiveCheckBox.Checked;
+            news.IsDeleted = false;
+            news.ModifiedOn = System.DateTime.UtcNow;
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
+                Stx.UpdateObject(news);
+                Entity = Stx.LoadByGuid(news.RowGuid);
+
+                ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
+                ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+            }
+            catch (BugTrackerExpection btex)
+            {
+                SetInfoBoxError(btex.Message);
+            }
+        }
+
+
+        /// <summary>
+        /// Unlike the platform type page, the choice between adding and editing depends on whether
+        /// Entity is null, not on IsEdit.
+        /// </summary>
+        private void Save()
+        {
+            if (this.Page.IsValid)
+            {
+                if (this.Entity == null)
+                {
+                    SaveAdding();
+                }
+                else
+                {
+                    SaveEditing();
+                }
+            }
+        }
+
+        #endregion Local Methods
+        
+        #region EventHandlers
+
+        protected void SubmitButton_Click(object sender, System.EventArgs e)
+        {
+            this.Save();
+        }
+
+        protected void ReturnButton_Click(object sender, System.EventArgs e)
+        {
+            Response.Redirect(BTHttpApplication.AppPaths.ReproducedList);
+        }
+
+        #endregion EventHandlers
+    
+    }
+}

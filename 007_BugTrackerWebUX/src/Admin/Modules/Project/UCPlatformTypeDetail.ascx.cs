@@ -1,0 +1,394 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using BugTracker.Core.Infrastructure.Exceptions;
+using BugTracker.WebUX.WebCode;
+
+using Microsoft.Practices.Unity;
+using BugTracker.BusinessLogic.Project;
+using BugTracker.BusinessEntities.Entities.Project;
+
+
+namespace BugTracker.WebUX.Admin.Modules.Project
+{
+    public partial class UCPlatformTypeDetail : BugTracker.WebUX.Admin.Modules.AppCode.BTUserControlBase
+    {
+        #region Local Properties
+        
+        /// <summary>
+        /// Kept in ViewState so a thumbnail built by Preview survives to the Submit postback; a
+        /// missing entry reads as false.
+        /// </summary>
+        private bool IsFileSelected
+        {
+            get
+            {
+                bool? is_file_selected = (bool?)ViewState["IsFileSelected"];
+                return (is_file_selected.HasValue ? (bool)is_file_selected : false);
+            }
+            set
+            {
+                ViewState["IsFileSelected"] = value;
+            }
+        }
+
+        #endregion Local Properties
+
+        #region Life Cycle
+        
+        /// <summary>
+        /// Runs on every request: the info boxes are reset to the adding state and the button
+        /// handlers re-attached each time, while the query string is only read on the first load.
+        /// </summary>
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+            ActionInfoBox.Text = "Ready";
+            SetInfoBoxAdding();
+            if (!this.Page.IsPostBack)
+            {
+                ValidateUrlParam();
+            }
+            // Handlers are wired on every load because dynamic event subscriptions are not kept
+            // across postbacks.
+            InitButtonPanel();
+        }
+
+        #endregion Life Cycle
+
+        #region Local Methods
+        
+        /// <summary>
+        /// Edit mode starts only for a nonzero integer "imageid"; a missing, unparsable or zero
+        /// value leaves the control in add mode.
+        /// </summary>
+        private void ValidateUrlParam()
+        {
+            string param_id = Request.QueryString["imageid"];
+            if (!String.IsNullOrEmpty(param_id))
+            {
+                int image_id = 0;
+                int.TryParse(param_id, out image_id);
+                if (image_id != 0)
+                {
+                    this.Key = image_id;
+                    this.IsEdit = true;
+                    SetInfoBoxUpdating();
+                    BindData(image_id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the record into the form and puts its image into the session so the preview
+        /// handler can serve it; a null result leaves the form empty.
+        /// </summary>
+        private void BindData(int id)
+        {
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                PlatformType st = (PlatformType)Stx.LoadById(id);
+                if (st != null)
+                {
+                    this.Entity = st;
+                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(st.Name);
+                    IsActiveCheckBox.Checked = st.IsActive;
+                    BTSession.Image = st.Image;
+                    // The fresh GUID makes each preview URL unique so the browser does not reuse a
+                    // cached image.
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                }
+            }
+            catch (BugTrackerExpection btex)
+            {
+                SetInfoBoxError(btex.Message);
+            }
+        }
+
+        private void InitButtonPanel()
+        {
+            ButtonPanel.PrepareResources();
+            ButtonPanel.Preview.Visible = true;
+            ButtonPanel.Submit.Visible = true;
+            ButtonPanel.Return.Visible = true;
+            // These subscriptions run on each load, so each postback gets exactly one handler per
+            // button.
+            ButtonPanel.Preview.Click += new System.EventHandler(this.PreviewButton_Click);
+            ButtonPanel.Submit.Click += new System.EventHandler(this.SubmitButton_Click);
+            ButtonPanel.Return.Click += new System.EventHandler(this.ReturnButton_Click);
+            if (this.IsEdit)
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+            else
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Save;
+        }
+
+        private void SetInfoBoxFileInvalid()
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = Resources.Phrases.FileIsInvalid;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
+        }
+
+        private void SetInfoBoxNoFileSelected()
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = Resources.Phrases.NoFileSelected; ;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
+        }
+
+        private void SetInfoBoxFileHasInvalidLength()
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = Resources.Phrases.IncorrectFileLength;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
+        }
+
+        private void SetInfoBoxFileHasIncorrectFormat()
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = Resources.Phrases.IncorrectFileFormat;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
+        }
+
+        private void SetInfoBoxAdding()
+        {
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.AddingRecord;
+            MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+        }
+
+        private void SetInfoBoxUpdating()
+        {
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+            MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+        }
+
+        private void SetInfoBoxError(string message)
+        {
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = message;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
+        }
+
+        private bool SessionHasFile()
+        {
+            return (BTSession.Image != null);
+        }
+
+        /// <summary>
+        /// An empty upload (zero bytes) is rejected here before any thumbnail work.
+        /// </summary>
+        private bool IsFileLengthValid(HttpPostedFile file)
+        {
+            return(file.ContentLength > 0);
+        }
+
+        private bool IsFileExtensionValid(HttpPostedFile file)
+        {
+            return (BugTacker.Common.CommonRoutines.IsImageFileExtension(file));
+        }
+
+        private bool IsFileValid(HttpPostedFile file)
+        {
+            return (this.IsFileLengthValid(file) && this.IsFileExtensionValid(file));
+        }
+
+        private void SaveFileToSession(HttpPostedFile file)
+        {
+            BTSession.PostedFile = file;
+        }
+
+        /// <summary>
+        /// Preview shrinks the upload to a 32x32 thumbnail held in the session and sets
+        /// IsFileSelected, so a later Save can use it without the file being posted again.
+        /// </summary>
+        private void ViewImage()
+        {
+            if (ImageFileUpload.HasFile)
+            {
+                // The raw posted file goes to the session before validation, so it is stored even
+                // when the checks below fail.
+                this.SaveFileToSession(ImageFileUpload.PostedFile);
+                if (this.IsFileValid(ImageFileUpload.PostedFile))
+                {
+                    byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+                    byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
+                    BTSession.Image = thumb;
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                    IsFileSelected = true;
+                }
+                else
+                {
+                    SetInfoBoxFileInvalid();
+                }
+            }
+            else
+            {
+                SetInfoBoxNoFileSelected();
+            }
+        }
+        
+        /// <summary>
+        /// New record: the image comes from the previewed session thumbnail if one exists,
+        /// otherwise from the current upload; with neither, nothing is saved.
+        /// </summary>
+        private void SaveAdding()
+        {
+            PlatformType news = new PlatformType();
+            // This GUID is the RowGuid used to reload the inserted row, since its database ID is
+            // not known here.
+            Guid image_guid = System.Guid.NewGuid();
+            news.PlatformTypeID = 0;
+            // The name is cut to 50 characters before encoding, so the stored encoded text may be
+            // longer than 50.
+            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            if (IsFileSelected)
+            {
+                news.Image = BTSession.Image;
+            }
+            else
+            {
+                if (ImageFileUpload.HasFile)
+                {
+                    if (this.IsFileValid(ImageFileUpload.PostedFile))
+                    {
+                        byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+                        byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
+                        news.Image = thumb;
+                        BTSession.Image = thumb;
+                        PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                    }
+                    else
+                    {
+                        this.SetInfoBoxFileInvalid();
+                        return;
+                    }
+                }
+                else
+                {
+                    this.SetInfoBoxNoFileSelected();
+                    return;
+                }
+            }
+            news.IsActive = IsActiveCheckBox.Checked;
+            news.IsDeleted = false;
+            news.RowGuid = image_guid;
+            news.CreatedOn = System.DateTime.UtcNow;
+            news.ModifiedOn = System.DateTime.UtcNow;
+
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                Stx.InsertObject(news);
+                // After the insert the control switches to edit mode with the reloaded entity, so
+                // a second Submit updates instead of inserting again.
+                Entity = Stx.LoadByGuid(image_guid);
+
+                ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
+                ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+                MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+                MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success2;
+                ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+
+                this.IsEdit = true;
+            }
+            catch (BugTrackerExpection btex)
+            {
+                this.SetInfoBoxError(btex.Message);
+            }
+        }
+        
+        /// <summary>
+        /// Update: a valid new upload replaces the image; with no upload the session image is kept.
+        /// </summary>
+        private void SaveEditing()
+        {
+            PlatformType news = (PlatformType)this.Entity;
+            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            if (ImageFileUpload.HasFile)
+            {
+                if (this.IsFileValid(ImageFileUpload.PostedFile))
+                {
+                    byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
+                    byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
+                    news.Image = thumb;
+                    BTSession.Image = thumb;
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                }
+                else
+                {
+                    // An invalid upload shows an error but the update below still runs, keeping
+                    // the entity's current image.
+                    this.SetInfoBoxFileInvalid();
+                }
+            }
+            else
+            {
+                news.Image = BTSession.Image;
+            }
+            news.IsActive = IsActiveCheckBox.Checked;
+            news.IsDeleted = false;
+            news.ModifiedOn = System.DateTime.UtcNow;
+            try
+            {
+                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                Stx.UpdateObject(news);
+                this.Entity = Stx.LoadByGuid(news.RowGuid);
+
+                ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
+                ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
+            }
+            catch (BugTrackerExpection btex)
+            {
+                this.SetInfoBoxError(btex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Nothing is saved unless the page validators pass; in edit mode a null Entity skips the
+        /// save entirely.
+        /// </summary>
+        private void Save()
+        {
+            if (this.Page.IsValid)
+            {
+                if (!this.IsEdit)
+                {
+                    SaveAdding();
+                }
+                else
+                {
+                    if (this.Entity != null)
+                    {
+                        SaveEditing();
+                    }
+                }
+            }
+        }
+
+        #endregion Local Methods
+
+        #region EventHandlers
+        
+        protected void PreviewButton_Click(object sender, System.EventArgs e)
+        {
+            this.ViewImage();
+        }
+
+        protected void SubmitButton_Click(object sender, System.EventArgs e)
+        {
+            this.Save();
+        }
+
+        protected void ReturnButton_Click(object sender, System.EventArgs e)
+        {
+            // Leaving the page throws away any unsaved edits.
+            Response.Redirect(BTHttpApplication.AppPaths.PlatformTypeList);
+        }
+
+        #endregion EventHandlers
+
+    }
+}

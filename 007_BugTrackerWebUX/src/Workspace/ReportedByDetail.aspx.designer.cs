@@ -1,0 +1,7 @@
+namespace BugTracker.WebUX.Workspace
+{
+    public partial class ReportedByDetail
+    {
+        protected global::BugTracker.WebUX.Workspace.Modules.UCReportedByDetail UCReportedByDetail1;
+    }
+}

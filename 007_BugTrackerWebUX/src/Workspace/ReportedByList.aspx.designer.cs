@@ -1,0 +1,7 @@
+namespace BugTracker.WebUX.Workspace
+{
+    public partial class ReportedByList
+    {
+        protected global::BugTracker.WebUX.Workspace.Modules.UCReportedByList UCReportedByList1;
+    }
+}

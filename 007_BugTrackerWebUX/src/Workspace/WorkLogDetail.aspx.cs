@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace BugTracker.WebUX.Workspace
+{
+    public partial class WorkLogDetail : WebCode.BaseSecurePage 
+    {
+        #region Methods
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace BugTracker.WebUX.Workspace
+{
+    public partial class WorkLogList
+    {
+        protected global::BugTracker.WebUX.Workspace.Modules.UCWorkLogList UCWorkLogList1;
+    }
+}
