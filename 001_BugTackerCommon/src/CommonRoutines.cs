@@ -14,6 +14,22 @@ namespace BugTacker.Common
     public static class CommonRoutines
     {
 
+        /// <summary>
+        /// The record types of Shared/FetchImage.ashx: the value passed as its "p1".
+        /// </summary>
+        public enum ImageAsset
+        {
+            CompanyType = 1,
+            UserType = 2,
+            IssueType = 3,
+            IssueStatus = 4,
+            IssueResolution = 5,
+            IssuePriority = 6,
+            PlatformType = 7,
+            IssueSeverity = 8,
+            Company = 9
+        }
+
         #region private fields
 
         /// <summary>
@@ -351,7 +367,7 @@ namespace BugTacker.Common
         /// </summary>
         /// <param name="file"></param>
         /// <returns></returns>
-        public static bool IsImageFileExtension(HttpPostedFile file)
+        public static bool IsImageFileExtension(this HttpPostedFile file)
         {
 
             // The extension is lowercased before matching, so upper-case names also pass. Only the
