@@ -1,8 +1,8 @@
 namespace BugTracker.DataAccess.Data
 {
     using System;
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// Unit of work over BugTrackerModel. Every ObjectSet and AddTo method names its entity set by

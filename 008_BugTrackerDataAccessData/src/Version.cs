@@ -3,10 +3,10 @@ namespace BugTracker.DataAccess.Data
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="BugTrackerModel", Name="Version")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="BugTrackerModel", Name="Version")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Version : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Version : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Version object.
@@ -40,7 +40,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 VersionID
         {
@@ -57,7 +57,7 @@ namespace BugTracker.DataAccess.Data
                 {
                     OnVersionIDChanging(value);
                     ReportPropertyChanging("VersionID");
-                    _VersionID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _VersionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("VersionID");
                     OnVersionIDChanged();
                 }
@@ -70,7 +70,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -91,7 +91,7 @@ namespace BugTracker.DataAccess.Data
                 // ConstraintException here, so the field keeps its old value and
                 // ReportPropertyChanged and OnNameChanged are not reached. OnNameChanging and
                 // ReportPropertyChanging have already run by then.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -103,7 +103,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsActive
         {
@@ -115,7 +115,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnIsActiveChanging(value);
                 ReportPropertyChanging("IsActive");
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsActive");
                 OnIsActiveChanged();
             }
@@ -127,7 +127,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -139,7 +139,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -151,7 +151,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RowGuid
         {
@@ -163,7 +163,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnRowGuidChanging(value);
                 ReportPropertyChanging("RowGuid");
-                _RowGuid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RowGuid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RowGuid");
                 OnRowGuidChanged();
             }
@@ -175,7 +175,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -187,7 +187,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -199,7 +199,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -211,7 +211,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -230,8 +230,8 @@ namespace BugTracker.DataAccess.Data
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_Project_ProjectVersion", "Project")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Project> Projects
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_Project_ProjectVersion", "Project")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Project> Projects
         {
             // The class is serialized with IsReference, so the Version to Project cycle writes
             // each object once and refers back to it afterwards.
@@ -241,7 +241,7 @@ namespace BugTracker.DataAccess.Data
                 // model, or the lookup fails when this property is read. The same collection comes
                 // back on every call and is created empty on first use, so this never returns
                 // null. It holds only the Project rows that have been loaded or added.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Project>("BugTrackerModel.FK_Project_ProjectVersion", "Project");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Project>("BugTrackerModel.FK_Project_ProjectVersion", "Project");
             }
             set
             {
@@ -251,7 +251,7 @@ namespace BugTracker.DataAccess.Data
                 // object. The Xml and Soap serializers skip it.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Project>("BugTrackerModel.FK_Project_ProjectVersion", "Project", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Project>("BugTrackerModel.FK_Project_ProjectVersion", "Project", value);
                 }
             }
         }

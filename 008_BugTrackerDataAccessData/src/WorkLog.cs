@@ -3,10 +3,10 @@ namespace BugTracker.DataAccess.Data
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="BugTrackerModel", Name="WorkLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="BugTrackerModel", Name="WorkLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class WorkLog : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class WorkLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new WorkLog object.
@@ -48,7 +48,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WorkLogID
         {
@@ -67,7 +67,7 @@ namespace BugTracker.DataAccess.Data
                 {
                     OnWorkLogIDChanging(value);
                     ReportPropertyChanging("WorkLogID");
-                    _WorkLogID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _WorkLogID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("WorkLogID");
                     OnWorkLogIDChanged();
                 }
@@ -80,7 +80,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IssueID
         {
@@ -94,7 +94,7 @@ namespace BugTracker.DataAccess.Data
                 // navigation property, and the factory sets only this value.
                 OnIssueIDChanging(value);
                 ReportPropertyChanging("IssueID");
-                _IssueID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IssueID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IssueID");
                 OnIssueIDChanged();
             }
@@ -106,7 +106,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime EntryDate
         {
@@ -120,7 +120,7 @@ namespace BugTracker.DataAccess.Data
                 // or ModifiedOn.
                 OnEntryDateChanging(value);
                 ReportPropertyChanging("EntryDate");
-                _EntryDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _EntryDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("EntryDate");
                 OnEntryDateChanged();
             }
@@ -132,7 +132,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Detail
         {
@@ -148,7 +148,7 @@ namespace BugTracker.DataAccess.Data
                 // ConstraintException before the field changes, and ReportPropertyChanged and
                 // OnDetailChanged are skipped. OnDetailChanging and ReportPropertyChanging have
                 // already run at that point.
-                _Detail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Detail = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Detail");
                 OnDetailChanged();
             }
@@ -160,7 +160,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal WorkHours
         {
@@ -176,7 +176,7 @@ namespace BugTracker.DataAccess.Data
                 // implementation can inspect the value or throw before anything is reported.
                 OnWorkHoursChanging(value);
                 ReportPropertyChanging("WorkHours");
-                _WorkHours = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _WorkHours = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("WorkHours");
                 OnWorkHoursChanged();
             }
@@ -188,7 +188,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsActive
         {
@@ -200,7 +200,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnIsActiveChanging(value);
                 ReportPropertyChanging("IsActive");
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsActive");
                 OnIsActiveChanged();
             }
@@ -212,7 +212,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -224,7 +224,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -236,7 +236,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RowGuid
         {
@@ -248,7 +248,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnRowGuidChanging(value);
                 ReportPropertyChanging("RowGuid");
-                _RowGuid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RowGuid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RowGuid");
                 OnRowGuidChanged();
             }
@@ -260,7 +260,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -272,7 +272,7 @@ namespace BugTracker.DataAccess.Data
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -284,7 +284,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -298,7 +298,7 @@ namespace BugTracker.DataAccess.Data
                 // update it.
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -310,7 +310,7 @@ namespace BugTracker.DataAccess.Data
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UserId
         {
@@ -323,7 +323,7 @@ namespace BugTracker.DataAccess.Data
                 // UserId is only a value here; this class has no navigation property for a user.
                 OnUserIdChanging(value);
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UserId");
                 OnUserIdChanged();
             }
@@ -342,15 +342,15 @@ namespace BugTracker.DataAccess.Data
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_Attachment_WorkLog", "Attachment")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Attachment> Attachments
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_Attachment_WorkLog", "Attachment")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Attachment> Attachments
         {
             get
             {
                 // The relationship and role strings must match the BugTrackerModel model, or the
                 // lookup fails when this is read. The collection is created empty on first use and
                 // returned on later calls, so this never returns null.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Attachment>("BugTrackerModel.FK_Attachment_WorkLog", "Attachment");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Attachment>("BugTrackerModel.FK_Attachment_WorkLog", "Attachment");
             }
             set
             {
@@ -359,7 +359,7 @@ namespace BugTracker.DataAccess.Data
                 // this setter on deserialization because the member carries DataMember.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Attachment>("BugTrackerModel.FK_Attachment_WorkLog", "Attachment", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Attachment>("BugTrackerModel.FK_Attachment_WorkLog", "Attachment", value);
                 }
             }
         }
@@ -370,19 +370,19 @@ namespace BugTracker.DataAccess.Data
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_WorkLog_Issue", "Issue")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BugTrackerModel", "FK_WorkLog_Issue", "Issue")]
         public Issue Issue
         {
             get
             {
                 // Value is null when no Issue is attached to this reference.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue").Value;
             }
             // This setter has no null check. Assigning null clears the link, whereas the
             // collection and IssueReference setters ignore null.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue").Value = value;
             }
         }
         /// <summary>
@@ -390,7 +390,7 @@ namespace BugTracker.DataAccess.Data
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Issue> IssueReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Issue> IssueReference
         {
             get
             {
@@ -398,7 +398,7 @@ namespace BugTracker.DataAccess.Data
                 // the same relationship and role strings, so a change made through either one
                 // shows in the other. Browsable(false) keeps it out of property grids. DataMember
                 // lets the reference be serialized with the WorkLog.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue");
             }
             set
             {
@@ -407,7 +407,7 @@ namespace BugTracker.DataAccess.Data
                 // rebuilding the object.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Issue>("BugTrackerModel.FK_WorkLog_Issue", "Issue", value);
                 }
             }
         }

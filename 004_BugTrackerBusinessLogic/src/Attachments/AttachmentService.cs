@@ -4,7 +4,7 @@ using System.Linq;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.DataAccess.Data;
 using BugTracker.BusinessEntities.Entities.Attachments;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Attachment = BugTracker.BusinessEntities.Entities.Attachments.Attachment;
 
 namespace BugTracker.BusinessLogic.Attachments

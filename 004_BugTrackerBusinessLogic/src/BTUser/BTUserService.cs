@@ -3,7 +3,7 @@ using BugTracker.DataAccess.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BTUserBTUser = BugTracker.BusinessEntities.Entities.BTUser.BTUser;
 

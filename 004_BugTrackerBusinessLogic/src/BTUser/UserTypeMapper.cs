@@ -1,6 +1,5 @@
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTracker.DataAccess.Data;
-using BugTracker.Core.Mapping.Interfaces;
 using UserType = BugTracker.DataAccess.Data.UserType;
 
 namespace BugTracker.BusinessLogic.BTUser

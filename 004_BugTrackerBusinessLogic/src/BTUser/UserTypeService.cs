@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTracker.DataAccess.Data;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using UserType = BugTracker.BusinessEntities.Entities.BTUser.UserType;
 
 namespace BugTracker.BusinessLogic.BTUser

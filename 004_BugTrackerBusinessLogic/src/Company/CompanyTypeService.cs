@@ -6,7 +6,7 @@ namespace BugTracker.BusinessLogic.Company
     using DataAccess.Data;
     using BusinessEntities.Entities.Company;
     using Core.Infrastructure.Interfaces;
-    using System.Linq.Dynamic;
+    using System.Linq.Dynamic.Core;
 
     public class CompanyTypeService : ICompanyTypeService, IDataService<CompanyType>
     {

@@ -4,7 +4,7 @@ using BugTracker.DataAccess.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Category = BugTracker.BusinessEntities.Entities.Issue.Category;
 
 namespace BugTracker.BusinessLogic.Issue

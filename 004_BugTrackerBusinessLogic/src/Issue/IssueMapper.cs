@@ -2,7 +2,6 @@ using BugTracker.BusinessEntities.Entities.Issue;
 using Data = BugTracker.DataAccess.Data;
 
 using System;
-using System.Data.Objects;
 
 namespace BugTracker.BusinessLogic.Issue
 {

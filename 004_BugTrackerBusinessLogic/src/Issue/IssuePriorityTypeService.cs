@@ -1,8 +1,7 @@
 using System;
-using System.Data.Objects;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.DataAccess.Data;
 using B = BugTracker.BusinessEntities.Entities;

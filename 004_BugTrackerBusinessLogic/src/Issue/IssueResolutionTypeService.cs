@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Reflection;
 
 using BugTracker.BusinessEntities.Entities.Issue;
@@ -10,7 +10,6 @@ using BugTracker.DataAccess.Data;
 
 using BugTracker.Core;
 using BugTracker.Core.Infrastructure;
-using BugTracker.Core.Infrastructure.Service;
 using BugTracker.Core.Infrastructure.Interfaces;
 
 using IssueResolutionType = BugTracker.BusinessEntities.Entities.Issue.IssueResolutionType;

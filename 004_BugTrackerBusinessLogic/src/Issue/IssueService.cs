@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.DataAccess.Data;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace BugTracker.BusinessLogic.Issue
 {

@@ -6,7 +6,6 @@ using BugTracker.BusinessEntities.Entities;
 
 using ILinqMapping = BugTracker.BusinessLogic.Issue;
 using IBugTrackerEntities = BugTracker.BusinessEntities.Entities;
-using BugTracker.Core.Infrastructure.Extensions;
 
 namespace BugTracker.BusinessLogic.Issue {
 	/// <summary>

@@ -4,9 +4,8 @@ using Data = BugTracker.DataAccess.Data;
 
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace BugTracker.BusinessLogic.Issue
 {

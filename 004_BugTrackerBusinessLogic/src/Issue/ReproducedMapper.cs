@@ -1,6 +1,5 @@
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.DataAccess.Data;
-using BugTracker.Core.Mapping.Interfaces;
 using Reproduced = BugTracker.DataAccess.Data.Reproduced;
 
 namespace BugTracker.BusinessLogic.Issue

@@ -6,7 +6,7 @@ namespace BugTracker.BusinessLogic.Issue
     using BugTracker.BusinessEntities.Entities.Issue;
     using BugTracker.Core.Infrastructure.Interfaces;
     using BugTracker.DataAccess.Data;
-    using System.Linq.Dynamic;
+    using System.Linq.Dynamic.Core;
     using Reproduced = BugTracker.BusinessEntities.Entities.Issue.Reproduced;
 
     public class ReproducedService : IReproducedService, IDataService<Reproduced>

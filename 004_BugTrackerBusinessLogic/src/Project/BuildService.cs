@@ -4,13 +4,11 @@ namespace BugTracker.BusinessLogic.Project
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using BugTracker.Core.Constants;
-    using BugTracker.Core.Extensions;
     using BugTracker.Core.Infrastructure.Interfaces;
     using BugTracker.DataAccess.Data;
     using EntityModel = BugTracker.BusinessEntities.Entities.Project;
     using DataEntities = BugTracker.DataAccess.Data;
-    using System.Linq.Dynamic;
+    using System.Linq.Dynamic.Core;
 	
     /// <summary>
     /// A class which provides the main application services for Build.

@@ -1,6 +1,5 @@
 using Data = BugTracker.DataAccess.Data;
 
-using System.Data.Objects;
 
 namespace BugTracker.BusinessLogic.Project
 {

@@ -3,7 +3,7 @@ using BugTracker.BusinessEntities.Entities.Project;
 using BugTracker.DataAccess.Data;
 using System;
 using System.Collections.Generic;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using PlatformType = BugTracker.BusinessEntities.Entities.Project.PlatformType;
 

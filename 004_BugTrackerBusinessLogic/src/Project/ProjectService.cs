@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.BusinessEntities.Entities.Project;
 using BugTracker.DataAccess.Data;

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using BugTracker.BusinessEntities.Entities.Project;
 using BugTracker.DataAccess.Data;
 

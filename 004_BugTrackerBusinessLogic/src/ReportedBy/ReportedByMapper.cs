@@ -1,6 +1,5 @@
 using BugTracker.BusinessEntities.Entities.ReportedBy;
 using BugTracker.DataAccess.Data;
-using BugTracker.Core.Mapping.Interfaces;
 
 namespace BugTracker.BusinessLogic.ReportedBy
 {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using BugTracker.Core.Infrastructure.Interfaces;
-using System.Data.Objects;
 using BugTracker.DataAccess.Data;
 using BugTracker.BusinessEntities.Entities.ReportedBy;
 using System.Linq.Expressions;
-using BugTracker.Core.Utils;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace BugTracker.BusinessLogic.ReportedBy
 {

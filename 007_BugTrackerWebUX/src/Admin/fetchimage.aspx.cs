@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using System.Web.UI;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessLogic.Company;
 

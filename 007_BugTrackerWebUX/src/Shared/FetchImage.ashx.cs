@@ -1,6 +1,6 @@
 using System;
 using System.Web;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessLogic.Issue;

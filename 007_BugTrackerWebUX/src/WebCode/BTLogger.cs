@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using BugTacker.Common;
-using BugTracker.WebUX.WebCode.BTHttpApplication;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.WebCode

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.WebCode

@@ -10,7 +10,7 @@ using BugTracker.BusinessLogic.Project;
 using BugTracker.BusinessLogic.ReportedBy;
 using BugTracker.BusinessLogic.WorkLog;
 using BugTracker.DataAccess.Data;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace BugTracker.WebUX.WebCode {
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTracker.DataAccess.Data;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace BugTracker.BusinessLogic.BTUser.ReportedBy
 {

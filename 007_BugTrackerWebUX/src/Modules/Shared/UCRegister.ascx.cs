@@ -7,10 +7,9 @@ using System.Web.Security;
 using System.Web.UI.WebControls.WebParts;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessEntities.Entities.BTUser;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTacker.Common;
-using BugTracker.WebUX.WebCode.BTHttpApplication;
 using BugTracker.BusinessLogic.BTUser;
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BTGridView;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;

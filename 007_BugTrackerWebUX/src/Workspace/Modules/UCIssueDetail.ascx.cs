@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI.WebControls;
 using AjaxControlToolkit;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTacker.Common;
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTracker.BusinessLogic.BTUser;

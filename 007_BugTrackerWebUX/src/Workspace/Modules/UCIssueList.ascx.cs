@@ -7,7 +7,8 @@ using BugTracker.BusinessLogic.Issue;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.WebUX.Resources;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
+using BugTacker.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,7 +177,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 Image TypeImage = e.Row.FindControl("TypeImage") as Image;
                 // The image handler gets the image kind in p1 and the row's type id in p2.
                 if (TypeImage != null)
-                    TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)ImageType.Type, ((Issue)e.Row.DataItem).IssueTypeID.ToString());
+                    TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueType, ((Issue)e.Row.DataItem).IssueTypeID.ToString());
 
                 DropDownList IssueTypeDropDown = e.Row.FindControl("IssueTypeDropDown") as DropDownList;
                 if (IssueTypeDropDown != null)
@@ -189,7 +190,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 Image PriorityImage = e.Row.FindControl("PriorityImage") as Image;
                 if (PriorityImage != null)
-                    PriorityImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)ImageType.Priority, ((Issue)e.Row.DataItem).IssuePriorityTypeID.ToString());
+                    PriorityImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssuePriority, ((Issue)e.Row.DataItem).IssuePriorityTypeID.ToString());
 
                 DropDownList IssuePriorityTypeDropDown = e.Row.FindControl("IssuePriorityTypeDropDown") as DropDownList;
                 // The check tests IssueTypeDropDown, but the lines inside use
@@ -202,7 +203,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 Image StatusImage = e.Row.FindControl("StatusImage") as Image;
                 if (StatusImage != null)
-                    StatusImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)ImageType.Status, ((Issue)e.Row.DataItem).IssueStatusTypeID.ToString());
+                    StatusImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueStatus, ((Issue)e.Row.DataItem).IssueStatusTypeID.ToString());
 
                 DropDownList IssueStatusTypeDropDown = e.Row.FindControl("IssueStatusTypeDropDown") as DropDownList;
                 if (IssueStatusTypeDropDown != null)
@@ -229,7 +230,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 Image SeverityImage = e.Row.FindControl("SeverityImage") as Image;
                 if (SeverityImage != null)
-                    SeverityImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)ImageType.Severity, ((Issue)e.Row.DataItem).IssueSeverityTypeID.ToString());
+                    SeverityImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueSeverity, ((Issue)e.Row.DataItem).IssueSeverityTypeID.ToString());
 
                 DropDownList IssueResolutionTypeDropDown = e.Row.FindControl("IssueResolutionTypeDropDown") as DropDownList;
                 if (IssueResolutionTypeDropDown != null)
@@ -240,7 +241,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 Image ResolutionImage = e.Row.FindControl("ResolutionImage") as Image;
                 if (ResolutionImage != null)
-                    ResolutionImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)ImageType.Resolution, ((Issue)e.Row.DataItem).IssueResolutionTypeID.ToString());
+                    ResolutionImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueResolution, ((Issue)e.Row.DataItem).IssueResolutionTypeID.ToString());
             }
         }
 

@@ -9,7 +9,7 @@ using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.InfoBox;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using Resources;
 
 namespace BugTracker.WebUX.Workspace.Modules

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using BugTracker.BusinessEntities.Entities.Project;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessLogic.Project;
 
 using BugTracker.Core.Infrastructure.Exceptions;

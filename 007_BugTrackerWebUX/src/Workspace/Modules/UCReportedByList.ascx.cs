@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessEntities.Entities.Company;
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTacker.Common;
@@ -14,7 +14,6 @@ using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessEntities.Entities.ReportedBy;
 using BugTracker.BusinessLogic.ReportedBy;
 using BugTracker.Core.Infrastructure.Exceptions;
-using Global;
 
 namespace BugTracker.WebUX.Workspace.Modules
 {
@@ -44,8 +43,8 @@ namespace BugTracker.WebUX.Workspace.Modules
         //-------------------------------------- repository call
         private void LoadRepositories()
         {
-            companies = IoC.Container.Resolve<ICompanyService>().Load();
-            userTypes = IoC.Container.Resolve<IUserTypeService>().Load();
+            companies = Global.IoC.Container.Resolve<ICompanyService>().Load();
+            userTypes = Global.IoC.Container.Resolve<IUserTypeService>().Load();
         }
 
         //-------------------------------------- information message display
@@ -76,7 +75,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 // This service is given the plain column name and direction, not an "it."
                 // expression, and it has no per-user filter, so every reporter is listed.
-                var myData = IoC.Container.Resolve<IReportedByService>().PageSort(pageIndex, 
+                var myData = Global.IoC.Container.Resolve<IReportedByService>().PageSort(pageIndex, 
                                                        pageCount, 
                                                        ModelBTGridView.PTSorter.Column,
                                                        ModelBTGridView.PTSorter.GetDirection(),
@@ -165,7 +164,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     // The data key is read before the grid is rebound, since rebinding replaces
                     // the rows.
                     var myid = Convert.ToInt32(ModelBTGridView.DataKeys[myRow.RowIndex].Value);
-                    IoC.Container.Resolve<IReportedByService>().DeleteObject(myid);
+                    Global.IoC.Container.Resolve<IReportedByService>().DeleteObject(myid);
                     ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
                     // After a delete the grid goes back to page 0.

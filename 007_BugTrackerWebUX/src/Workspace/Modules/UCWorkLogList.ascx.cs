@@ -8,11 +8,10 @@ using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessLogic.WorkLog;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTacker.Common;
 using BugTracker.BusinessLogic.Issue;
-using Global;
 
 namespace BugTracker.WebUX.Workspace.Modules
 {
@@ -42,7 +41,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         //-------------------------------------- repository call
         private void LoadRepositories()
         {
-            issue = IoC.Container.Resolve<IIssueService>().Load();
+            issue = Global.IoC.Container.Resolve<IIssueService>().Load();
         }
 
         //-------------------------------------- information message display
@@ -76,7 +75,7 @@ namespace BugTracker.WebUX.Workspace.Modules
           var sortExpression = "it." + ModelBTGridView.PTSorter.Column + " " + ModelBTGridView.PTSorter.GetDirection();
           // The filter keeps only rows whose UserId matches the signed-in user, passed as the @0
           // parameter.
-          var myData = IoC.Container.Resolve<IWorkLogService>()
+          var myData = Global.IoC.Container.Resolve<IWorkLogService>()
           .PageSortWhere(pageIndex,
                          pageCount,
                       "it.UserId=Guid(@0)",
@@ -140,7 +139,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     // The data key is read before the grid is rebound, since rebinding replaces
                     // the rows.
                     var myid = Convert.ToInt32(ModelBTGridView.DataKeys[myRow.RowIndex].Value);
-                    IoC.Container.Resolve<IWorkLogService>().DeleteObject(myid);
+                    Global.IoC.Container.Resolve<IWorkLogService>().DeleteObject(myid);
                     ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
                     // After a delete the grid goes back to page 0.

@@ -8,7 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using BugTracker.InfoBox;
 using BugTracker.WebUX.WebCode;

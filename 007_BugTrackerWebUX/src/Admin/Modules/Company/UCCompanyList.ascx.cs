@@ -4,12 +4,11 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessEntities.Entities.Company;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessLogic.Issue;
 using Resources;
-using BugTracker.WebUX.WebCode.BTHttpApplication;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.Admin.Modules.Company

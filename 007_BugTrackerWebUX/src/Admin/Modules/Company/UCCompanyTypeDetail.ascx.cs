@@ -10,7 +10,7 @@ using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.InfoBox;
 using BugTracker.WebUX.Admin.Modules.AppCode;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using Resources;
 
 namespace BugTracker.WebUX.Admin.Modules.Company

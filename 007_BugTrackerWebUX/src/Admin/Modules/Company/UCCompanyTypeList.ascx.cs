@@ -10,7 +10,7 @@ using BugTracker.BTGridView;
 using BugTracker.InfoBox;
 using BugTracker.WebUX.WebCode;
 using BugTacker.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 using System.Web.UI.WebControls.WebParts;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI;
 using System.Web.Security;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.WebUX.WebCode;
 using BugTracker.InfoBox;
 using BugTracker.BusinessEntities.Entities.Issue;

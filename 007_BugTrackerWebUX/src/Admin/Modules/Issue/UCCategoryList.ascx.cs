@@ -9,7 +9,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BTGridView;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessEntities.Entities.Issue;

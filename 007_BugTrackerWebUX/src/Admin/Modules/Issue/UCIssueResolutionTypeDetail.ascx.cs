@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using BugTracker.WebUX.WebCode;
 using BugTacker.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.WebUX.Admin.Modules.Shared;
 using BugTracker.Core.Infrastructure.Exceptions;

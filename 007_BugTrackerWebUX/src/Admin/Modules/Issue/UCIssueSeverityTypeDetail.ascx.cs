@@ -1,12 +1,11 @@
 using System;
 using System.Web;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.WebUX.WebCode;
 using BugTacker.Common;
-using Global;
 
 namespace BugTracker.WebUX.Admin.Modules.Issue
 {
@@ -74,7 +73,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     {
       try
       {
-        IssueSeverityType someObject = IoC.Container.
+        IssueSeverityType someObject = Global.IoC.Container.
           Resolve<IIssueSeverityTypeService>().LoadById(id);
         if (someObject != null)
         {
@@ -288,9 +287,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         
         try
         {
-          IoC.Container.Resolve<IIssueSeverityTypeService>().InsertObject(definedObject);
+          Global.IoC.Container.Resolve<IIssueSeverityTypeService>().InsertObject(definedObject);
           // Reloading by GUID puts the stored row, with its real key, into Entity.
-          Entity = IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myGuid);
+          Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myGuid);
           ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
           ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
           MessageInfoBox.Text = Resources.Phrases.EditingRecord;
@@ -342,9 +341,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
       try
       {
-        IoC.Container.Resolve<IIssueSeverityTypeService>().UpdateObject(myObject);
+        Global.IoC.Container.Resolve<IIssueSeverityTypeService>().UpdateObject(myObject);
         // RowGuid does not change on update, so the same row is reloaded into Entity.
-        Entity = IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myObject.RowGuid);
+        Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myObject.RowGuid);
         ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
         ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
 

@@ -4,7 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using BugTracker.BTGridView;
 using BugTracker.BusinessEntities.Entities.Issue;

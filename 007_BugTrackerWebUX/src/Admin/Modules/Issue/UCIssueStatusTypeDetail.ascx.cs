@@ -8,7 +8,7 @@ using BugTracker.BusinessLogic.BTUser;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.WebUX.Admin.Modules.Shared;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using Resources;
 
 

@@ -2,7 +2,7 @@ using System;
 
 using System.Web.UI.WebControls;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using BugTracker.WebUX.WebCode;
 using BugTracker.WebUX.Admin.Modules.AppCode;

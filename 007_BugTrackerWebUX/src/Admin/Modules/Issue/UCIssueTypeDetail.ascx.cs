@@ -4,11 +4,9 @@ using System.Web.UI.WebControls;
 using BugTacker.Common;
 using BugTracker.WebUX.WebCode;
 using BugTracker.WebUX.Admin.Modules.AppCode;
-using BugTracker.WebUX.ASCX;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;
-using Microsoft.Practices.Unity;
-using BugTracker.BusinessLogic.Enumerations;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.Admin.Modules.Issue

@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.WebControls;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using BugTracker.InfoBox;
 using BugTracker.BTGridView;

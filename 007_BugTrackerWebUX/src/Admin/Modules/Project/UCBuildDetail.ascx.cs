@@ -5,13 +5,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using BugTracker.WebUX.WebCode;
-using BugTracker.Core.Infrastructure.Attributes;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.BusinessEntities.Entities.Project;
 using BugTracker.BusinessLogic.Project;
 using BugTacker.Common;
 using BugTracker.WebUX.Admin.Modules.AppCode;
-using Microsoft.Practices.Unity;
+using Unity;
 
 
 namespace BugTracker.WebUX.Admin.Modules.Project

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.WebUX.WebCode;
 
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.BusinessLogic.Project;
 using BugTracker.BusinessEntities.Entities.Project;
 

@@ -11,7 +11,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 
-using Microsoft.Practices.Unity;
+using Unity;
+using BugTacker.Common;
 
 using Resources;
 using BugTracker.WebUX.WebCode;
@@ -147,7 +148,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     // The image is served by the fetch handler with the object type in p1 and the
                     // platform type id in p2; for example, id 7 ends the url with "&p2=7".
                     typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler +
-                                         String.Format("?p1={0}&p2={1}", (int) ObjectType.ProjectPlatformType,
+                                         String.Format("?p1={0}&p2={1}", (int) CommonRoutines.ImageAsset.PlatformType,
                                                        ((PlatformType) e.Row.DataItem).PlatformTypeID.ToString());
                 }
             }

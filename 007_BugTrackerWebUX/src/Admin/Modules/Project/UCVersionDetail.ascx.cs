@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using BugTracker.InfoBox;
 using BugTracker.WebUX.WebCode;

@@ -5,11 +5,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessEntities.Entities.Project;
-using BugTracker.BusinessEntities.Entities.Other;
 using BugTracker.BusinessLogic.Project;
-using BugTracker.BusinessLogic.Enumerations;
 using BugTracker.BTGridView;
-using Microsoft.Practices.Unity;
+using Unity;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.Admin.Modules.Project

@@ -6,7 +6,7 @@ using BugTracker.BusinessLogic.BTUser;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.WebUX.Admin.Modules.Shared;
 using BugTracker.WebUX.WebCode;
-using Microsoft.Practices.Unity;
+using Unity;
 using Resources;
 
 namespace BugTracker.WebUX.Admin.Modules.User

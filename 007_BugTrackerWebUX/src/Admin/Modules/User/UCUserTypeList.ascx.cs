@@ -11,7 +11,7 @@ using BugTacker.Common;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.BusinessEntities.Entities.BTUser;
 using BugTracker.BusinessLogic.BTUser;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Web.UI.WebControls.WebParts;
 
 namespace BugTracker.WebUX.Admin.Modules.User

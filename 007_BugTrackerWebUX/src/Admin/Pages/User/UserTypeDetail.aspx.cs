@@ -1,4 +1,3 @@
-using BugTracker.WebUX.Admin.Sections;
 using BugTracker.WebUX.WebCode;
 
 using BugTracker.WebUX.Admin.Modules.User;
