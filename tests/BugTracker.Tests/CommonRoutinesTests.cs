@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using BugTacker.Common;
 using Xunit;
 
@@ -6,9 +10,60 @@ namespace BugTracker.Tests
     public class CommonRoutinesTests
     {
         [Fact]
-        public void EnsureNotNull_GivesEmptyForNull()
+        public void EnsureMethods_TruncateAndFallBackToDefaults()
         {
-            Assert.Equal(string.Empty, CommonRoutines.EnsureNotNull(null));
+            Assert.Equal("abc", CommonRoutines.EnsureMaxLength("abcdef", 3));
+            Assert.Equal("ab", CommonRoutines.EnsureMaxLength("ab", 3));
+            Assert.Equal(string.Empty, CommonRoutines.EnsureMaxLength(null, 3));
+            Assert.Equal(Guid.Empty, CommonRoutines.EnsureGuid("not a guid"));
+            var guid = Guid.NewGuid();
+            Assert.Equal(guid, CommonRoutines.EnsureGuid(guid.ToString()));
+            Assert.Equal(0, CommonRoutines.EnsureInt("12x"));
+            Assert.Equal(DateTime.MinValue, CommonRoutines.EnsureDateTime("no date"));
+            Assert.Equal(new DateTime(2024, 3, 5), CommonRoutines.EnsureDateTime("05-Mar-2024"));
+            Assert.Equal(DateTime.MinValue, CommonRoutines.EnsureDateTime((object)null));
+        }
+
+        [Fact]
+        public void Encode_EscapesMarkupAndDecodesBack()
+        {
+            string encoded = CommonRoutines.Encode("<b>A & B</b>");
+            Assert.Equal("&lt;b&gt;A &amp; B&lt;/b&gt;", encoded);
+            Assert.Equal("<b>A & B</b>", CommonRoutines.Decode(encoded));
+        }
+
+        private static byte[] Png(int width, int height)
+        {
+            using (var bitmap = new Bitmap(width, height))
+            using (var ms = new MemoryStream())
+            {
+                bitmap.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        [Theory]
+        [InlineData(300, 600, 34, 69)]
+        [InlineData(600, 300, 69, 34)]
+        public void MakeThumb_ScalesTheLongerSideTo69(int width, int height, int thumbWidth, int thumbHeight)
+        {
+            using (Image thumb = CommonRoutines.MakeImage(CommonRoutines.MakeThumb(Png(width, height))))
+            {
+                Assert.Equal(thumbWidth, thumb.Width);
+                Assert.Equal(thumbHeight, thumb.Height);
+            }
+        }
+
+        [Fact]
+        public void MakeThumb_WithMaxWidth_KeepsNarrowImagesAndScalesWideOnes()
+        {
+            byte[] narrow = Png(100, 50);
+            Assert.Same(narrow, CommonRoutines.MakeThumb(narrow, 250));
+            using (Image scaled = CommonRoutines.MakeImage(CommonRoutines.MakeThumb(Png(1000, 500), 250)))
+            {
+                Assert.Equal(250, scaled.Width);
+                Assert.Equal(125, scaled.Height);
+            }
         }
     }
 }
