@@ -126,7 +126,17 @@ namespace BugTracker.BTGridView {
 			// Sorter loaded from ViewState would not be saved.
 			PTSorter = sorter;
 
-			OnBTGridViewPageIndexChanging(this, new BTPagerEventArgs(PageIndex));
+			OnBTGridViewPageIndexChanging(this, new BTPagerEventArgs(VirtualIndex));
+		}
+
+		// Mono counts pages from the bound rows before InitializePager applies VirtualCount.
+		public override int PageCount {
+			get { return AllowPaging && VirtualCount > 0 ? (VirtualCount + PageSize - 1) / PageSize : base.PageCount; }
+		}
+
+		// Mono deletes after RowCommand rebinds the grid, so the row may be gone.
+		public override void DeleteRow(int rowIndex) {
+			if (rowIndex < Rows.Count) base.DeleteRow(rowIndex);
 		}
 	}
 }

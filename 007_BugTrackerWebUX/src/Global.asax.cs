@@ -44,13 +44,13 @@ namespace BugTracker.WebUX {
         }
 
         protected void Application_Error( Object sender, EventArgs e ) {
-            var ex = Server.GetLastError();
-            if( ex is ThreadAbortException && ex as BTDataAccessException != null ) {
+            var ex = Server.GetLastError().GetBaseException();
+            if( !(ex is ThreadAbortException) ) {
                 // Logged before the redirect, because Response.Redirect ends the response by
                 // throwing, so nothing after it runs.
                 BTLogger.HandleError(ex);
                 // The failing request's path and query are passed to Error.aspx as aspxerrorpath.
-                Response.Redirect(string.Format("Error.aspx?aspxerrorpath={0}", Request.Url.PathAndQuery));
+                Response.Redirect(string.Format("~/Error.aspx?aspxerrorpath={0}", Request.Url.PathAndQuery));
             }
         }
 

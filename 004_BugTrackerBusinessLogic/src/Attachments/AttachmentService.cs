@@ -175,7 +175,7 @@ namespace BugTracker.BusinessLogic.Attachments
 
             if (result != null)
             {
-                mapper.Map(result, value);
+                mapper.Map(value, result);
                 db.SaveChanges();
             }
         }

@@ -72,11 +72,11 @@ namespace BugTracker.BusinessLogic.BTUser
             result.MobilePhone = value.MobilePhone;
             result.Email = value.Email;
             result.Detail = value.Detail;
-			value.IsActive = result.IsActive;
-			value.IsDeleted = result.IsDeleted;
-			value.RowGuid = result.RowGuid;
-			value.CreatedOn = result.CreatedOn;
-			value.ModifiedOn = result.ModifiedOn;
+			result.IsActive = value.IsActive;
+			result.IsDeleted = value.IsDeleted;
+			result.RowGuid = value.RowGuid;
+			result.CreatedOn = value.CreatedOn;
+			result.ModifiedOn = value.ModifiedOn;
 		}
 
         public void Map(BugTracker.BusinessEntities.Entities.BTUser.BTUser result, DataAccess.Data.BTUser value, bool includeKey = false)

@@ -92,13 +92,13 @@ namespace BugTracker.BusinessLogic.BTUser
         public BTUserBTUser LoadById(int id)
         {
             var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(user);
+            return user != null ? mapper.Map(user) : null;
         }
 
         public BTUserBTUser LoadByGuid(Guid guid)
         {
             var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(user);
+            return user != null ? mapper.Map(user) : null;
         }
 
         public int Count()

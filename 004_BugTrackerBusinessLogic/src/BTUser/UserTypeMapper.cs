@@ -57,7 +57,7 @@ namespace BugTracker.BusinessLogic.BTUser
             }
 
             value.Name = result.Name;
-                        result.Image = value.Image;
+            value.Image = result.Image;
             value.IsActive = result.IsActive;
             value.IsDeleted = result.IsDeleted;
             value.RowGuid = result.RowGuid;
@@ -76,7 +76,7 @@ namespace BugTracker.BusinessLogic.BTUser
             }
 
             value.Name = result.Name;
-                        result.Image = value.Image;
+            value.Image = result.Image;
             value.IsActive = result.IsActive;
             value.IsDeleted = result.IsDeleted;
             value.RowGuid = result.RowGuid;

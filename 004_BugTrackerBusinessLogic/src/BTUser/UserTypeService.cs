@@ -55,6 +55,11 @@ namespace BugTracker.BusinessLogic.BTUser
             return list;
         }
 
+        public IList<UserType> LoadIncludeInactive()
+        {
+            return Load();
+        }
+
         /// <summary>
         /// Gets a page of values.
         /// </summary>
@@ -156,7 +161,7 @@ namespace BugTracker.BusinessLogic.BTUser
                          && models.IsDeleted == false
                          select models).FirstOrDefault();
 
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
 
         /// <summary>
@@ -171,7 +176,7 @@ namespace BugTracker.BusinessLogic.BTUser
                          && models.IsDeleted == false
                          select models).FirstOrDefault();
 
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
 
 
@@ -184,6 +189,11 @@ namespace BugTracker.BusinessLogic.BTUser
             return (from models in db.UserTypes
                     where models.IsDeleted == false
                     select models).Count();
+        }
+
+        public int CountIncludeInactive()
+        {
+            return Count();
         }
 
 

@@ -186,7 +186,7 @@ namespace BugTracker.BusinessLogic.Company
                  && models.IsDeleted == false
                  select models).FirstOrDefault();
 
-            return this.mapper.Map(company);
+            return company != null ? this.mapper.Map(company) : null;
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace BugTracker.BusinessLogic.Company
                  && models.IsDeleted == false
                  select models).FirstOrDefault();
 
-            return this.mapper.Map(company);
+            return company != null ? this.mapper.Map(company) : null;
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace BugTracker.BusinessLogic.Company
 
             if (company != null)
             {
-                this.mapper.Map(company, value);
+                this.mapper.Map(value, company);
                 this.db.SaveChanges();
             }
         }

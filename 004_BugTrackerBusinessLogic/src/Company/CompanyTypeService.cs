@@ -7,6 +7,7 @@ namespace BugTracker.BusinessLogic.Company
     using BusinessEntities.Entities.Company;
     using Core.Infrastructure.Interfaces;
     using System.Linq.Dynamic.Core;
+    using CompanyType = BugTracker.BusinessEntities.Entities.Company.CompanyType;
 
     public class CompanyTypeService : ICompanyTypeService, IDataService<CompanyType>
     {
@@ -34,6 +35,10 @@ namespace BugTracker.BusinessLogic.Company
                     list.Add(mapper.Map(model));
             }
             return list;
+        }
+        public IList<CompanyType> LoadIncludeInactive()
+        {
+            return Load();
         }
         public IList<CompanyType> Page(int pageIndex, int pageSize, out int count)
          {
@@ -80,16 +85,20 @@ namespace BugTracker.BusinessLogic.Company
         public CompanyType LoadById(int id)
         {
             var model = db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
         public CompanyType LoadByGuid(Guid guid)
         {
             var model = db.CompanyTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
         public int Count()
         {
             return db.CompanyTypes.Where(models => models.IsDeleted == false).Count();
+        }
+        public int CountIncludeInactive()
+        {
+            return Count();
         }
         
         public bool HasChanged(int id)

@@ -140,7 +140,7 @@ namespace BugTracker.BusinessLogic.Issue
         public Category LoadById(int id)
         {
             var item = db.Categories.Where(models => models.CategoryID == id && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(item);
+            return item != null ? mapper.Map(item) : null;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace BugTracker.BusinessLogic.Issue
         public Category LoadByGuid(Guid guid)
         {
             var item = db.Categories.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(item);
+            return item != null ? mapper.Map(item) : null;
         }
 
         /// <summary>

@@ -181,7 +181,7 @@ namespace BugTracker.BusinessLogic.Issue
                 .Where(models => models.IssuePriorityTypeID == id && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            return mapper.Map(issuePriorityType);
+            return issuePriorityType != null ? mapper.Map(issuePriorityType) : null;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace BugTracker.BusinessLogic.Issue
                 .Where(models => models.RowGuid == guid && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            return mapper.Map(issuePriorityType);
+            return issuePriorityType != null ? mapper.Map(issuePriorityType) : null;
         }
 
         /// <summary>

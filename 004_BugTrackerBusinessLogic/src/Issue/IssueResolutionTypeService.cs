@@ -182,7 +182,7 @@ namespace BugTracker.BusinessLogic.Issue
             IssueResolutionType value = null;
 
             var dataItem = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsDeleted == false select models).FirstOrDefault();
-            value = mapper.Map(dataItem);
+            value = dataItem != null ? mapper.Map(dataItem) : null;
 
             return value;
         } // METHOD
@@ -200,7 +200,7 @@ namespace BugTracker.BusinessLogic.Issue
             IssueResolutionType value = null;
 
             var dataItem = (from models in db.IssueResolutionTypes where models.RowGuid == guid && models.IsDeleted == false select models).FirstOrDefault();
-            value = mapper.Map(dataItem);
+            value = dataItem != null ? mapper.Map(dataItem) : null;
 
             return value;
         } // METHOD

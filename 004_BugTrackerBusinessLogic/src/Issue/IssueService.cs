@@ -113,10 +113,11 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<BugTracker.BusinessEntities.Entities.Issue.Issue> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<BugTracker.BusinessEntities.Entities.Issue.Issue> returnModels = null;
-            count = Count();
             object whereValue = LiteralValue(ColumnType(whereColumn), whereClause);
             ColumnType(sortColumn);
-            var returnData = db.Issues.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereValue).OrderBy("it." + sortColumn + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = db.Issues.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereValue);
+            count = filtered.Count();
+            var returnData = filtered.OrderBy("it." + sortColumn + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
             if (returnData != null)
             {
                 returnModels = new List<BugTracker.BusinessEntities.Entities.Issue.Issue>();
@@ -135,7 +136,7 @@ namespace BugTracker.BusinessLogic.Issue
         public BugTracker.BusinessEntities.Entities.Issue.Issue LoadById(int id)
         {
             var returnData = db.Issues.Where(models => models.IssueID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(returnData);
+            return returnData != null ? mapper.Map(returnData) : null;
         }
 
         /// <summary>
@@ -145,7 +146,7 @@ namespace BugTracker.BusinessLogic.Issue
         public BugTracker.BusinessEntities.Entities.Issue.Issue LoadByGuid(Guid guid)
         {
             var returnData = db.Issues.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(returnData);
+            return returnData != null ? mapper.Map(returnData) : null;
         }
 
         /// <summary>
@@ -281,8 +282,9 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<BugTracker.BusinessEntities.Entities.Issue.Issue> PageSortWhere(int pageIndex, int pageSize, string whereClause, string sortExpression, out int count)
         {
             IList<BugTracker.BusinessEntities.Entities.Issue.Issue> returnModels = null;
-            count = Count();
-            var returnData = db.Issues.Where(models => models.IsActive == true && models.IsDeleted == false).Where(whereClause).OrderBy(sortExpression).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = db.Issues.Where(models => models.IsDeleted == false).Where(whereClause);
+            count = filtered.Count();
+            var returnData = filtered.OrderBy(sortExpression).Skip(pageIndex * pageSize).Take(pageSize);
             if (returnData != null)
             {
                 returnModels = new List<BugTracker.BusinessEntities.Entities.Issue.Issue>();
@@ -323,7 +325,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         private static object LiteralValue(Type type, string text)
         {
-            var body = System.Linq.Dynamic.DynamicExpression.Parse(type, text);
+            var body = DynamicExpressionParser.ParseLambda(new System.Linq.Expressions.ParameterExpression[0], type, text).Body;
             return System.Linq.Expressions.Expression.Lambda(body).Compile().DynamicInvoke();
         }
 

@@ -53,7 +53,7 @@ namespace BugTracker.BusinessLogic.Issue {
                 value.IssueSeverityTypeID = result.IssueSeverityTypeID;
             }
             value.Name = result.Name;
-            result.Image = value.Image;
+            value.Image = result.Image;
             value.IsActive = result.IsActive;
             value.IsDeleted = result.IsDeleted;
             value.RowGuid = result.RowGuid;
@@ -69,7 +69,7 @@ namespace BugTracker.BusinessLogic.Issue {
                 value.IssueSeverityTypeID = result.IssueSeverityTypeID;
             }
             value.Name = result.Name;
-            result.Image = value.Image;
+            value.Image = result.Image;
             value.IsActive = result.IsActive;
             value.IsDeleted = result.IsDeleted;
             value.RowGuid = result.RowGuid;

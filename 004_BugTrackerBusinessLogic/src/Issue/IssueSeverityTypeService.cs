@@ -169,7 +169,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public IBugTrackerEntities.Issue.IssueSeverityType LoadById(Int32 id) {
             var data = db.IssueSeverityTypes.Where(models => models.IssueSeverityTypeID == id && models.IsActive == true && models.IsDeleted == false)
 										.FirstOrDefault();
-			return this.mapper.Map(data);
+			return data != null ? this.mapper.Map(data) : null;
 		}
 
 		/// <summary>
@@ -179,7 +179,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public IBugTrackerEntities.Issue.IssueSeverityType LoadByGuid(Guid guid) {
             var data = db.IssueSeverityTypes.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false)
 										.FirstOrDefault();
-			return this.mapper.Map(data);
+			return data != null ? this.mapper.Map(data) : null;
 		}
 
 		/// <summary>
@@ -252,7 +252,7 @@ namespace BugTracker.BusinessLogic.Issue {
 				where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
 				select models).First();
 			if (data != null) {
-				this.mapper.Map(data, value);
+				this.mapper.Map(value, data);
 				db.SaveChanges();
 			}
 		}

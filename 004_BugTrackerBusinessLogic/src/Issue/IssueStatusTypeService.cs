@@ -170,7 +170,7 @@ namespace BugTracker.BusinessLogic.Issue
         public IssueStatusType LoadById(int id)
         {
             var item = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == id && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(item);
+            return item != null ? mapper.Map(item) : null;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace BugTracker.BusinessLogic.Issue
         public IssueStatusType LoadByGuid(Guid guid)
         {
             var item = db.IssueStatusTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(item);
+            return item != null ? mapper.Map(item) : null;
         }
 
          /// <summary>

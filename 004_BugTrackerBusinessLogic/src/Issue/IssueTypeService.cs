@@ -129,13 +129,13 @@ namespace BugTracker.BusinessLogic.Issue
         public IssueType LoadById(int id)
         {
             var result = db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(result); ;
+            return result != null ? mapper.Map(result) : null; ;
         }
 
         public IssueType LoadByGuid(Guid guid)
         {
             var result = db.IssueTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(result);
+            return result != null ? mapper.Map(result) : null;
         }
 
         public int Count()

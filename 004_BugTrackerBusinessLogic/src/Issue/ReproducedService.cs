@@ -136,7 +136,7 @@ namespace BugTracker.BusinessLogic.Issue
                         where models.ReproducedID == id
                               && models.IsDeleted == false
                         select models).FirstOrDefault();
-            return mapper.Map(data);
+            return data != null ? mapper.Map(data) : null;
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace BugTracker.BusinessLogic.Issue
                         where models.RowGuid == guid
                               && models.IsDeleted == false
                         select models).FirstOrDefault();
-            return mapper.Map(data);
+            return data != null ? mapper.Map(data) : null;
         }
 
         /// <summary>

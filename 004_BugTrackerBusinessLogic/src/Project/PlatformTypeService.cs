@@ -134,7 +134,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             var PlatformType = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
 
-            return mapper.Map(PlatformType);
+            return PlatformType != null ? mapper.Map(PlatformType) : null;
         }
 
 
@@ -142,7 +142,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             var PlatformType = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
 
-            return mapper.Map(PlatformType);
+            return PlatformType != null ? mapper.Map(PlatformType) : null;
         }
 
 

@@ -78,11 +78,11 @@ namespace BugTracker.BusinessLogic.Project
             result.ProjectManagerID = value.ProjectManagerID;
             result.VersionID = value.VersionID;
             result.BuildID = value.BuildID;
-            value.IsActive = result.IsActive;
-            value.IsDeleted = result.IsDeleted;
-            value.RowGuid = result.RowGuid;
-            value.CreatedOn = result.CreatedOn;
-            value.ModifiedOn = result.ModifiedOn;
+            result.IsActive = value.IsActive;
+            result.IsDeleted = value.IsDeleted;
+            result.RowGuid = value.RowGuid;
+            result.CreatedOn = value.CreatedOn;
+            result.ModifiedOn = value.ModifiedOn;
         }
 
         /// <summary>

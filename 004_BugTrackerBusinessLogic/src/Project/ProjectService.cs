@@ -100,12 +100,12 @@ namespace BugTracker.BusinessLogic.Project
         public BugTracker.BusinessEntities.Entities.Project.Project LoadById(int id)
         {
             DataAccess.Data.Project result = db.Projects.Where(models => models.ProjectID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(result);
+            return result != null ? mapper.Map(result) : null;
         }
         public BugTracker.BusinessEntities.Entities.Project.Project LoadByGuid(Guid guid)
         {
             DataAccess.Data.Project result = db.Projects.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return mapper.Map(result);
+            return result != null ? mapper.Map(result) : null;
         }
 
         // ----------------------------------------------------------------

@@ -214,7 +214,7 @@ namespace BugTracker.BusinessLogic.Project
                                 models.IsDeleted == false
                           select models).FirstOrDefault();
 
-            return mapper.Map(result);
+            return result != null ? mapper.Map(result) : null;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace BugTracker.BusinessLogic.Project
                                 models.IsDeleted == false
                           select models).FirstOrDefault();
 
-            return mapper.Map(result);
+            return result != null ? mapper.Map(result) : null;
         }
 
         #endregion Read Methods

@@ -169,7 +169,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                                       && models.IsActive == true
                                       && models.IsDeleted == false
                              select models).FirstOrDefault();
-            return mapper.Map(selection);
+            return selection != null ? mapper.Map(selection) : null;
         }
         /// <summary>
         /// Return row by guid
@@ -183,7 +183,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                                       && models.IsActive == true
                                       && models.IsDeleted == false
                              select models).FirstOrDefault();
-            return mapper.Map(selection);
+            return selection != null ? mapper.Map(selection) : null;
         }
         /// <summary>
         /// Count active records

@@ -52,12 +52,12 @@ namespace BugTracker.BusinessLogic.WorkLog
             result.EntryDate = value.EntryDate;
             result.Detail = value.Detail;
             result.WorkHours = value.WorkHours;
-            value.IsActive = result.IsActive;
-            value.IsDeleted = result.IsDeleted;
-            value.RowGuid = result.RowGuid;
-            value.CreatedOn = result.CreatedOn;
-            value.ModifiedOn = result.ModifiedOn;
-            value.UserId = result.UserId;
+            result.IsActive = value.IsActive;
+            result.IsDeleted = value.IsDeleted;
+            result.RowGuid = value.RowGuid;
+            result.CreatedOn = value.CreatedOn;
+            result.ModifiedOn = value.ModifiedOn;
+            result.UserId = value.UserId;
         }
 
         public void Map(entities.WorkLog.WorkLog result, BugTrackerModel.WorkLog value, bool includeKey = false)

@@ -161,7 +161,7 @@ namespace BugTracker.BusinessLogic.WorkLog
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
 
         public WorkLogEntity LoadByGuid(Guid guid)
@@ -170,7 +170,7 @@ namespace BugTracker.BusinessLogic.WorkLog
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            return mapper.Map(model);
+            return model != null ? mapper.Map(model) : null;
         }
 
         public int Count()

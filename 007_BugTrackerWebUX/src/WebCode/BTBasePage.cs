@@ -26,17 +26,17 @@ namespace BugTracker.WebUX.WebCode
             // Retrieve the last error that occurred on the server
             Exception exc = Server.GetLastError();
 
-            // Clear the error from the server
-            Server.ClearError();
-
             if (exc as BTBusinessLogicException != null)
             {
+                // Clear the error from the server
+                Server.ClearError();
+
                 // Log the error
                 BTLogger.HandleError(exc);
 
                 // Redirect the browser to the error webpage
                 Response.Redirect(
-                    string.Format("Error.aspx?aspxerrorpath={0}",
+                    string.Format("~/Error.aspx?aspxerrorpath={0}",
                     Request.Url.PathAndQuery));
             }
         }

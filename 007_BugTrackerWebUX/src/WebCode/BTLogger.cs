@@ -9,23 +9,26 @@ namespace BugTracker.WebUX.WebCode
     {
         public static void HandleError(Exception e)
         {
-            // The log entry is built but never written, so the error is not recorded.
             LogEntry log = new LogEntry{ Message = e.Message };
+            Logger.Write(log);
         }
 
         public static void HandleError(BugTrackerExpection e)
         {
             LogEntry log = new LogEntry{ Message = e.Message };
+            Logger.Write(log);
         }
 
         public static void HandleError(BTBusinessLogicException e)
         {
             LogEntry log = new LogEntry { Message = e.Message };
+            Logger.Write(log);
         }
 
         public static void HandleError(BTDataAccessException e)
         {
             LogEntry log = new LogEntry { Message = e.Message };
+            Logger.Write(log);
         }
     }
 }

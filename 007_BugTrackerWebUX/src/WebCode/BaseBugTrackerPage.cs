@@ -22,13 +22,12 @@ namespace BugTracker.WebUX.WebCode
         protected override void OnError(EventArgs e)
         {
             Exception currException = Server.GetLastError();
-            Server.ClearError();
-
             if (currException as BTBusinessLogicException !=null)
             {
+                Server.ClearError();
                 BTLogger.HandleError(currException);
 
-                Response.Redirect(String.Format("Error.aspx?aspxerrorpath={0}",
+                Response.Redirect(String.Format("~/Error.aspx?aspxerrorpath={0}",
                                                 Request.Url.PathAndQuery));
             }
         }

@@ -11,6 +11,7 @@ using BugTracker.BusinessLogic.ReportedBy;
 using BugTracker.BusinessLogic.WorkLog;
 using BugTracker.DataAccess.Data;
 using Unity;
+using Unity.Injection;
 
 namespace BugTracker.WebUX.WebCode {
     /// <summary>
@@ -65,10 +66,8 @@ namespace BugTracker.WebUX.WebCode {
 
             // This single context instance is passed to every service registered below, so all
             // services the container builds share the same context object.
-            var bugTracker = new BugTrackerEntities();
-            // Replaces the context's default connection with the configured one before any service
-            // receives the context.
-            bugTracker.Connection.ConnectionString = localConn;
+            // Built on the configured connection: EF6 refuses a change once the metadata is loaded.
+            var bugTracker = new BugTrackerEntities(localConn);
 
             container = new UnityContainer();
 

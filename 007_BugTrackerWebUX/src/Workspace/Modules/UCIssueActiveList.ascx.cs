@@ -47,7 +47,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
             else
             {
-                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSort(pageIndex, pageCount, where, order, out total);
+                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, "it.IsActive = True", order, out total);
                 // Update GridView
                 ModelBTGridView.VirtualCount = total;
                 ModelBTGridView.DataSource = list;

@@ -5,7 +5,7 @@ using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.BTUser;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.Core.Infrastructure.Exceptions;
-using BugTracker.WebUX.Resources;
+using Resources;
 using BugTracker.WebUX.WebCode;
 using Unity;
 using BugTacker.Common;
@@ -193,9 +193,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     PriorityImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssuePriority, ((Issue)e.Row.DataItem).IssuePriorityTypeID.ToString());
 
                 DropDownList IssuePriorityTypeDropDown = e.Row.FindControl("IssuePriorityTypeDropDown") as DropDownList;
-                // The check tests IssueTypeDropDown, but the lines inside use
-                // IssuePriorityTypeDropDown.
-                if (IssueTypeDropDown != null)
+                if (IssuePriorityTypeDropDown != null)
                 {
                     IssuePriorityTypeDropDown.DataSource = this.priority.Where(x => x.IssuePriorityTypeID == ((Issue)e.Row.DataItem).IssuePriorityTypeID);
                     IssuePriorityTypeDropDown.DataBind();

@@ -66,7 +66,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
             else
             {
-                var records = Global.IoC.Container.Resolve<IIssueService>().PageSort(pageIndex, pageCount, initialFilter, orderBy, out recordCount);
+                var records = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, "it.IsActive = False", orderBy, out recordCount);
                 ModelBTGridView.VirtualCount = recordCount;
                 ModelBTGridView.DataSource = records;
                 ModelBTGridView.DataBind();

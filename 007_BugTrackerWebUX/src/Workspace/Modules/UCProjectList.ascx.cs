@@ -61,12 +61,10 @@ namespace BugTracker.WebUX.Workspace.Modules
         protected void Page_Load(object sender, EventArgs e)
         {
             ModelBTGridView.BTGridViewPageIndexChanging += new BTGridViewPageIndexChangingHandler(OnPageIndexChanged);
+            // Lookups must load before binding because RowDataBound filters them for each row.
+            LoadRepositories();
             if (!IsPostBack)
             {
-                // The lookup lists are filled only on the first request and are not kept in view
-                // state, so on postback they are empty when rows bind.
-                LoadRepositories();
-                // Lookups must load before binding because RowDataBound filters them for each row.
                 BindData(0, this.ModelBTGridView.PageSize);
             }
         }
@@ -231,8 +229,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
 
-                    // The list returns to page 0 after a delete; lookups are not reloaded, so rows
-                    // rebound on this postback have empty drop-downs.
+                    // The list returns to page 0 after a delete.
                     BindData(0, this.ModelBTGridView.PageSize);
                 }
                 catch (BugTrackerExpection ex)

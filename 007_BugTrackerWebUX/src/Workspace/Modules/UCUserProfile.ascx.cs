@@ -138,6 +138,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
             // A zero id marks the record as new for the service.
             entity.BTUserID = 0;
+            entity.UserId = new Guid(BTSecurity.GetUserId());
             entity.FirstName = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(FirstNameTextBox.Text, 50));
             entity.LastName = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(LastNameTextBox.Text, 50));           
             entity.WorkPhone = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(WorkTextBox.Text, 50));

@@ -87,7 +87,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 				ImageButton imageButton = (e.Row.FindControl("DeleteImageButton") as ImageButton);
 				if (imageButton != null)
 				{
-					imageButton.OnClientClick = BugTracker.WebUX.Resources.Phrases.JavaScriptDeleteConfirm;
+					imageButton.OnClientClick = Resources.Phrases.JavaScriptDeleteConfirm;
 				}
 
 				Image TypeImage = (e.Row.FindControl("TypeImage") as Image);
@@ -125,7 +125,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 				{
 					int imageId = Convert.ToInt32(this.ModelBTGridView.DataKeys[row.RowIndex].Value);
 					Global.IoC.Container.Resolve<ICompanyTypeService>().DeleteObject(imageId);
-					ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.DeleteSuccessful;
+					ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
 					ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 					// Rebinds from page 0 so that deleting the last row on a page cannot leave an
 					// empty page showing.

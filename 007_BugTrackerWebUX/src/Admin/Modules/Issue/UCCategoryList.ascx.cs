@@ -48,7 +48,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             ActionInfoBox.Visible = true;
             ActionInfoBox.Text = message;
-            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Error;
         }
 
         private void OnPageIndexChanged(object sender, BTPagerEventArgs e)

@@ -37,16 +37,15 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
 
         /// <summary>
-        /// The info boxes are reset to their adding defaults on every load; edit mode replaces the
-        /// message only on the first request.
+        /// The action box is reset on every load; the adding or editing message is set on the
+        /// first request only and kept in view state.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
             ActionInfoBox.Text = "Ready";
-            SetInfoBoxAdding();
 
             if (!this.Page.IsPostBack)
-            { ValidateUrlParam(); }
+            { SetInfoBoxAdding(); ValidateUrlParam(); }
 
             InitButtonPanel();
         }
@@ -242,7 +241,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             else
             {
                 // With no preview done, the file posted with Submit is used; an invalid file shows
-                // a warning, but the insert still goes ahead with no image.
+                // a warning and nothing is inserted.
                 if (ImageFileUpload.HasFile)
                 {
                     if (IsFileValid(ImageFileUpload.PostedFile))
@@ -258,6 +257,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     else
                     {
                         SetInfoBoxFileInvalid();
+                        return;
                     }
                 }
                 else
@@ -285,6 +285,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 MessageInfoBox.Text = Phrases.EditingRecord;
                 MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Info;
                 ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+                IsEdit = true;
             }
             catch (BugTrackerExpection x)
             {

@@ -59,10 +59,10 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		{
 			// Reset on every request, so a message only lasts for the postback that set it.
 			this.ActionInfoBox.Text = "Ready";
-			SetInfoBoxAdding();
 
 			if (!this.Page.IsPostBack)
 			{
+				SetInfoBoxAdding();
 				// Runs only on the first GET. On later postbacks Key, IsEdit and Entity are
 				// expected to come from the base control's persisted state.
 				ValidateUrlParam();				
@@ -146,7 +146,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxFileInvalid()
 		{
 			this.ActionInfoBox.Visible = true;
-			this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.FileIsInvalid;
+			this.ActionInfoBox.Text = Resources.Phrases.FileIsInvalid;
 			this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Information;
 		}
 		#endregion
@@ -155,7 +155,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxNoFileSelected()
 		{
 			this.ActionInfoBox.Visible = true;
-			this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.NoFileSelected;
+			this.ActionInfoBox.Text = Resources.Phrases.NoFileSelected;
 			this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Information;
 		}
 		#endregion
@@ -164,7 +164,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxFileHasInvalidLength()
 		{
 			this.ActionInfoBox.Visible = true;
-			this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.IncorrectFileLength;
+			this.ActionInfoBox.Text = Resources.Phrases.IncorrectFileLength;
 			this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Information;
 		}
 		#endregion
@@ -173,7 +173,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxFileHasIncorrectFormat()
 		{
 			this.ActionInfoBox.Visible = true;
-			this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.IncorrectFileFormat;
+			this.ActionInfoBox.Text = Resources.Phrases.IncorrectFileFormat;
 			this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Information;
 		}
 		#endregion
@@ -182,7 +182,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxAdding()
 		{
 			this.MessageInfoBox.Visible = true;
-			this.MessageInfoBox.Text = BugTracker.WebUX.Resources.Phrases.AddingRecord;
+			this.MessageInfoBox.Text = Resources.Phrases.AddingRecord;
 			this.MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 		}
 		#endregion
@@ -191,7 +191,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private void SetInfoBoxUpdating()
 		{
 			this.MessageInfoBox.Visible = true;
-			this.MessageInfoBox.Text = BugTracker.WebUX.Resources.Phrases.EditingRecord;
+			this.MessageInfoBox.Text = Resources.Phrases.EditingRecord;
 			this.MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 		}
 		#endregion
@@ -340,13 +340,13 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				Global.IoC.Container.Resolve<IIssueResolutionTypeService>().InsertObject(e);
 				this.Entity = Global.IoC.Container.Resolve<IIssueResolutionTypeService>().LoadByGuid(rowGuid);
 				
-				this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.InsertSuccessful;
+				this.ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
 				this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
-				this.MessageInfoBox.Text = BugTracker.WebUX.Resources.Phrases.EditingRecord;
+				this.MessageInfoBox.Text = Resources.Phrases.EditingRecord;
 				this.MessageInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
-				// After a successful insert the screen looks like an edit (Update label, editing
-				// message). IsEdit is not changed here, though.
+				// After a successful insert the control edits the new record.
 				this.ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+				this.IsEdit = true;
 			}
 
 			catch (BugTrackerExpection be)
@@ -403,7 +403,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 			{
 				Global.IoC.Container.Resolve<IIssueResolutionTypeService>().UpdateObject(e);
 				this.Entity = Global.IoC.Container.Resolve<IIssueResolutionTypeService>().LoadByGuid(e.RowGuid);
-				this.ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.UpdateSuccessful;
+				this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
 				this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 			}
 			catch (BugTrackerExpection be)

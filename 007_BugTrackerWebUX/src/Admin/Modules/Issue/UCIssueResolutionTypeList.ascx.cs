@@ -180,7 +180,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             // type, so it relies on the box's own visibility.
             ActionInfoBox.Visible = true;
             ActionInfoBox.Text = message;
-            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Error;
         }
         #endregion
         /// <summary>

@@ -33,12 +33,12 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     protected void Page_Load(object sender, EventArgs e)
     {
 
-      // Page_Load runs on every request, so these messages are reset each time and the edit and
-      // save paths overwrite them later in the request.
+      // Page_Load runs on every request, so the action message is reset each time; the adding
+      // message is set on the first GET only and the edit and save paths overwrite it.
       ActionInfoBox.Text = "Ready";
-      SetInfoBoxAdding();
       if (!Page.IsPostBack)
       {
+        SetInfoBoxAdding();
         // Only the first GET reads the query string; on postbacks Key, IsEdit and Entity are
         // expected to hold the record being edited.
         ValidateUrlParam();
@@ -263,8 +263,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
             }
             else {
-              // An invalid file only shows a warning; the insert still goes ahead with no image.
               SetInfoBoxFileInvalid();
+              return;
             }
           }
           else {
@@ -294,9 +294,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
           ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
           MessageInfoBox.Text = Resources.Phrases.EditingRecord;
           MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Normal;
-          // The button now reads Update, but IsEdit is left unchanged, so a second submit goes
-          // through SaveAdding and inserts again.
           ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+          IsEdit = true;
 
         }
         catch (BugTrackerExpection ex)

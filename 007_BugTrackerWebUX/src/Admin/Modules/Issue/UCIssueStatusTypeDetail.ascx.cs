@@ -40,18 +40,18 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		}
 
 		/// <summary>
-		/// The info boxes are reset to their adding state on every request, so any message set by a
-		/// handler only lasts for that one response.
+		/// The action box is reset on every request, so a message set by a handler only lasts for
+		/// that one response; the adding or editing message is set on the first request.
 		/// </summary>
 		protected void Page_Load(object sender, EventArgs e)
 		{
 			ActionInfoBox.Text = "Ready";
-			SetInfoBoxAdding();
 
 			// The query string is only read on the first request; after that IsEdit and Key come
 			// from the base control's saved state.
 			if (!Page.IsPostBack)
 			{
+				SetInfoBoxAdding();
 				ValidateUrlParam();
 			}
 
@@ -334,6 +334,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
 				//Set the new button text
 				ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+				this.IsEdit = true;
 			}
 			catch (BugTrackerExpection ex)
 			{

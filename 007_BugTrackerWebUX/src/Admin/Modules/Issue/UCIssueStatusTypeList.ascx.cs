@@ -38,7 +38,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             ActionInfoBox.Visible = true;
             ActionInfoBox.Text = message;
-            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
         }
 
         private void OnPageIndexChanged(object sender, BugTracker.BTGridView.BTPagerEventArgs e)

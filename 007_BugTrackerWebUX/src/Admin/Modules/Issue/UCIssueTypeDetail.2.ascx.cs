@@ -36,11 +36,10 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             // Reset on every request, so a message from a previous postback is not carried over.
             ActionInfoBox.Text = "Ready";
-            this.SetInfoBoxAdding();
 
-            // Only the first request reads the query string; on postbacks the key and edit flag
-            // come from the base control's state.
-            if (!this.Page.IsPostBack) ValidateUrlParam();
+            // Only the first request sets the adding message and reads the query string; on
+            // postbacks the message, key and edit flag come from the controls' state.
+            if (!this.Page.IsPostBack) { this.SetInfoBoxAdding(); ValidateUrlParam(); }
 
             // Runs on every request because button Click handlers must be attached again on each
             // postback for the events to fire.
@@ -263,9 +262,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             {
                 IIssueTypeService iSvc = Global.IoC.Container.Resolve<IIssueTypeService>();
                 iSvc.InsertObject(ent);
-                // After reloading the new row, the button caption switches to Update; IsEdit is
-                // not changed here, so a further submit still takes the add path.
+                // After reloading the new row, the control edits it.
                 this.Entity = iSvc.LoadByGuid(guid);
+                this.IsEdit = true;
 
                 this.ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;

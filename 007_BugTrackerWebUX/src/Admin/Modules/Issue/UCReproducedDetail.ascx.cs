@@ -17,15 +17,15 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         #region Life Cycle
 
         /// <summary>
-        /// Runs on every request: the info boxes are reset and the button handlers re-attached; the
-        /// query string is only read on the first load.
+        /// Runs on every request: the action box is reset and the button handlers re-attached; the
+        /// adding message and the query string are only handled on the first load.
         /// </summary>
         protected void Page_Load(object sender, System.EventArgs e)
         {
             ActionInfoBox.Text = "Ready";
-            SetInfoBoxAdding();
             if (!this.Page.IsPostBack)
             {
+                SetInfoBoxAdding();
                 ValidateUrlParam();
             }
             InitButtonPanel();
@@ -110,7 +110,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             ActionInfoBox.Visible = true;
             ActionInfoBox.Text = message;
-            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
         }
         
         /// <summary>

@@ -38,13 +38,13 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         #region Life Cycle
         
         /// <summary>
-        /// Runs on every request: the info boxes are reset to the adding state and the button
+        /// Runs on every request: the info boxes are reset (to adding unless editing) and the button
         /// handlers re-attached each time, while the query string is only read on the first load.
         /// </summary>
         protected void Page_Load(object sender, System.EventArgs e)
         {
             ActionInfoBox.Text = "Ready";
-            SetInfoBoxAdding();
+            if (!this.IsEdit) SetInfoBoxAdding();
             if (!this.Page.IsPostBack)
             {
                 ValidateUrlParam();
@@ -169,7 +169,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         {
             ActionInfoBox.Visible = true;
             ActionInfoBox.Text = message;
-            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Warning;
+            ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
         }
 
         private bool SessionHasFile()

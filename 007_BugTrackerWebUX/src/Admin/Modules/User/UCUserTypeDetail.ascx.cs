@@ -37,13 +37,13 @@ namespace BugTracker.WebUX.Admin.Modules.User
 		}
 
 		/// <summary>
-		/// The info boxes are reset to their adding state on every request, so any message set by a
+		/// The info boxes are reset on every request (to adding unless editing), so any message set by a
 		/// handler only lasts for that one response.
 		/// </summary>
 		protected void Page_Load(object sender, EventArgs e)
 		{
 			ActionInfoBox.Text = "Ready";
-			SetInfoBoxAdding();
+			if (!this.IsEdit) SetInfoBoxAdding();
 
 			// The query string is only read on the first request; after that IsEdit and Key come
 			// from the base control's saved state.
@@ -328,6 +328,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 
 				//Set the new button text
 				ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+				this.IsEdit = true;
 			}
 			catch (BugTrackerExpection ex)
 			{

@@ -86,7 +86,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				ImageButton imageButton = (e.Row.FindControl("DeleteImageButton") as ImageButton);
 				if (imageButton != null)
 				{
-					imageButton.OnClientClick = BugTracker.WebUX.Resources.Phrases.JavaScriptDeleteConfirm;
+					imageButton.OnClientClick = Resources.Phrases.JavaScriptDeleteConfirm;
 				}
 
 				Image TypeImage = (e.Row.FindControl("TypeImage") as Image);
@@ -124,7 +124,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				{
 					int imageId = Convert.ToInt32(this.ModelBTGridView.DataKeys[row.RowIndex].Value);
 					Global.IoC.Container.Resolve<IUserTypeService>().DeleteObject(imageId);
-					ActionInfoBox.Text = BugTracker.WebUX.Resources.Phrases.DeleteSuccessful;
+					ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
 					ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 					// After a delete the list jumps back to the first page, which avoids landing
 					// on a page that may now be empty.

@@ -1,0 +1,8 @@
+using BugTracker.Core.Infrastructure.Interfaces;
+
+namespace BugTracker.BusinessLogic.ReportedBy
+{
+    public interface IReportedByService : IDataService<BusinessEntities.Entities.ReportedBy.ReportedBy>
+    {
+    }
+}

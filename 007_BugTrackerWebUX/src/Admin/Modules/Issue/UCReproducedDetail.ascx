@@ -1,0 +1,12 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="UCReproducedDetail.ascx.cs" Inherits="BugTracker.WebUX.Admin.Modules.Issue.UCReproducedDetail" %>
+<%@ Register Src="~/Admin/Modules/Shared/UCButtonPanel.ascx" TagPrefix="uc" TagName="UCButtonPanel" %>
+<bti:InfoBox ID="MessageInfoBox" runat="server" />
+<bti:InfoBox ID="ActionInfoBox" runat="server" />
+<table>
+    <tr><td><asp:Label ID="NameLabel" runat="server" Text="Name" AssociatedControlID="NameTextBox" /></td>
+        <td><asp:TextBox ID="NameTextBox" runat="server" MaxLength="50" />
+            <asp:RequiredFieldValidator ID="NameValidator" runat="server" ControlToValidate="NameTextBox" ErrorMessage="Name is required" Display="Dynamic" /></td></tr>
+    <tr><td><asp:Label ID="ActiveLabel" runat="server" Text="Active" AssociatedControlID="IsActiveCheckBox" /></td>
+        <td><asp:CheckBox ID="IsActiveCheckBox" runat="server" /></td></tr>
+</table>
+<uc:UCButtonPanel ID="ButtonPanel" runat="server" />

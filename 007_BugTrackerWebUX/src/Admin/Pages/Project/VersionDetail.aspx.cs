@@ -1,0 +1,11 @@
+using System;
+
+namespace BugTracker.WebUX.Admin.Pages.Project
+{
+    public partial class VersionDetail : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

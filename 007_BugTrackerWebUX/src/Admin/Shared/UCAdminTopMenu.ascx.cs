@@ -1,0 +1,8 @@
+using System.Web.UI;
+
+namespace BugTracker.WebUX.Admin.Shared
+{
+    public partial class UCAdminTopMenu : UserControl
+    {
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="fetchimage.aspx.cs" Inherits="BugTracker.WebUX.Admin.fetchimage" %>

@@ -1,0 +1,4 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="UCPasswordRecovery.ascx.cs" Inherits="BugTracker.WebUX.Modules.Shared.UCPasswordRecovery" %>
+<asp:PasswordRecovery ID="PasswordRecovery1" runat="server">
+    <MailDefinition Subject="BugTracker password" />
+</asp:PasswordRecovery>

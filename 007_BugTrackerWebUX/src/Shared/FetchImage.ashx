@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="FetchImage.ashx.cs" Class="BugTracker.WebUX.Shared.FetchImage" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="FetchSessionImage.ashx.cs" Class="BugTracker.WebUX.Shared.FetchSessionImage" %>
