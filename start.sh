@@ -35,7 +35,6 @@ if [ ! -f "$DATA/aspnetdb.sqlite" ]; then
     INSERT INTO UsersInRoles VALUES ('admin', 'administrator', '/'), ('admin', 'workspace', '/');"
   mv "$DATA/aspnetdb.sqlite.new" "$DATA/aspnetdb.sqlite"
 fi
-mkdir -p /tmp/bugtracker-mail
 # --- end of membership database ---
 
 RUN=$(mktemp -d)
@@ -57,6 +56,7 @@ http {
     listen 127.0.0.1:$PORT;
     root $SITE;
     index Default.aspx;
+    location ~ ^/(App_Data|bin)/ { return 404; }
     location / {
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";

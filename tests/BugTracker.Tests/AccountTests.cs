@@ -17,12 +17,13 @@ using Xunit;
 
 namespace BugTracker.Tests
 {
-    // UCRegister's Finish handler and UCUserProfile's Submit, each in a fresh AppDomain (see SiteTests) whose config is
-    // App.config with a new BugTracker db and the site's membership and role providers on a new aspnetdb.
+    // UCRegister's Finish handler and UCUserProfile's Submit, run by the site's own code in one AppDomain of their own
+    // (see SiteTests; Mono crashes on a second one) on a new BugTracker db and a new aspnetdb from 007's aspnetdb.sql.
     [Trait("Category", "Database")]
     public class AccountTests
     {
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic;
+        static readonly Lazy<AppDomain> Site = new Lazy<AppDomain>(Start);
 
         [Fact]
         public void RegisterFinish_StoresProfileLinkedToTheNewUser_InRoleWorkspace()
@@ -33,12 +34,12 @@ namespace BugTracker.Tests
         [Fact]
         public void ProfileSubmit_InsertsOnce_ThenUpdatesTheSameRow()
         {
-            Assert.Equal("1 row, Bea->Beatrix, same row True", Run(Profile));
+            Assert.Equal("1 row, Bea->Beatrix", Run(Profile));
         }
 
         static void Register()
         {
-            var uc = Host(Fill(new UCRegister()));
+            var uc = Host(new UCRegister(), "ann");
             var step = (WizardStep)Field(uc, "UserInfoWizardStep");
             foreach (var box in uc.Controls.OfType<TextBox>().ToList()) { box.Text = box.ID; step.Controls.Add(box); }
             ((CreateUserWizard)Field(uc, "RegisterUserWizzard")).WizardSteps.Add(step);
@@ -49,34 +50,38 @@ namespace BugTracker.Tests
 
         static void Profile()
         {
-            var uc = Host(Fill(new UCUserProfile()));
-            var save = uc.GetType().GetMethod("Save", Fields);
-            var first = (TextBox)Field(uc, "FirstNameTextBox");
-            first.Text = "Bea";
-            save.Invoke(uc, null);
             var service = Global.IoC.Container.Resolve<IBTUserService>();
+            int before = service.Count();
+            var uc = Host(new UCUserProfile(), "bea");
+            var first = (TextBox)Field(uc, "FirstNameTextBox");
+            ((CheckBox)Field(uc, "IsActiveCheckBox")).Checked = true; // as the markup has it
+            foreach (var name in new[] { "Bea", "Beatrix" })
+            {
+                first.Text = name;
+                uc.GetType().GetMethod("Save", Fields).Invoke(uc, null);
+            }
             int id = service.GetBTUserIDByMembershipId((Guid)Membership.GetUser().ProviderUserKey);
-            first.Text = "Beatrix";
-            save.Invoke(uc, null);
-            Result(string.Format("{0} row, Bea->{1}, same row {2}", service.Count(), service.LoadById(id).FirstName, id != 0));
+            Result(string.Format("{0} row, Bea->{1}", service.Count() - before, id == 0 ? "none" : service.LoadById(id).FirstName));
         }
 
-        // Application_Start, a signed-in member "ann" as after the wizard's first step (LoginCreatedUser), a page to hold the control.
-        static T Fill<T>(T control) where T : Control
+        // The control with a new instance in each designer field (as its markup makes them), on a page, for a signed-in new member.
+        static T Host<T>(T control, string user) where T : Control
         {
-            foreach (var f in control.GetType().GetFields(Fields).Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
+            foreach (var f in control.GetType().GetFields(Fields | BindingFlags.DeclaredOnly).Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
             {
-                var child = Fill((Control)Activator.CreateInstance(f.FieldType));
+                var child = (Control)Activator.CreateInstance(f.FieldType);
+                if (child is UserControl) Host(child, null);
                 child.ID = f.Name;
                 f.SetValue(control, child);
                 control.Controls.Add(child);
             }
-            return control;
-        }
-
-        static T Host<T>(T control) where T : Control
-        {
+            if (user == null) return control;
+            MembershipCreateStatus status;
+            Membership.CreateUser(user, "secret1!", user + "@example.org", "q", "a", true, out status);
+            HttpContext.Current = null;
             var page = new Page();
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(user), new string[0]);
             typeof(Page).GetField("_response", Fields).SetValue(page, HttpContext.Current.Response);
             page.Controls.Add(control);
             page.Validate();
@@ -89,43 +94,45 @@ namespace BugTracker.Tests
 
         static string Run(CrossAppDomainDelegate job)
         {
+            Site.Value.DoCallBack(job);
+            return (string)Site.Value.GetData("result");
+        }
+
+        static AppDomain Start()
+        {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bt-accounts-" + Guid.NewGuid().ToString("N"))).FullName;
             var site = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(site, "007_BugTrackerWebUX"))) site = Path.GetDirectoryName(site.TrimEnd('/'));
-            site = Path.Combine(site, "007_BugTrackerWebUX");
-            var members = Path.Combine(dir, "aspnetdb.sqlite");
-            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + members))
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(dir, "aspnetdb.sqlite")))
             using (var command = connection.CreateCommand())
             {
                 connection.Open();
-                command.CommandText = File.ReadAllText(Path.Combine(site, "aspnetdb.sql")) + "INSERT INTO Roles VALUES ('workspace', '/');";
+                command.CommandText = File.ReadAllText(Path.Combine(site, "007_BugTrackerWebUX", "aspnetdb.sql")) + "INSERT INTO Roles VALUES ('workspace', '/');";
                 command.ExecuteNonQuery();
             }
             var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            var web = XDocument.Load(Path.Combine(site, "src", "Web.config")).Root.Element("system.web");
-            config.Root.Add(new XElement("system.web", web.Element("membership"), web.Element("roleManager")));
-            config.Root.Element("connectionStrings").Elements("add").First(e => (string)e.Attribute("name") == "BugTrackerEntities").SetAttributeValue("connectionString", TestDatabase.Create());
+            config.Root.Element("connectionStrings").Elements("add").First(e => (string)e.Attribute("name") == "BugTrackerEntities")
+                .SetAttributeValue("connectionString", TestDatabase.Create());
             var setup = AppDomain.CurrentDomain.SetupInformation;
             setup.ConfigurationFile = Path.Combine(dir, "test.config");
             config.Save(setup.ConfigurationFile);
             var domain = AppDomain.CreateDomain("accounts", null, setup);
-            try
-            {
-                domain.SetData("DataDirectory", dir);
-                domain.DoCallBack(Start);
-                domain.DoCallBack(job);
-                return (string)domain.GetData("result");
-            }
-            finally { AppDomain.Unload(domain); }
+            domain.SetData("DataDirectory", dir);
+            domain.SetData(".appPath", dir + "/");
+            domain.SetData(".appVPath", "/");
+            domain.DoCallBack(ApplicationStart);
+            return domain;
         }
 
-        static void Start()
+        // Once System.Web reads its configuration, the domain sees machine.config only: Mono's default providers there are
+        // SqliteMembershipProvider and SqliteRoleProvider on |DataDirectory|/aspnetdb.sqlite, with roles switched off.
+        static void ApplicationStart()
         {
             typeof(Global).GetMethod("Application_Start", Fields).Invoke(new Global(), new object[] { null, EventArgs.Empty });
-            MembershipCreateStatus status;
-            Membership.CreateUser("ann", "secret1", "ann@example.org", "q", "a", true, out status);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity("ann"), new string[0]);
+            // The site's App_GlobalResources: the test assembly embeds its resx files.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) => e.Name.StartsWith("App_GlobalResources") ? typeof(AccountTests).Assembly : null;
+            Roles.Enabled = true;
+            Roles.RoleExists("workspace");
         }
     }
 }
