@@ -134,6 +134,12 @@ namespace BugTracker.BTGridView {
 			get { return AllowPaging && VirtualCount > 0 ? (VirtualCount + PageSize - 1) / PageSize : base.PageCount; }
 		}
 
+		// Every list rebinds page 1 after a delete, so the pager must mark page 1 too.
+		protected override void OnRowCommand(GridViewCommandEventArgs e) {
+			if (e.CommandName == "Delete") VirtualIndex = 0;
+			base.OnRowCommand(e);
+		}
+
 		// Mono deletes after RowCommand rebinds the grid, so the row may be gone.
 		public override void DeleteRow(int rowIndex) {
 			if (rowIndex < Rows.Count) base.DeleteRow(rowIndex);

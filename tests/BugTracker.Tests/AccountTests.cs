@@ -18,7 +18,7 @@ using Xunit;
 namespace BugTracker.Tests
 {
     // UCRegister's Finish handler and UCUserProfile's Submit, run by the site's own code in one AppDomain of their own
-    // (see SiteTests; Mono crashes on a second one) on a new BugTracker db and a new aspnetdb from 007's aspnetdb.sql.
+    // (SiteTests uses it too: Mono crashes on a second one) on a new BugTracker db and a new aspnetdb from 007's aspnetdb.sql.
     [Trait("Category", "Database")]
     public class AccountTests
     {
@@ -92,7 +92,7 @@ namespace BugTracker.Tests
 
         static void Result(string text) { AppDomain.CurrentDomain.SetData("result", text); }
 
-        static string Run(CrossAppDomainDelegate job)
+        internal static string Run(CrossAppDomainDelegate job)
         {
             Site.Value.DoCallBack(job);
             return (string)Site.Value.GetData("result");

@@ -25,7 +25,7 @@ namespace BugTracker.Tests
             return e;
         }
 
-        // Project 1 holds a1, a3 (active) and a2 (inactive); project 2 holds b1 (active).
+        // The first project holds a1, a3 (active) and a2 (inactive); the second holds b1 (active).
         static IssueService Seed(out int first)
         {
             var connection = TestDatabase.Create();

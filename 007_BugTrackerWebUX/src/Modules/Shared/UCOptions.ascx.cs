@@ -32,6 +32,8 @@ namespace BugTracker.WebUX.Modules.Shared
         {
             ProjectDropDown.DataSource = Global.IoC.Container.Resolve<IProjectService>().Load();
             ProjectDropDown.DataBind();
+            // Keeps the project chosen earlier in this session instead of falling back to the first.
+            BugTacker.Common.CommonRoutines.DropDownSelectByValue(ProjectDropDown, BTSession.ProjectID);
         }
 
         protected void ProjectDropDown_OnSelectedIndexChanged(object sender, EventArgs e)
@@ -41,6 +43,8 @@ namespace BugTracker.WebUX.Modules.Shared
             // gets project 0.
             int.TryParse(ProjectDropDown.SelectedValue.ToString(), out retVal);
             BTSession.ProjectID = retVal;
+            // A real change reloads the page, so lists bound before this event show the new project.
+            if (sender != null) Response.Redirect(Request.RawUrl);
         }
     }
 }

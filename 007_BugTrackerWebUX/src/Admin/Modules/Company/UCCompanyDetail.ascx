@@ -8,6 +8,6 @@
 <tr><td><asp:Label ID="CompanyTypeLabel" runat="server" AssociatedControlID="CompanyTypeDropDown" Text="Type" /></td><td><asp:DropDownList ID="CompanyTypeDropDown" runat="server" DataTextField="Name" DataValueField="CompanyTypeID" /></td></tr>
 <tr><td><asp:Label ID="AddressLabel" runat="server" AssociatedControlID="AddressTextBox" Text="Address" /></td><td><asp:TextBox ID="AddressTextBox" runat="server" MaxLength="255" /></td></tr>
 <tr><td><asp:Label ID="PhoneLabel" runat="server" AssociatedControlID="PhoneTextBox" Text="Phone" /></td><td><asp:TextBox ID="PhoneTextBox" runat="server" MaxLength="50" /></td></tr>
-<tr><td><asp:Label ID="ActiveLabel" runat="server" AssociatedControlID="IsActiveCheckBox" Text="Active" /></td><td><asp:CheckBox ID="IsActiveCheckBox" runat="server" /></td></tr>
+<tr><td><asp:Label ID="ActiveLabel" runat="server" AssociatedControlID="IsActiveCheckBox" Text="Active" /></td><td><asp:CheckBox ID="IsActiveCheckBox" runat="server" Checked="true" /></td></tr>
 </table>
 <uc:UCButtonPanel ID="ButtonPanel" runat="server" />

@@ -7,6 +7,6 @@
         <td><asp:TextBox ID="NameTextBox" runat="server" MaxLength="50" />
             <asp:RequiredFieldValidator ID="NameValidator" runat="server" ControlToValidate="NameTextBox" ErrorMessage="Name is required" Display="Dynamic" /></td></tr>
     <tr><td><asp:Label ID="ActiveLabel" runat="server" Text="Active" AssociatedControlID="IsActiveCheckBox" /></td>
-        <td><asp:CheckBox ID="IsActiveCheckBox" runat="server" /></td></tr>
+        <td><asp:CheckBox ID="IsActiveCheckBox" runat="server" Checked="true" /></td></tr>
 </table>
 <uc:UCButtonPanel ID="ButtonPanel" runat="server" />

@@ -7,7 +7,7 @@
         <td><asp:TextBox ID="NameTextBox" runat="server" MaxLength="50" />
             <asp:RequiredFieldValidator ID="NameValidator" runat="server" ControlToValidate="NameTextBox" ErrorMessage="Name is required" Display="Dynamic" /></td></tr>
     <tr><td><asp:Label ID="ActiveLabel" runat="server" Text="Active" AssociatedControlID="IsActiveCheckBox" /></td>
-        <td><asp:CheckBox ID="IsActiveCheckBox" runat="server" /></td></tr>
+        <td><asp:CheckBox ID="IsActiveCheckBox" runat="server" Checked="true" /></td></tr>
     <tr><td><asp:Label ID="SelectLabel" runat="server" Text="Image" AssociatedControlID="ImageFileUpload" /></td>
         <td><asp:FileUpload ID="ImageFileUpload" runat="server" />
             <asp:RequiredFieldValidator ID="ImageFileUploadValidator" runat="server" ControlToValidate="ImageFileUpload" ErrorMessage="Select an image" Display="Dynamic" Enabled="false" />

@@ -4,6 +4,6 @@
 <bti:InfoBox ID="ActionInfoBox" runat="server" />
 <table>
 <tr><td><asp:Label ID="NameLabel" runat="server" AssociatedControlID="NameTextBox" Text="Name" /></td><td><asp:TextBox ID="NameTextBox" runat="server" MaxLength="50" /> <asp:RequiredFieldValidator ID="NameValidator" runat="server" ControlToValidate="NameTextBox" ErrorMessage="Name is required" Display="Dynamic" /></td></tr>
-<tr><td><asp:Label ID="ActiveLabel" runat="server" AssociatedControlID="IsActiveCheckBox" Text="Active" /></td><td><asp:CheckBox ID="IsActiveCheckBox" runat="server" /></td></tr>
+<tr><td><asp:Label ID="ActiveLabel" runat="server" AssociatedControlID="IsActiveCheckBox" Text="Active" /></td><td><asp:CheckBox ID="IsActiveCheckBox" runat="server" Checked="true" /></td></tr>
 </table>
 <uc:UCButtonPanel ID="ButtonPanel" runat="server" />
