@@ -960,24 +960,6 @@ namespace BugTracker.DataAccess.Data
             set { if (_SettingID != value) { ReportPropertyChanging("SettingID"); _SettingID = StructuralObject.SetValidValue(value); ReportPropertyChanged("SettingID"); } }
         }
         private Int32 _SettingID;
-
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public String Name
-        {
-            get { return _Name; }
-            set { ReportPropertyChanging("Name"); _Name = StructuralObject.SetValidValue(value, true); ReportPropertyChanged("Name"); }
-        }
-        private String _Name;
-
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public String Value
-        {
-            get { return _Value; }
-            set { ReportPropertyChanging("Value"); _Value = StructuralObject.SetValidValue(value, true); ReportPropertyChanged("Value"); }
-        }
-        private String _Value;
     }
     
     [EdmEntityTypeAttribute(NamespaceName="BugTrackerModel", Name="Verb")]

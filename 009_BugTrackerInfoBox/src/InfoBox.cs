@@ -7,7 +7,6 @@ namespace BugTracker.InfoBox
     /// <summary>
     /// Shows a message styled by its type (css class "infobox infobox-error|warning|success|info").
     /// </summary>
-    [ToolboxData("<{0}:InfoBox runat=server></{0}:InfoBox>")]
     public class InfoBox : WebControl
     {
         public enum MsgType

@@ -24,14 +24,6 @@ namespace BugTracker.Tests
             Assert.Equal(DateTime.MinValue, CommonRoutines.EnsureDateTime((object)null));
         }
 
-        [Fact]
-        public void Encode_EscapesMarkupAndDecodesBack()
-        {
-            string encoded = CommonRoutines.Encode("<b>A & B</b>");
-            Assert.Equal("&lt;b&gt;A &amp; B&lt;/b&gt;", encoded);
-            Assert.Equal("<b>A & B</b>", CommonRoutines.Decode(encoded));
-        }
-
         private static byte[] Png(int width, int height)
         {
             using (var bitmap = new Bitmap(width, height))

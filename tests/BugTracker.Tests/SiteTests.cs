@@ -1,7 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Web;
 using BugTracker.WebUX;
 using BugTracker.WebUX.WebCode;
 using Unity;
@@ -30,15 +30,16 @@ namespace BugTracker.Tests
             AppDomain.CurrentDomain.SetData("result", resolved + " services resolved");
         }
 
-        [Fact]
-        public void BTLoggerEntryReachesTheLog()
+        [Fact, Trait("Category", "Database")]
+        public void BTLoggerEntryReachesTheSiteLog()
         {
-            var log = new StringWriter();
-            var listener = new TextWriterTraceListener(log);
-            Trace.Listeners.Add(listener);
-            try { BTLogger.HandleError(new Exception("site-test-failure")); }
-            finally { Trace.Listeners.Remove(listener); }
-            Assert.Contains("site-test-failure", log.ToString());
+            Assert.Contains("site-test-failure", AccountTests.Run(LogAndRead));
+        }
+
+        static void LogAndRead()
+        {
+            BTLogger.HandleError(new Exception("site-test-failure"));
+            AppDomain.CurrentDomain.SetData("result", File.ReadAllText(Path.Combine(HttpRuntime.AppDomainAppPath, "App_Data", "BugTracker.log")));
         }
     }
 }

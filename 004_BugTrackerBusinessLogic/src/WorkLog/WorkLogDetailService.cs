@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic.Core;
+using System.Linq.Dynamic;
 using BugTracker.BusinessEntities.Entities.WorkLog;
 using BugTracker.DataAccess.Data;
 namespace BugTracker.BusinessLogic.WorkLog

@@ -1,7 +1,7 @@
 using System;
 using BugTracker.BusinessEntities.Entities.Project;
 using BugTracker.DataAccess.Data;
-using System.Linq.Dynamic.Core;
+using System.Linq.Dynamic;
 
 namespace BugTracker.BusinessLogic.Project.ProjectDetail
 {

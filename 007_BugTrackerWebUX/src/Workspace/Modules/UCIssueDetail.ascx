@@ -49,4 +49,4 @@
     <asp:Button ID="OkButton" runat="server" Text="OK" CausesValidation="false" UseSubmitBehavior="false" />
     <asp:Button ID="CancelButton" runat="server" Text="Cancel" CausesValidation="false" UseSubmitBehavior="false" />
 </asp:Panel>
-<ajaxToolkit:ModalPopupExtender ID="ModalPopupExtender1" runat="server" TargetControlID="AddIssueTypeImage" PopupControlID="PopupPanel" OkControlID="OkButton" CancelControlID="CancelButton" PopupDragHandleControlID="TitlePanel" />
+<ajaxToolkit:ModalPopupExtender ID="ModalPopupExtender1" runat="server" TargetControlID="AddIssueTypeImage" PopupControlID="PopupPanel" OkControlID="OkButton" CancelControlID="CancelButton" />
