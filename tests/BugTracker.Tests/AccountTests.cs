@@ -126,8 +126,10 @@ namespace BugTracker.Tests
 
         // Once System.Web reads its configuration, the domain sees machine.config only: Mono's default providers there are
         // SqliteMembershipProvider and SqliteRoleProvider on |DataDirectory|/aspnetdb.sqlite, with roles switched off.
+        // The EF provider too is registered in code: the container builds each service's context there.
         static void ApplicationStart()
         {
+            TestDatabase.RegisterProvider();
             typeof(Global).GetMethod("Application_Start", Fields).Invoke(new Global(), new object[] { null, EventArgs.Empty });
             // The site's App_GlobalResources: the test assembly embeds its resx files.
             AppDomain.CurrentDomain.AssemblyResolve += (s, e) => e.Name.StartsWith("App_GlobalResources") ? typeof(AccountTests).Assembly : null;

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Web;
+using BugTracker.BusinessEntities.Entities.Company;
+using BugTracker.BusinessLogic.Company;
 using BugTracker.WebUX;
 using BugTracker.WebUX.WebCode;
 using Unity;
@@ -28,6 +31,39 @@ namespace BugTracker.Tests
             int resolved = container.Registrations.Where(r => r.RegisteredType.Name.EndsWith("Service"))
                 .Count(r => r.RegisteredType.IsInstanceOfType(container.Resolve(r.RegisteredType)));
             AppDomain.CurrentDomain.SetData("result", resolved + " services resolved");
+        }
+
+        // As a browser loads a list's pictures through FetchImage.ashx: requests on several threads, each resolving its service.
+        [Fact, Trait("Category", "Database")]
+        public void ApplicationStartContainerServesEveryPictureToParallelLoads()
+        {
+            Assert.Equal("400 of 400 pictures right", AccountTests.Run(LoadPicturesInParallel));
+        }
+
+        static void LoadPicturesInParallel()
+        {
+            var container = Global.IoC.Container;
+            var pictures = Enumerable.Range(1, 10).Select(n => Enumerable.Repeat((byte)n, 65536).ToArray()).ToArray();
+            var ids = pictures.Select(picture =>
+            {
+                var type = new CompanyType { Name = "parallel", Image = picture, IsActive = true, RowGuid = Guid.NewGuid(), CreatedOn = DateTime.Now, ModifiedOn = DateTime.Now };
+                container.Resolve<ICompanyTypeService>().InsertObject(type);
+                return container.Resolve<ICompanyTypeService>().LoadByGuid(type.RowGuid).CompanyTypeID;
+            }).ToArray();
+            int right = 0;
+            var together = new Barrier(8);
+            var threads = Enumerable.Range(0, 8).Select(t => new Thread(() =>
+            {
+                for (int i = t; i < t + 50; i++)
+                {
+                    together.SignalAndWait(TimeSpan.FromSeconds(10));
+                    try { if (container.Resolve<ICompanyTypeService>().LoadImageById(ids[i % 10]).SequenceEqual(pictures[i % 10])) Interlocked.Increment(ref right); }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join(TimeSpan.FromSeconds(60)));
+            AppDomain.CurrentDomain.SetData("result", right + " of 400 pictures right");
         }
 
         [Fact, Trait("Category", "Database")]

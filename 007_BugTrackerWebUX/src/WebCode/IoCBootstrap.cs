@@ -64,12 +64,11 @@ namespace BugTracker.WebUX.WebCode {
             // throws a NullReferenceException here rather than an ApplicationException.
             localConn = WebConfigurationManager.ConnectionStrings[associatedDeveloperDb].ConnectionString;
 
-            // This single context instance is passed to every service registered below, so all
-            // services the container builds share the same context object.
-            // Built on the configured connection: EF6 refuses a change once the metadata is loaded.
-            var bugTracker = new BugTrackerEntities(localConn);
-
             container = new UnityContainer();
+
+            // Each service the container builds gets a context of its own (an ObjectContext is not safe
+            // across threads), built on the configured connection: EF6 refuses a change once the metadata is loaded.
+            container.RegisterType<BugTrackerEntities>(new InjectionConstructor(localConn));
 
             // Register all mappings
             container.RegisterType<IAttachmentMapper, AttachmentMapper>();
@@ -96,64 +95,64 @@ namespace BugTracker.WebUX.WebCode {
 
             // Register all dependencies
             container.RegisterType<IAttachmentService, AttachmentService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IAttachmentMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IAttachmentMapper>()));
 
             // The mapper is resolved once, when Configure runs, not at each Resolve of the
             // service. Every UserTypeService the container builds therefore gets this same mapper
-            // instance and the shared context, and the other services follow the same pattern.
+            // instance and a new context, and the other services follow the same pattern.
             container.RegisterType<IUserTypeService, UserTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IUserTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IUserTypeMapper>()));
 
             container.RegisterType<IBTUserService, BTUserService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IBTUserMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IBTUserMapper>()));
 
             container.RegisterType<ICompanyTypeService, CompanyTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<ICompanyTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<ICompanyTypeMapper>()));
 
             container.RegisterType<ICompanyService, CompanyService>(
-                new InjectionConstructor(bugTracker, container.Resolve<ICompanyMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<ICompanyMapper>()));
 
             container.RegisterType<IPlatformTypeService, PlatformTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IPlatformTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IPlatformTypeMapper>()));
 
             container.RegisterType<IIssuePriorityTypeService, IssuePriorityTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssuePriorityTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssuePriorityTypeMapper>()));
 
             container.RegisterType<IIssueResolutionTypeService, IssueResolutionTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssueResolutionTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssueResolutionTypeMapper>()));
 
             container.RegisterType<IIssueSeverityTypeService, IssueSeverityTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssueSeverityTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssueSeverityTypeMapper>()));
 
             container.RegisterType<IIssueStatusTypeService, IssueStatusTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssueStatusTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssueStatusTypeMapper>()));
 
             container.RegisterType<IIssueTypeService, IssueTypeService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssueTypeMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssueTypeMapper>()));
 
             container.RegisterType<IIssueService, IssueService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IIssueMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IIssueMapper>()));
 
             container.RegisterType<IProjectService, ProjectService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IProjectMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IProjectMapper>()));
 
             container.RegisterType<IBuildService, BuildService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IBuildMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IBuildMapper>()));
 
             container.RegisterType<IVersionService, VersionService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IVersionMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IVersionMapper>()));
 
             container.RegisterType<ICategoryService, CategoryService>(
-                new InjectionConstructor(bugTracker, container.Resolve<ICategoryMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<ICategoryMapper>()));
 
             container.RegisterType<IReproducedService, ReproducedService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IReproducedMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IReproducedMapper>()));
 
             container.RegisterType<IReportedByService, ReportedByService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IReportedByMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IReportedByMapper>()));
 
             container.RegisterType<IWorkLogService, WorkLogService>(
-                new InjectionConstructor(bugTracker, container.Resolve<IWorkLogMapper>()));
+                new InjectionConstructor(typeof(BugTrackerEntities), container.Resolve<IWorkLogMapper>()));
         }
     }
 }

@@ -18,5 +18,14 @@ namespace BugTracker.WebUX.Modules.Shared
         protected void Page_Load(object sender, EventArgs e)
         {
         }
+
+        // Mono's SmtpClient ignores deliveryMethod and specifiedPickupDirectory in system.net/mailSettings/smtp: deliver to that folder here.
+        protected void PasswordRecovery1_SendingMail(object sender, MailMessageEventArgs e)
+        {
+            var smtp = (System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            var folder = System.IO.Directory.CreateDirectory(Server.MapPath(smtp.SpecifiedPickupDirectory.PickupDirectoryLocation)).FullName;
+            new System.Net.Mail.SmtpClient { DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = folder }.Send(e.Message);
+            e.Cancel = true;
+        }
     }
 }

@@ -1,366 +1,216 @@
 using System;
-
+using System.Web.UI;
 using System.Web.UI.WebControls;
-
-using Unity;
-
+using BugTacker.Common;
 using BugTracker.WebUX.WebCode;
 using BugTracker.WebUX.Admin.Modules.AppCode;
-using BugTracker.BusinessLogic.Issue;
+using BugTracker.WebUX.ASCX;
 using BugTracker.BusinessEntities.Entities.Issue;
-using BugTacker.Common;
-using BugTracker.InfoBox;
+using BugTracker.BusinessLogic.Issue;
+using Microsoft.Practices.Unity;
+using BugTracker.BusinessLogic.Enumerations;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.Admin.Modules.Issue
 {
     public partial class UCIssueTypeDetail : BTUserControlBase
     {
-        /// <summary>
-        /// Kept in view state so a preview on one postback is still known when Submit is pressed on
-        /// a later one; absent means false.
-        /// </summary>
-        private bool IsFileSelected
+        #region Method
+
+        [Serializable]
+        class ImageVM
         {
-            get
-            {
-                return ViewState["IsFileSelected"] as bool? ?? default(bool);
-            }
-            set
-            {
-                ViewState["IsFileSelected"] = value;
-            }
+            public string ActiveViewImageUrl;
+            public string ActiveViewText;
+            public int ActiveIndex;
+            public BugTracker.WebUX.WebCode.BTHttpApplication.FileMetaData FileMetaData;
         }
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Reset on every request, so a message from a previous postback is not carried over.
+
             ActionInfoBox.Text = "Ready";
+            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
 
-            // Only the first request sets the adding message and reads the query string; on
-            // postbacks the message, key and edit flag come from the controls' state.
-            if (!this.Page.IsPostBack) { this.SetInfoBoxAdding(); ValidateUrlParam(); }
-
-            // Runs on every request because button Click handlers must be attached again on each
-            // postback for the events to fire.
             InitButtonPanel();
+
+            if (!this.Page.IsPostBack)
+            {
+                ValidateUrlParam();
+            }
         }
+
         private void ValidateUrlParam()
         {
-            var rowId = Request.QueryString["imageid"];
+            string imageId = Request.QueryString[Globals.QueryStringName_IMAGEID];
 
-            if (!string.IsNullOrEmpty(rowId))
+            //Try and the fetch the image (For Update)
+
+            if (!string.IsNullOrEmpty(imageId))
             {
-                int paramId = 0;
-                // A missing, non-numeric or zero imageid leaves the control in add mode.
-                int.TryParse(rowId, out paramId);
+                int idNumber = 0;
 
-                if (paramId != 0)
+                Int32.TryParse(imageId, out idNumber);
+
+                if (idNumber != 0)
                 {
-                    this.Key = paramId;
-                    this.IsEdit = true;
-                    this.SetInfoBoxUpdating();
-                    this.BindData(paramId);
+                    Key = idNumber;
+                    BindData(idNumber);
                 }
             }
+            else
+            {
+                SetInfoBoxAdding();
+            }
         }
-        private void BindData(int id)
+
+        private void BindData(int imageId)
         {
             try
             {
-                IIssueTypeService iSvc = Global.IoC.Container.Resolve<IIssueTypeService>();
-                IssueType ent = iSvc.LoadById(id);
+                IIssueTypeService svcIssueType = Global.IoC.Container.Resolve<IIssueTypeService>();
+                IssueType issueType = svcIssueType.LoadById(imageId);
 
-                if (ent != null)
+                if (issueType != null)
                 {
-                    this.Entity = ent;
-                    NameTextBox.Text = CommonRoutines.Decode(ent.Name);
-                    IsActiveCheckBox.Checked = ent.IsActive;
+                    Entity = issueType;
+                    NameTextBox.Text = CommonRoutines.Decode(issueType.Name);
+                    IsActiveCheckBox.Checked = issueType.IsActive;
+                    SetInfoBoxUpdating();
 
-                    // The stored image goes into session so the image handler can serve it; the
-                    // random d parameter makes each preview URL unique and stops the browser
-                    // reusing a cached image.
-                    BTSession.Image = ent.Image;
-                    this.PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler +
-                                                 "?d=" + Guid.NewGuid().ToString("D");
                 }
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerExpection ex)
             {
-                this.SetInfoBoxError(x.Message);
+                SetInfoBoxError(ex.Message);
             }
         }
+
         private void InitButtonPanel()
         {
-            this.ButtonPanel.PrepareResources();
+            ButtonPanel.PrepareResources();
 
-            this.ButtonPanel.Preview.Visible = true;
-            this.ButtonPanel.Submit.Visible = true;
-            this.ButtonPanel.Return.Visible = true;
+            ButtonPanel.Submit.Visible = true;
+            ButtonPanel.Return.Visible = true;
 
-            this.ButtonPanel.Preview.Click += PreviewButton_Click;
-            this.ButtonPanel.Submit.Click += SubmitButton_Click;
-            this.ButtonPanel.Return.Click += ReturnButton_Click;
+            ButtonPanel.Submit.Click += new EventHandler(SubmitButton_Click);
+            ButtonPanel.Return.Click += new EventHandler(ReturnButton_Click);
+        }   
 
-            // Runs after ValidateUrlParam so IsEdit is already set and the caption reads Update
-            // when editing.
-            if (this.IsEdit) this.ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
-            else this.ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Save;
-        }
-        private void SetInfoBoxFileInvalid()
-        {
-            this.ActionInfoBox.Visible = true;
-            this.ActionInfoBox.Text = Resources.Phrases.FileIsInvalid;
-            this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
-        }
-        private void SetInfoBoxNoFileSelected()
-        {
-            this.ActionInfoBox.Visible = true;
-            this.ActionInfoBox.Text = Resources.Phrases.NoFileSelected;
-            this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
-        }
-        private void SetInfoBoxFileHasInvalidLength()
-        {
-            this.ActionInfoBox.Visible = true;
-            this.ActionInfoBox.Text = Resources.Phrases.IncorrectFileLength;
-            this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
-        }
-        private void SetInfoBoxFileHasIncorrectFormat()
-        {
-            this.ActionInfoBox.Visible = true;
-            this.ActionInfoBox.Text = Resources.Phrases.IncorrectFileFormat;
-            this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
-        }
         private void SetInfoBoxAdding()
         {
-            this.MessageInfoBox.Visible = true;
-            this.MessageInfoBox.Text = Resources.Phrases.AddingRecord;
-            this.MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.AddingRecord;
+            MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
+
+            ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Save;
         }
+
         private void SetInfoBoxUpdating()
         {
-            this.MessageInfoBox.Visible = true;
+            MessageInfoBox.Visible = true;
+            MessageInfoBox.Text = Resources.Phrases.EditingRecord;
+            MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Warning;
 
-            this.MessageInfoBox.Text = Resources.Phrases.EditingRecord;
-            this.MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
+            ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
         }
+
         private void SetInfoBoxError(string message)
         {
-            this.ActionInfoBox.Visible = true;
-            this.ActionInfoBox.Text = message;
-            this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Error;
+            ActionInfoBox.Visible = true;
+            ActionInfoBox.Text = message;
+            ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
+
         }
 
-        private bool SessionHasFile()
-        {
-            return (BTSession.Image != null) ? true : false;
-        }
-        private bool IsFileLengthValid(System.Web.HttpPostedFile file)
-        {
-            // An empty upload has zero length and is rejected.
-            return (file.ContentLength > 0) ? true : false;
-        }
-        private bool IsFileExtensionValid(System.Web.HttpPostedFile file)
-        {
-            return CommonRoutines.IsImageFileExtension(file);
-        }
-        private bool IsFileValid(System.Web.HttpPostedFile file)
-        {
-            return IsFileLengthValid(file) && IsFileExtensionValid(file);
-        }
-
-        private void SaveFileToSession(System.Web.HttpPostedFile file)
-        {
-            BTSession.PostedFile = file;
-        }
-
-        /// <summary>
-        /// Preview step: a valid upload is shrunk to a 32 by 32 thumbnail, kept in session and
-        /// flagged so a later save can use it without uploading again.
-        /// </summary>
-        private void ViewImage()
-        {
-            if (ImageFileUpload.HasFile)
-            {
-                // Stores the posted file in session before validation, so an invalid file is
-                // stored too.
-                this.SaveFileToSession(ImageFileUpload.PostedFile);
-
-                if (IsFileValid(this.ImageFileUpload.PostedFile))
-                {
-                    byte[] theFile = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
-                    byte[] image = CommonRoutines.MakeThumb(theFile, 32, 32);
-                    BTSession.Image = image;
-
-                    this.PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler +
-                                                 "?d=" + Guid.NewGuid().ToString("D");
-                    this.IsFileSelected = true;
-                }
-                else
-                {
-                    SetInfoBoxFileInvalid();
-                }
-            }
-            else
-            {
-                SetInfoBoxNoFileSelected();
-            }
-        }
-        /// <summary>
-        /// Add path. An image is required: either a previewed one from session or a valid file
-        /// posted with this submit; otherwise it warns and saves nothing.
-        /// </summary>
         private void SaveAdding()
         {
-            IssueType ent = new IssueType();
-            // The generated guid is kept so the new row can be reloaded after insert, since the id
-            // is assigned by the store.
-            Guid guid = Guid.NewGuid();
+            IssueType issueType = new IssueType();
+            Guid rowGuid = Guid.NewGuid();
 
-            ent.IssueTypeID = 0;
-
-            // The name is trimmed to at most 50 characters before encoding, so the encoded text
-            // can be longer than 50.
-            ent.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(this.NameTextBox.Text, 50));
-
-            if (this.IsFileSelected) {
-                ent.Image = BTSession.Image; }
-            else
-            {
-                if (this.ImageFileUpload.HasFile)
-                {
-                    if (this.IsFileValid(ImageFileUpload.PostedFile))
-                    {
-                        byte[] image = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
-                        byte[] thumb = CommonRoutines.MakeThumb(image, 32, 32);
-
-                        ent.Image = thumb;
-                        BTSession.Image = thumb;
-                        PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler +
-                                                "?d=" + Guid.NewGuid().ToString("D");
-                    }
-                    else
-                    {
-                        SetInfoBoxFileInvalid();
-                        return;
-                    }
-                }
-                else
-                {
-                    SetInfoBoxNoFileSelected();
-                    return;
-                }
-            }
-
-            ent.IsActive = this.IsActiveCheckBox.Checked;
-            ent.IsDeleted = false;
-            ent.RowGuid = guid;
-            ent.CreatedOn = DateTime.UtcNow;
-            ent.ModifiedOn = DateTime.UtcNow;
+            issueType.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            issueType.IsActive = IsActiveCheckBox.Checked;
+            issueType.IsDeleted = false;
+            issueType.RowGuid = rowGuid;
+            issueType.CreatedOn = DateTime.UtcNow;
+            issueType.ModifiedOn = DateTime.UtcNow;
 
             try
             {
-                IIssueTypeService iSvc = Global.IoC.Container.Resolve<IIssueTypeService>();
-                iSvc.InsertObject(ent);
-                // After reloading the new row, the control edits it.
-                this.Entity = iSvc.LoadByGuid(guid);
-                this.IsEdit = true;
+                IIssueTypeService service = Global.IoC.Container.Resolve<IIssueTypeService>();
+                service.InsertObject(issueType);
 
-                this.ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
-                this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
-                this.MessageInfoBox.Text = Resources.Phrases.EditingRecord;
-                this.MessageInfoBox.MessageType = InfoBox.InfoBox.MsgType.Default;
+                Entity = service.LoadByGuid(rowGuid);
 
-                this.ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
+                ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
+                SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerExpection ex)
             {
-                this.SetInfoBoxError(x.Message);
+                SetInfoBoxError(ex.Message);
             }
+
         }
-        /// <summary>
-        /// Edit path. A new valid upload replaces the image; with no upload the session image is
-        /// kept. An invalid upload only warns, and the save still runs with the previous image.
-        /// </summary>
+
         private void SaveEditing()
         {
-            IssueType ent = (IssueType)this.Entity;
+            IssueType issueType = (IssueType)Entity;
 
-            ent.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(this.NameTextBox.Text, 50));
-
-            if (this.ImageFileUpload.HasFile)
-            {
-                if (this.IsFileValid(ImageFileUpload.PostedFile))
-                {
-                    byte[] image = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
-                    byte[] thumb = CommonRoutines.MakeThumb(image, 32, 32);
-
-                    ent.Image = thumb;
-                    BTSession.Image = thumb;
-                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler +
-                                            "?d=" + Guid.NewGuid().ToString("D");
-                }
-                else
-                {
-                    SetInfoBoxFileInvalid();
-                }
-            }
-            else
-            {
-                // Relies on the session holding this entity's image, set by BindData or an earlier
-                // preview.
-                ent.Image = BTSession.Image;
-            }
-
-            ent.IsActive = this.IsActiveCheckBox.Checked;
-            ent.IsDeleted = false;
-            ent.ModifiedOn = DateTime.UtcNow;
+            issueType.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            issueType.IsActive = IsActiveCheckBox.Checked;
+            issueType.IsDeleted = false;
+            issueType.ModifiedOn = DateTime.UtcNow;
 
             try
             {
-                IIssueTypeService iSvc = Global.IoC.Container.Resolve<IIssueTypeService>();
-                iSvc.UpdateObject(ent);
-                this.Entity = iSvc.LoadByGuid(ent.RowGuid);
+                IIssueTypeService service = Global.IoC.Container.Resolve<IIssueTypeService>();
+                service.UpdateObject(issueType);
 
-                this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
-                this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
+                Entity = service.LoadByGuid(issueType.RowGuid);
+
+                ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
+                SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerExpection ex)
             {
-                this.SetInfoBoxError(x.Message);
+                SetInfoBoxError(ex.Message);
             }
         }
 
         private void Save()
         {
-            // Saves only when the page validators pass; in edit mode, a missing Entity means
-            // nothing is saved.
-            if (this.Page.IsValid)
+            if (Page.IsValid)
             {
-                if (!this.IsEdit)
+                if (Entity == null)
                 {
-                    this.SaveAdding();
+                    SaveAdding();
                 }
                 else
                 {
-                    if (this.Entity != null)
-                    {
-                        this.SaveEditing();
-                    }
+                    SaveEditing();
                 }
             }
         }
-        protected void PreviewButton_Click(object sender, EventArgs e)
-        {
-            this.ViewImage();
-        }
+
+        #endregion
+
+        #region Events
+
         protected void SubmitButton_Click(object sender, EventArgs e)
         {
+
             Save();
         }
+
         protected void ReturnButton_Click(object sender, EventArgs e)
         {
-            Response.Redirect(BTHttpApplication.AppPaths.IssueTypeList);
+
+            string url = BugTracker.WebUX.WebCode.BTHttpApplication.AppPaths.IssueTypeList;
+
+            Response.Redirect(url);
+
         }
+
+        #endregion
     }
 }
