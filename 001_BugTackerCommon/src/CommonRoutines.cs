@@ -468,9 +468,7 @@ namespace BugTacker.Common
             MemoryStream ms = new MemoryStream();
             thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-            // GetBuffer returns the stream's internal array. Its length can be larger than the
-            // bytes written.
-            return ms.GetBuffer();
+            return ms.ToArray();
 
         }
 
@@ -532,7 +530,7 @@ namespace BugTacker.Common
             MemoryStream ms = new MemoryStream();
             thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
 
-            return ms.GetBuffer();
+            return ms.ToArray();
 
         }
 
@@ -567,7 +565,7 @@ namespace BugTacker.Common
                 MemoryStream ms = new MemoryStream();
                 thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                return ms.GetBuffer();
+                return ms.ToArray();
 
             }
             else

@@ -37,7 +37,7 @@ namespace BugTracker.BTGridView
         {
             get 
             {
-                return this.pageIndex < this.pageCount;
+                return this.pageIndex < this.pageCount - 1;
             }
         }
 

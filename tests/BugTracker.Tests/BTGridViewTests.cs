@@ -19,6 +19,13 @@ namespace BugTracker.Tests
         }
 
         [Fact]
+        public void Pager_HasNoNextPageOnTheLastPage()
+        {
+            Assert.True(new Pager(3, 1).HasNextPage);
+            Assert.False(new Pager(3, 2).HasNextPage);
+        }
+
+        [Fact]
         public void Sorting_ReloadsTheCurrentVirtualPage()
         {
             var grid = new Grid { VirtualIndex = 2 };

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using BugTacker.Common;
 using Xunit;
 
@@ -55,6 +56,19 @@ namespace BugTracker.Tests
             {
                 Assert.Equal(250, scaled.Width);
                 Assert.Equal(125, scaled.Height);
+            }
+        }
+
+        [Fact]
+        public void MakeThumb_WithWidthAndHeight_CropsToTheExactSize()
+        {
+            byte[] bytes = CommonRoutines.MakeThumb(Png(800, 600), 100, 100);
+            // the encoded image alone, ending in its IEND chunk, with no unused stream buffer after it
+            Assert.Equal(new byte[] { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 }, bytes.Skip(bytes.Length - 8));
+            using (Image thumb = CommonRoutines.MakeImage(bytes))
+            {
+                Assert.Equal(100, thumb.Width);
+                Assert.Equal(100, thumb.Height);
             }
         }
     }

@@ -102,6 +102,10 @@ namespace BugTracker.Tests
             int count;
             Assert.Equal(id, key.GetValue(Assert.Single(Read().PageSort(1, 1, key.Name, "DESC", out count))));
             Assert.Equal(2, count);
+            // Page pages in key order; PageSortWhere takes the filter's value as a value and counts only the rows it keeps
+            Assert.Equal(id, key.GetValue(Assert.Single(Read().Page(0, 1, out count))));
+            Assert.Equal(id, key.GetValue(Assert.Single(Read().PageSortWhere(0, 10, key.Name, "ASC", key.Name, id.ToString(), out count))));
+            Assert.Equal(1, count);
 
             // delete only marks the row; it is then missing for the detail pages (null) and the lists
             s.DeleteObject(id);
@@ -109,6 +113,25 @@ namespace BugTracker.Tests
             Assert.Null(Read().LoadByGuid(guid));
             Assert.Equal(1, Read().Count());
             Assert.True(new BugTrackerEntities(connection).ExecuteStoreQuery<bool>("SELECT IsDeleted FROM " + typeof(T).Name + " WHERE " + key.Name + " = {0}", id).Single());
+            s.DeleteObject(id);
+            s.MakeInactive(first);
+
+            // the drop-downs' Load leaves out inactive rows (CompanyType and UserType keep Load and LoadIncludeInactive one list)
+            s.MakeInactive(Read().LoadByGuid((Guid)typeof(T).GetProperty("RowGuid").GetValue(second)));
+            Assert.Equal(s is CompanyTypeService || s is UserTypeService ? 1 : 0, Read().Load().Count);
+            Assert.Equal(1, Read().LoadIncludeInactive().Count);
+        }
+
+        // Copying onto an existing object fills the first argument from the second, key included when asked
+        [Fact]
+        public void Mappers_FillTheFirstObjectFromTheSecond()
+        {
+            var reporter = new BusinessEntities.Entities.ReportedBy.ReportedBy();
+            new ReportedByMapper().Map(reporter, new DataAccess.Data.ReportedBy { ReportedByID = 4, FirstName = "Ann", IsActive = true }, true);
+            Assert.Equal((4, "Ann", true), (reporter.ReportedByID, reporter.FirstName, reporter.IsActive));
+            var user = new BusinessEntities.Entities.BTUser.BTUser();
+            new BTUserMapper().Map(user, new DataAccess.Data.BTUser { BTUserID = 5, FirstName = "Bo", IsActive = true }, true);
+            Assert.Equal((5, "Bo", true), (user.BTUserID, user.FirstName, user.IsActive));
         }
 
         [Theory, MemberData(nameof(Names))]

@@ -4,10 +4,10 @@ using BugTracker.Core.Infrastructure.Entities;
 namespace BugTracker.BusinessEntities.Entities.Attachments
 {
     /// <summary>
-    /// Declares no state of its own; only BaseEntity's fields are serialized.
+    /// Declares no state of its own; its fields are in Attachment.cs.
     /// </summary>
     [Serializable]
-    public class Attachment : BaseEntity
+    public partial class Attachment : BaseEntity
     {
 
     }

@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Attachments
 {
-    [Serializable]
-    public class Attachment : BaseEntity
+    public partial class Attachment : BaseEntity
     {
         public Int32 AttachmentID
         {

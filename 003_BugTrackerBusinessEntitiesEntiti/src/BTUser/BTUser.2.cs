@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.BTUser
     /// The attribute must be repeated here; derived types never inherit it.
     /// </summary>
     [Serializable]
-    public class BTUser : BaseEntity
+    public partial class BTUser : BaseEntity
     {
     }
 }

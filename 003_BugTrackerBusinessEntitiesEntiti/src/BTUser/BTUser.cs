@@ -3,8 +3,7 @@ using System;
 
 namespace BugTracker.BusinessEntities.Entities.BTUser
 {
-    [Serializable]
-    public class BTUser : BaseEntity
+    public partial class BTUser : BaseEntity
     {
         #region Properties
 

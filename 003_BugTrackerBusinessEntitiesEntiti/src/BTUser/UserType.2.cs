@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.BTUser
     /// Serializable is not inherited, so this class declares it.
     /// </summary>
     [Serializable]
-    public class UserType : BaseEntity
+    public partial class UserType : BaseEntity
     {
 
     }

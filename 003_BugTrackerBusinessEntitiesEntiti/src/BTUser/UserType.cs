@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.BTUser
     /// Under [Serializable], any member added here must be of a serializable type or serialization
     /// throws.
     /// </summary>
-    [Serializable]
-    public class UserType : BaseEntity
+    public partial class UserType : BaseEntity
     {
         public Int32 UserTypeID
         {

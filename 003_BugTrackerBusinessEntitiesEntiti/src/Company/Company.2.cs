@@ -5,10 +5,10 @@ namespace BugTracker.BusinessEntities.Entities.Company
 {
     #region Company
     /// <summary>
-    /// Holds no members, so it stores only what BaseEntity defines.
+    /// Holds no members; the rest of Company is in Company.cs.
     /// </summary>
     [Serializable]
-    public class Company : BaseEntity
+    public partial class Company : BaseEntity
     {
     }
     #endregion

@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Company
 {
-    [Serializable]
-    public class Company : BaseEntity
+    public partial class Company : BaseEntity
     {
         public Int32 CompanyID
         {

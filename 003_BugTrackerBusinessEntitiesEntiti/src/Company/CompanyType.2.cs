@@ -5,10 +5,10 @@ namespace BugTracker.BusinessEntities.Entities.Company
 {
     #region CompanyType
     /// <summary>
-    /// Adds no members; all serialized state comes from BaseEntity's fields.
+    /// Adds no members; the rest of CompanyType is in CompanyType.cs.
     /// </summary>
     [Serializable]
-    public class CompanyType : BaseEntity
+    public partial class CompanyType : BaseEntity
     {
     }
     #endregion

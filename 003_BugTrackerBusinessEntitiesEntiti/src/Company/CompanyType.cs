@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Company
 {
-    [Serializable]
-    public class CompanyType : BaseEntity
+    public partial class CompanyType : BaseEntity
     {
         public Int32 CompanyTypeID
         {

@@ -4,10 +4,10 @@ using BugTracker.Core.Infrastructure.Entities;
 namespace BugTracker.BusinessEntities.Entities.Issue
 {
     /// <summary>
-    /// Adds no members; serialization covers only BaseEntity's fields.
+    /// Adds no members; the rest of Category is in Reproduced.cs.
     /// </summary>
     [Serializable]
-    public class Category : BaseEntity
+    public partial class Category : BaseEntity
     {
     
     }

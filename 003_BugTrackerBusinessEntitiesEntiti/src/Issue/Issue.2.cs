@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// New fields added here serialize too unless marked NonSerialized.
     /// </summary>
     [Serializable]
-    public  class Issue : BaseEntity
+    public  partial class Issue : BaseEntity
     {
     }
 }

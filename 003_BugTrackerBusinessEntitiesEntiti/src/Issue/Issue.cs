@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Issue
 {
-    [Serializable]
-    public class Issue : BaseEntity
+    public partial class Issue : BaseEntity
     {
         public Int32 IssueID
         {

@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Without this attribute, serializing an instance throws despite the base.
     /// </summary>
     [Serializable]
-    public class IssuePriorityType :BaseEntity
+    public partial class IssuePriorityType :BaseEntity
     {
     }
 }

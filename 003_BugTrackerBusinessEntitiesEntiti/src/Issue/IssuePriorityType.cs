@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Issue
 {
-    [Serializable]
-    public class IssuePriorityType : BaseEntity
+    public partial class IssuePriorityType : BaseEntity
     {
         public Int32 IssuePriorityTypeID
         {

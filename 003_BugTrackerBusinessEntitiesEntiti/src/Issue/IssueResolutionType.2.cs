@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// The attribute must stay here because derived types never inherit Serializable.
     /// </summary>
     [Serializable]
-    public  class IssueResolutionType: BaseEntity
+    public  partial class IssueResolutionType: BaseEntity
     {
     }
 }

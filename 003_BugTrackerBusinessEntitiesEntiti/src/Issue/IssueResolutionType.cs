@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Issue
 {
-    [Serializable]
-    public class IssueResolutionType : BaseEntity
+    public partial class IssueResolutionType : BaseEntity
     {
         public Int32 IssueResolutionTypeID
         {

@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Must stay Serializable on its own; the base's marking is insufficient.
     /// </summary>
     [Serializable]
-    public class IssueSeverityType : BaseEntity
+    public partial class IssueSeverityType : BaseEntity
     {
     }
 }

@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Serializable is not inherited from BaseEntity, so this type must declare it.
     /// </summary>
     [Serializable]
-    public class IssueStatusType :BaseEntity
+    public partial class IssueStatusType :BaseEntity
     {
     }
 }

@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Every field becomes part of the binary form under [Serializable], so any member added here
     /// must be of a serializable type or serialization throws.
     /// </summary>
-    [Serializable]
-    public class IssueStatusType : BaseEntity
+    public partial class IssueStatusType : BaseEntity
     {
         public Int32 IssueStatusTypeID
         {

@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Without its own Serializable attribute this type could not serialize.
     /// </summary>
     [Serializable]
-    public class IssueType :BaseEntity
+    public partial class IssueType :BaseEntity
     {
     }
 }

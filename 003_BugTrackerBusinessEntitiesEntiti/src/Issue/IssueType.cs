@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Marked serializable so instances can be copied by binary or session serialization; every
     /// field type here is serializable as well.
     /// </summary>
-    [Serializable]
-    public class IssueType : BaseEntity
+    public partial class IssueType : BaseEntity
     {
         #region Properties
 

@@ -4,10 +4,10 @@ using BugTracker.Core.Infrastructure.Entities;
 namespace BugTracker.BusinessEntities.Entities.Issue
 {
     /// <summary>
-    /// Inherits all state from BaseEntity; the attribute is not inherited.
+    /// Its state is in Reproduced.cs; the attribute is not inherited.
     /// </summary>
     [Serializable]
-    public class Reproduced : BaseEntity
+    public partial class Reproduced : BaseEntity
     {
     }
 }

@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Reproduced is the lookup behind Issue.ReproducedID, and unlike most other issue lookups it
     /// carries no Image.
     /// </summary>
-    [Serializable]
-    public class Reproduced : BaseEntity
+    public partial class Reproduced : BaseEntity
     {
         public Int32 ReproducedID
         {
@@ -50,8 +49,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// Issue.IssueSeverityTypeID refers to this class, which has the same shape as the priority and
     /// status lookups, Image included.
     /// </summary>
-    [Serializable]
-    public class IssueSeverityType : BaseEntity
+    public partial class IssueSeverityType : BaseEntity
     {
         public Int32 IssueSeverityTypeID
         {
@@ -96,8 +94,7 @@ namespace BugTracker.BusinessEntities.Entities.Issue
     /// <summary>
     /// Issue.CategoryID refers to Category, which, like Reproduced, has no Image.
     /// </summary>
-    [Serializable]
-    public class Category : BaseEntity
+    public partial class Category : BaseEntity
     {
         public Int32 CategoryID
         {

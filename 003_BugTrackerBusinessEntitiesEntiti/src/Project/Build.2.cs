@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Project
     /// Removing the attribute makes runtime serialization of builds fail.
     /// </summary>
     [Serializable]
-    public class Build : BaseEntity
+    public partial class Build : BaseEntity
     {
     }
 }

@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Project
 {
-    [Serializable]
-    public class Build : BaseEntity
+    public partial class Build : BaseEntity
     {
         public Int32 BuildID
         {

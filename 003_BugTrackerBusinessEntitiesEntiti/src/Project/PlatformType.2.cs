@@ -4,10 +4,10 @@ using BugTracker.Core.Infrastructure.Entities;
 namespace BugTracker.BusinessEntities.Entities.Project
 {
     /// <summary>
-    /// Adds no state beyond BaseEntity; keep the attribute for serialization.
+    /// Its state is in PlatformType.cs; keep the attribute for serialization.
     /// </summary>
     [Serializable]
-    public class PlatformType : BaseEntity
+    public partial class PlatformType : BaseEntity
     {
     }
 }

@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Project
     /// Under [Serializable], any member added here must be of a serializable type or serialization
     /// throws.
     /// </summary>
-    [Serializable]
-    public class PlatformType : BaseEntity
+    public partial class PlatformType : BaseEntity
     {
         public Int32 PlatformTypeID
         {

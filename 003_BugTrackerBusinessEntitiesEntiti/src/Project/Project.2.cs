@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Project
     /// Serializable applies only to this exact type, not to subclasses.
     /// </summary>
     [Serializable]
-    public  class Project : BaseEntity
+    public  partial class Project : BaseEntity
     {
       
     }

@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.Project
 {
-    [Serializable]
-    public class Project : BaseEntity
+    public partial class Project : BaseEntity
     {
         public Int32 ProjectID
         {

@@ -8,7 +8,7 @@ namespace BugTracker.BusinessEntities.Entities.Project
     /// namespace alongside System makes Version ambiguous.
     /// </summary>
     [Serializable]
-    public class Version : BaseEntity
+    public partial class Version : BaseEntity
     {
 
     }

@@ -7,8 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.Project
     /// This name hides System.Version wherever both namespaces are imported, so references may need
     /// qualifying.
     /// </summary>
-    [Serializable]
-    public class Version : BaseEntity
+    public partial class Version : BaseEntity
     {
         #region Properties
 

@@ -4,10 +4,10 @@ using BugTracker.Core.Infrastructure.Entities;
 namespace BugTracker.BusinessEntities.Entities.ReportedBy
 {
     /// <summary>
-    /// All stored data comes from BaseEntity; nothing is added here.
+    /// Nothing is added here; the stored data is in ReportedBy.cs.
     /// </summary>
     [Serializable]
-    public class ReportedBy : BaseEntity
+    public partial class ReportedBy : BaseEntity
     {
     }
 }

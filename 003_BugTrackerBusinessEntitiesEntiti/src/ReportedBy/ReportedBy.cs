@@ -3,8 +3,7 @@ using System;
 
 namespace BugTracker.BusinessEntities.Entities.ReportedBy
 {
-    [Serializable]
-    public class ReportedBy : BaseEntity
+    public partial class ReportedBy : BaseEntity
     {
         #region Properties
 

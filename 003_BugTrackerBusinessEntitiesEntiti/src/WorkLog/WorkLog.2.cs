@@ -7,7 +7,7 @@ namespace BugTracker.BusinessEntities.Entities.WorkLog
     /// Each subclass must carry Serializable itself; the base's attribute does not pass down.
     /// </summary>
     [Serializable]
-    public class WorkLog : BaseEntity
+    public partial class WorkLog : BaseEntity
     {
     }
 }

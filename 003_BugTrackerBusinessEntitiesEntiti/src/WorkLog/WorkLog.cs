@@ -3,8 +3,7 @@ using BugTracker.Core.Infrastructure.Entities;
 
 namespace BugTracker.BusinessEntities.Entities.WorkLog
 {
-    [Serializable]
-    public class WorkLog : BaseEntity
+    public partial class WorkLog : BaseEntity
     {
         public Int32 WorkLogID
         {

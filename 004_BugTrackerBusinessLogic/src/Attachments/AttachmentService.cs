@@ -153,7 +153,7 @@ namespace BugTracker.BusinessLogic.Attachments
 
         public void MakeInactive(Attachment value)
         {
-            var result = db.Attachments.Where(models => models.AttachmentID == value.AttachmentID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Attachments.Where(models => models.AttachmentID == value.AttachmentID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -182,7 +182,7 @@ namespace BugTracker.BusinessLogic.Attachments
 
         public void DeleteObject(Attachment value)
         {
-            var result = db.Attachments.Where(models => models.AttachmentID == value.AttachmentID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Attachments.Where(models => models.AttachmentID == value.AttachmentID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -194,7 +194,7 @@ namespace BugTracker.BusinessLogic.Attachments
 
         public void DeleteObject(int id)
         {
-            var result = db.Attachments.Where(models => models.AttachmentID == id && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Attachments.Where(models => models.AttachmentID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -206,7 +206,7 @@ namespace BugTracker.BusinessLogic.Attachments
 
         public void DeleteObject(Guid guid)
         {
-            var result = db.Attachments.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Attachments.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {

@@ -62,7 +62,7 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             if (includeKey)
             {
-                value.BTUserID = result.BTUserID;
+                result.BTUserID = value.BTUserID;
             }
 
             result.UserId = value.UserId;            
@@ -83,7 +83,7 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             if (includeKey)
             {
-                value.BTUserID = result.BTUserID;
+                result.BTUserID = value.BTUserID;
             }
 
             result.UserId = value.UserId;
@@ -93,11 +93,11 @@ namespace BugTracker.BusinessLogic.BTUser
             result.MobilePhone = value.MobilePhone;
             result.Email = value.Email;
             result.Detail = value.Detail;
-			value.IsActive = result.IsActive;
-			value.IsDeleted = result.IsDeleted;
-			value.RowGuid = result.RowGuid;
-			value.CreatedOn = result.CreatedOn;
-			value.ModifiedOn = result.ModifiedOn;
+			result.IsActive = value.IsActive;
+			result.IsDeleted = value.IsDeleted;
+			result.RowGuid = value.RowGuid;
+			result.CreatedOn = value.CreatedOn;
+			result.ModifiedOn = value.ModifiedOn;
 		}
 
         #endregion

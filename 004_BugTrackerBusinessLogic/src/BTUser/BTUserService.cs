@@ -52,7 +52,7 @@ namespace BugTracker.BusinessLogic.BTUser
             IList<BTUserBTUser> list = null;
             var skipAmount = pageIndex * pageSize;
             count = Count();
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Skip(skipAmount).Take(pageSize);
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.BTUserID).Skip(skipAmount).Take(pageSize);
             if (user != null)
             {
                 list = new List<BTUserBTUser>();
@@ -79,8 +79,8 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             IList<BTUserBTUser> list = null;
             var skipAmount = pageIndex * pageSize;
-            count = Count();
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            count = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
             if (user != null)
             {
                 list = new List<BTUserBTUser>();
@@ -125,7 +125,7 @@ namespace BugTracker.BusinessLogic.BTUser
         #region IOnlineBusinessService Implementation
         public void MakeInactive(BTUserBTUser value)
         {
-            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
+            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
             { 
                 user.IsActive = false;
@@ -153,7 +153,7 @@ namespace BugTracker.BusinessLogic.BTUser
 
         public void DeleteObject(BTUserBTUser value)
         {
-            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
+            var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
             { 
                 user.IsDeleted = true;
@@ -163,7 +163,7 @@ namespace BugTracker.BusinessLogic.BTUser
 
         public void DeleteObject(int id)
         {
-            var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).First();
+            var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
             { 
                 user.IsDeleted = true;
@@ -173,7 +173,7 @@ namespace BugTracker.BusinessLogic.BTUser
 
         public void DeleteObject(Guid guid)
         {
-            var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).First();
+            var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
             { 
                 user.IsDeleted = true;

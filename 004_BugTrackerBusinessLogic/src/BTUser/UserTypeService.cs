@@ -132,11 +132,13 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             IList<UserType> list = null;
 
-            count = this.Count();
+            count = (from models in db.UserTypes
+                     where models.IsDeleted == false
+                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var query = (from models in db.UserTypes
                          where models.IsDeleted == false
-                         select models).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+                         select models).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
@@ -233,7 +235,7 @@ namespace BugTracker.BusinessLogic.BTUser
             BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
                              where models.UserTypeID == value.UserTypeID
                              && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
 
             if (user != null)
             {
@@ -285,7 +287,7 @@ namespace BugTracker.BusinessLogic.BTUser
             BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
                              where models.UserTypeID == value.UserTypeID
                              && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
 
             if (user != null)
             {
@@ -305,7 +307,7 @@ namespace BugTracker.BusinessLogic.BTUser
             BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
                              where models.UserTypeID == id
                              && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
 
             if (user != null)
             {
@@ -324,7 +326,7 @@ namespace BugTracker.BusinessLogic.BTUser
             BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
                              where models.RowGuid == guid
                              && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
 
             if (user != null)
             {

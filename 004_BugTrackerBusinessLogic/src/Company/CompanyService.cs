@@ -95,6 +95,7 @@ namespace BugTracker.BusinessLogic.Company
             var results = (from models in db.Companies
                            where models.IsActive == true
                            && models.IsDeleted == false
+                           orderby models.CompanyID
                            select models).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (results != null)
@@ -153,12 +154,15 @@ namespace BugTracker.BusinessLogic.Company
             IList<BusinessEntities.Entities.Company.Company> companies = null;
             // get the count before running the sort
             // it's not really that accurate after that
-            count = this.Count();
+            count = (from models in db.Companies
+                     where models.IsActive == true
+                     && models.IsDeleted == false
+                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var results = (from models in db.Companies
                            where models.IsActive == true
                            && models.IsDeleted == false
-                           select models).Where("it." + whereColumn + " " + whereClause)
+                           select models).Where("it." + whereColumn + " = @0", whereClause)
                            .OrderBy("it." + sortColumn + " " + sortDirection)
                            .Skip(pageIndex * pageSize).Take(pageSize);
 
@@ -277,7 +281,7 @@ namespace BugTracker.BusinessLogic.Company
                  models.CompanyID == value.CompanyID
                  && models.IsActive == true
                  && models.IsDeleted == false
-                 select models).First();
+                 select models).FirstOrDefault();
 
             if (company != null)
             {
@@ -328,7 +332,7 @@ namespace BugTracker.BusinessLogic.Company
                  models.CompanyID == value.CompanyID
                  && models.IsActive == true
                  && models.IsDeleted == false
-                 select models).First();
+                 select models).FirstOrDefault();
 
             if (company != null)
             {
@@ -349,7 +353,7 @@ namespace BugTracker.BusinessLogic.Company
                  models.CompanyID == id
                  && models.IsActive == true
                  && models.IsDeleted == false
-                 select models).First();
+                 select models).FirstOrDefault();
 
             if (company != null)
             {
@@ -370,7 +374,7 @@ namespace BugTracker.BusinessLogic.Company
                  models.RowGuid == guid
                  && models.IsActive == true
                  && models.IsDeleted == false
-                 select models).First();
+                 select models).FirstOrDefault();
 
             if (company != null)
             {

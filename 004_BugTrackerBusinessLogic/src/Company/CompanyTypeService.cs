@@ -44,7 +44,7 @@ namespace BugTracker.BusinessLogic.Company
          {
              IList<CompanyType> list = null;
             count = Count(); 
-            var query = db.CompanyTypes.Where(models => models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+            var query = db.CompanyTypes.Where(models => models.IsDeleted == false).OrderBy(models => models.CompanyTypeID).Skip(pageIndex * pageSize).Take(pageSize);
             if (query != null)
             {
                 list = new List<CompanyType>();
@@ -72,8 +72,8 @@ namespace BugTracker.BusinessLogic.Company
         {
             IList<CompanyType> list = null;
             if (pageIndex < 0) pageIndex = 0;
-            count = Count(); 
-            var query = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            count = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var query = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
             if (query != null)
             {
                 list = new List<CompanyType>();
@@ -112,7 +112,7 @@ namespace BugTracker.BusinessLogic.Company
 
         public void MakeInactive(CompanyType value)
         {
-            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == value.CompanyTypeID && models.IsDeleted == false).First();
+            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == value.CompanyTypeID && models.IsDeleted == false).FirstOrDefault();
             if (model != null)
             {
                 model.IsActive = false;
@@ -135,7 +135,7 @@ namespace BugTracker.BusinessLogic.Company
         }
         public void DeleteObject(CompanyType value)
         {
-            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == value.CompanyTypeID && models.IsDeleted == false).First();
+            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == value.CompanyTypeID && models.IsDeleted == false).FirstOrDefault();
             if (model != null)
             {
                 model.IsDeleted = true;
@@ -144,7 +144,7 @@ namespace BugTracker.BusinessLogic.Company
         }
         public void DeleteObject(int id)
         {
-            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).First();
+            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).FirstOrDefault();
             if (model != null)
             {
                 model.IsDeleted = true;
@@ -153,7 +153,7 @@ namespace BugTracker.BusinessLogic.Company
         }
         public void DeleteObject(Guid guid)
         {
-            var model = db.CompanyTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var model = db.CompanyTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
             if (model != null)
             {
                 model.IsDeleted = true;

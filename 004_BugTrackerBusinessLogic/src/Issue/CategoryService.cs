@@ -35,7 +35,7 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<Category> Load()
         {
             IList<Category> modelList = null;
-            var itemList = db.Categories.Where(models => models.IsDeleted == false);
+            var itemList = db.Categories.Where(models => models.IsActive == true && models.IsDeleted == false);
             if (itemList != null)
             {
                 modelList = new List<Category>();
@@ -75,7 +75,7 @@ namespace BugTracker.BusinessLogic.Issue
             IList<Category> modelList = null;
             count = Count();
 
-            var itemList = db.Categories.Where(models => models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+            var itemList = db.Categories.Where(models => models.IsDeleted == false).OrderBy(models => models.CategoryID).Skip(pageIndex * pageSize).Take(pageSize);
             if (itemList != null)
             {
                 modelList = new List<Category>();
@@ -114,11 +114,11 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<Category> modelList = null;
 
-            string whereCondition = "it." + whereColumn + " " + whereClause;
+            string whereCondition = "it." + whereColumn + " = @0";
             string sortCondition = "it." + sortColumn + " " + sortDirection;
-            count = Count();
+            count = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition, whereClause).Count();
 
-            var itemList = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition).OrderBy(sortCondition).Skip(pageIndex * pageSize).Take(pageSize);
+            var itemList = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition, whereClause).OrderBy(sortCondition).Skip(pageIndex * pageSize).Take(pageSize);
             if (itemList != null)
             {
                 modelList = new List<Category>();
@@ -200,7 +200,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="value">The value.</param>
         public void MakeInactive(Category value)
         {
-            var item = db.Categories.Where(models => models.CategoryID == value.CategoryID && models.IsDeleted == false).First();
+            var item = db.Categories.Where(models => models.CategoryID == value.CategoryID && models.IsDeleted == false).FirstOrDefault();
             if (item != null)
             {
                 item.IsActive = false;
@@ -239,7 +239,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="value">The value.</param>
         public void DeleteObject(Category value)
         {
-            var item = db.Categories.Where(models => models.CategoryID == value.CategoryID && models.IsDeleted == false).First();
+            var item = db.Categories.Where(models => models.CategoryID == value.CategoryID && models.IsDeleted == false).FirstOrDefault();
             if (item != null)
             {
                 item.IsDeleted = true;
@@ -254,7 +254,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="id">identifier.</param>
         public void DeleteObject(int id)
         {
-            var item = db.Categories.Where(models => models.CategoryID == id && models.IsDeleted == false).First();
+            var item = db.Categories.Where(models => models.CategoryID == id && models.IsDeleted == false).FirstOrDefault();
             if (item != null)
             {
                 item.IsDeleted = true;
@@ -269,7 +269,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="guid">unique identifier.</param>
         public void DeleteObject(Guid guid)
         {
-            var item = db.Categories.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var item = db.Categories.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
             if (item != null)
             {
                 item.IsDeleted = true;

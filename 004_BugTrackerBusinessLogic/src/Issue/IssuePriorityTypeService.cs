@@ -42,7 +42,7 @@ namespace BugTracker.BusinessLogic.Issue
             IList<BugTracker.BusinessEntities.Entities.Issue.IssuePriorityType> list = null;
 
             var issuePriorityTypes = db.IssuePriorityTypes
-                .Where(models => models.IsDeleted == false);
+                .Where(models => models.IsActive == true && models.IsDeleted == false);
 
             if (issuePriorityTypes != null)
             {
@@ -90,6 +90,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             var issuePriorityTypes = db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
+                .OrderBy(models => models.IssuePriorityTypeID)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
@@ -151,11 +152,13 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<B.Issue.IssuePriorityType> list = null;
 
-            count = Count();
+            count = db.IssuePriorityTypes
+                .Where(models => models.IsDeleted == false)
+                .Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var issuePriorityTypes = db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " " + whereClause)
+                .Where("it." + whereColumn + " = @0", whereClause)
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
@@ -264,7 +267,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == value.IssuePriorityTypeID && models.IsDeleted == false)
-                .First();
+                .FirstOrDefault();
 
             if (issuePriorityType != null)
             {
@@ -307,7 +310,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == value.IssuePriorityTypeID && models.IsDeleted == false)
-                .First();
+                .FirstOrDefault();
 
             if (issuePriorityType != null)
             {
@@ -320,7 +323,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == id && models.IsDeleted == false)
-                .First();
+                .FirstOrDefault();
 
             if (issuePriorityType != null)
             {
@@ -333,7 +336,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.RowGuid == guid && models.IsDeleted == false)
-                .First();
+                .FirstOrDefault();
 
             if (issuePriorityType != null)
             {

@@ -53,7 +53,7 @@ namespace BugTracker.BusinessLogic.Issue
         { // METHOD
             IList<IssueResolutionType> valueList = null;
 
-            var dataItems = from models in db.IssueResolutionTypes where models.IsDeleted == false select models;
+            var dataItems = from models in db.IssueResolutionTypes where models.IsActive == true && models.IsDeleted == false select models;
             if (dataItems != null)
             { // DATA FOUND
                 valueList = new List<IssueResolutionType>();
@@ -100,7 +100,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             count = Count();
 
-            var dataItems = (from models in db.IssueResolutionTypes where models.IsDeleted == false select models).Skip(pageIndex * pageSize).Take(pageSize);
+            var dataItems = (from models in db.IssueResolutionTypes where models.IsDeleted == false orderby models.IssueResolutionTypeID select models).Skip(pageIndex * pageSize).Take(pageSize);
             if (dataItems != null)
             { // DATA FOUND
                 valueList = new List<IssueResolutionType>();
@@ -155,10 +155,9 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<IssueResolutionType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         { // METHOD
             IList<IssueResolutionType> valueList = null;
-            count = Count();
-
             var query = from models in db.IssueResolutionTypes where models.IsDeleted == false select models;
-            var dataItems = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " " + whereClause).OrderBy("it." + ColumnName(query, sortColumn, "sortColumn") + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
+            count = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " = @0", whereClause).Count();
+            var dataItems = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " = @0", whereClause).OrderBy("it." + ColumnName(query, sortColumn, "sortColumn") + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
             if (dataItems != null)
             {
                 valueList = new List<IssueResolutionType>();
@@ -264,7 +263,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="value">The value.</param>
         public void MakeInactive(IssueResolutionType value)
         { // METHOD
-            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == value.IssueResolutionTypeID && models.IsDeleted == false select models).First();
+            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == value.IssueResolutionTypeID && models.IsDeleted == false select models).FirstOrDefault();
 
             if (data != null)
             { // DATA FOUND
@@ -306,7 +305,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="value">The value.</param>
         public void DeleteObject(IssueResolutionType value)
         { // METHOD
-            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == value.IssueResolutionTypeID && models.IsDeleted == false select models).First();
+            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == value.IssueResolutionTypeID && models.IsDeleted == false select models).FirstOrDefault();
 
             if (data != null)
             { // DATA FOUND
@@ -322,7 +321,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="id">The id.</param>
         public void DeleteObject(int id)
         { // METHOD
-            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsDeleted == false select models).First();
+            var data = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsDeleted == false select models).FirstOrDefault();
             if (data != null)
             { // DATA FOUND
                 data.IsDeleted = true;
@@ -337,7 +336,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="guid">The guid.</param>
         public void DeleteObject(Guid guid)
         { // METHOD
-            var data = (from models in db.IssueResolutionTypes where models.RowGuid == guid && models.IsDeleted == false select models).First();
+            var data = (from models in db.IssueResolutionTypes where models.RowGuid == guid && models.IsDeleted == false select models).FirstOrDefault();
             if (data != null)
             { // DATA FOUND
                 data.IsDeleted = true;

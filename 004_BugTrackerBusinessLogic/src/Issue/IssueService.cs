@@ -72,7 +72,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<BugTracker.BusinessEntities.Entities.Issue.Issue> returnModels = null;
             count = Count();
-            var returnData = db.Issues.Where(models => models.IsActive == true && models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+            var returnData = db.Issues.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.IssueID).Skip(pageIndex * pageSize).Take(pageSize);
             if (returnData != null)
             {
                 returnModels = new List<BugTracker.BusinessEntities.Entities.Issue.Issue>();
@@ -191,7 +191,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public void MakeInactive(BugTracker.BusinessEntities.Entities.Issue.Issue value)
         {
-            var result = db.Issues.Where(models => models.IssueID == value.IssueID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Issues.Where(models => models.IssueID == value.IssueID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsActive = false;
@@ -233,7 +233,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public void DeleteObject(BugTracker.BusinessEntities.Entities.Issue.Issue value)
         {
-            var result = db.Issues.Where(models => models.IssueID == value.IssueID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Issues.Where(models => models.IssueID == value.IssueID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -248,7 +248,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public void DeleteObject(int id)
         {
-            var result = db.Issues.Where(models => models.IssueID == id && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Issues.Where(models => models.IssueID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -263,7 +263,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public void DeleteObject(Guid guid)
         {
-            var result = db.Issues.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Issues.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;

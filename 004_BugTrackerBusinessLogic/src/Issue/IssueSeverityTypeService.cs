@@ -145,9 +145,10 @@ namespace BugTracker.BusinessLogic.Issue {
 		public IList<IBugTrackerEntities.Issue.IssueSeverityType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count) {
 
 			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
-			count = this.Count();
+			count = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
+										.Where("it." + whereColumn + " = @0", whereClause).Count();
             var data = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
-										.Where("it." + whereColumn + " " + whereClause)
+										.Where("it." + whereColumn + " = @0", whereClause)
 										.OrderBy("it." + sortColumn + " " + sortDirection)
 										.Skip(pageIndex * pageSize).Take(pageSize);
 												
@@ -227,7 +228,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public void MakeInactive(IBugTrackerEntities.Issue.IssueSeverityType value) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
-					select models).First();
+					select models).FirstOrDefault();
 			if (data != null) {
 				data.IsActive = false;
 				db.SaveChanges();
@@ -264,7 +265,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public void DeleteObject(IBugTrackerEntities.Issue.IssueSeverityType value) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
-						select models).First();
+						select models).FirstOrDefault();
 			if (data != null) {
 				data.IsDeleted = true;
 				db.SaveChanges();
@@ -274,7 +275,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public void DeleteObject(Int32 id) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.IssueSeverityTypeID == id && models.IsActive == true && models.IsDeleted == false
-						select models).First();
+						select models).FirstOrDefault();
 			if (data != null) {
 				data.IsDeleted = true;
 				db.SaveChanges();
@@ -284,7 +285,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		public void DeleteObject(Guid guid) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false
-						select models).First();
+						select models).FirstOrDefault();
 			if (data != null) {
 				data.IsDeleted = true;
 				db.SaveChanges();

@@ -42,7 +42,7 @@ namespace BugTracker.BusinessLogic.Issue
             IList<IssueStatusType> collection = null;
 
             var models = from row in db.IssueStatusTypes
-                         where row.IsDeleted == false
+                         where row.IsActive == true && row.IsDeleted == false
                          select row;
 
             if (models != null)
@@ -91,6 +91,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             var models = (from row in db.IssueStatusTypes
                          where row.IsDeleted == false
+                         orderby row.IssueStatusTypeID
                          select row).Skip((pageIndex * pageSize)).Take(pageSize);
 
             if (models != null)
@@ -138,16 +139,16 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<IssueStatusType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<IssueStatusType> collection = null;
-            count = Count();
 
             EnsureColumn(whereColumn, "whereColumn");
             EnsureColumn(sortColumn, "sortColumn");
             EnsureDirection(sortDirection);
+            count = db.IssueStatusTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var models = (from row in db.IssueStatusTypes
                          where row.IsDeleted == false
                          select row)
-                         .Where("it." + whereColumn + " " + whereClause)
+                         .Where("it." + whereColumn + " = @0", whereClause)
                          .OrderBy("it." + sortColumn + " " + sortDirection)
                          .Skip((pageIndex * pageSize)).Take(pageSize);
 
@@ -221,7 +222,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public void MakeInactive(IssueStatusType value)
         {
-            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == value.IssueStatusTypeID && models.IsDeleted == false).First();
+            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == value.IssueStatusTypeID && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -259,7 +260,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public void DeleteObject(IssueStatusType value)
         {
-            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == value.IssueStatusTypeID && models.IsDeleted == false).First();
+            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == value.IssueStatusTypeID && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -273,7 +274,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public void DeleteObject(int id)
         {
-            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == id && models.IsDeleted == false).First();
+            var result = db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == id && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -287,7 +288,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public void DeleteObject(Guid guid)
         {
-            var result = db.IssueStatusTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var result = db.IssueStatusTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {

@@ -37,7 +37,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<IssueType> result = null;
 
-            var lists = db.IssueTypes.Where(models => models.IsDeleted == false);
+            var lists = db.IssueTypes.Where(models => models.IsActive == true && models.IsDeleted == false);
             if (lists != null)
             {
                 result = new List<IssueType>();
@@ -70,6 +70,7 @@ namespace BugTracker.BusinessLogic.Issue
             count = Count();
             var lists = db.IssueTypes
                 .Where(models => models.IsDeleted == false)
+                .OrderBy(models => models.IssueTypeID)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
@@ -108,10 +109,12 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<IssueType> result = null;
 
-            count = Count();
+            count = db.IssueTypes
+                .Where(models => models.IsDeleted == false)
+                .Where("it." + whereColumn + " = @0", whereClause).Count();
             var lists = db.IssueTypes
                 .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " " + whereClause)
+                .Where("it." + whereColumn + " = @0", whereClause)
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
@@ -160,7 +163,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         public void MakeInactive(IssueType value)
         {
-            var result = db.IssueTypes.Where(models => models.IssueTypeID == value.IssueTypeID && models.IsDeleted == false).First();
+            var result = db.IssueTypes.Where(models => models.IssueTypeID == value.IssueTypeID && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsActive = false;
@@ -186,7 +189,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         public void DeleteObject(IssueType value)
         {
-            var result = db.IssueTypes.Where(models => models.IssueTypeID == value.IssueTypeID && models.IsDeleted == false).First();
+            var result = db.IssueTypes.Where(models => models.IssueTypeID == value.IssueTypeID && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -196,7 +199,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         public void DeleteObject(int id)
         {
-            var result = db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).First();
+            var result = db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -206,7 +209,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         public void DeleteObject(Guid guid)
         {
-            var result = db.IssueTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var result = db.IssueTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
             if (result != null) 
             {
                 result.IsDeleted = true;

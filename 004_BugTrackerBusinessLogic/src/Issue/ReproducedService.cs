@@ -40,7 +40,7 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<Reproduced> entityList = null;
             var dataList = from models in db.Reproduceds
-                           where models.IsDeleted == false
+                           where models.IsActive == true && models.IsDeleted == false
                            select models;
 
             if (dataList != null)
@@ -78,6 +78,7 @@ namespace BugTracker.BusinessLogic.Issue
             count = this.Count();
             var dataList = db.Reproduceds
                         .Where(models => models.IsDeleted == false)
+                        .OrderBy(models => models.ReproducedID)
                         .Skip(pageIndex * pageSize).Take(pageSize);
 
             if (dataList != null)
@@ -109,10 +110,12 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<Reproduced> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<Reproduced> entityList = null;
-            count = this.Count();
+            count = db.Reproduceds
+                        .Where(models => models.IsDeleted == false)
+                        .Where("it." + whereColumn + " = @0", whereClause).Count();
             var dataList = db.Reproduceds
                         .Where(models => models.IsDeleted == false)
-                        .Where("it." + whereColumn + " " + whereClause)
+                        .Where("it." + whereColumn + " = @0", whereClause)
                         .OrderBy("it." + sortColumn + " " + sortDirection)
                         .Skip(pageIndex * pageSize).Take(pageSize);
 
@@ -209,7 +212,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.ReproducedID == value.ReproducedID
                               && models.IsDeleted == false
-                        select models).First();
+                        select models).FirstOrDefault();
             if (data != null)
             {
                 data.IsActive = false;
@@ -253,7 +256,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.ReproducedID == value.ReproducedID
                               && models.IsDeleted == false
-                        select models).First(); ;
+                        select models).FirstOrDefault(); ;
             if (data != null)
             {
                 data.IsDeleted = true;
@@ -270,7 +273,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.ReproducedID == id
                               && models.IsDeleted == false
-                        select models).First();
+                        select models).FirstOrDefault();
             if (data != null)
             {
                 data.IsDeleted = true;
@@ -287,7 +290,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.RowGuid == guid
                               && models.IsDeleted == false
-                        select models).First();
+                        select models).FirstOrDefault();
 
             if (data != null)
             {

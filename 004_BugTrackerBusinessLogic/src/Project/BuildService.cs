@@ -47,7 +47,7 @@ namespace BugTracker.BusinessLogic.Project
             IList<EntityModel.Build> results = null;
             IQueryable<DataEntities.Build> buildList = null;
 
-            buildList = db.Builds.Where(models => models.IsDeleted == false);
+            buildList = db.Builds.Where(models => models.IsActive == true && models.IsDeleted == false);
 
             if (buildList != null)
             {
@@ -102,6 +102,7 @@ namespace BugTracker.BusinessLogic.Project
 
             buildList = db.Builds
                 .Where(models => models.IsDeleted == false)
+                .OrderBy(models => models.BuildID)
                 .Skip(pageIndex * pageSize).Take(pageSize);
 
             if (buildList != null)
@@ -168,10 +169,11 @@ namespace BugTracker.BusinessLogic.Project
             IList<EntityModel.Build> results = null;
             IQueryable<DataEntities.Build> buildList = null;
 
-            count = Count();
+            count = db.Builds.Where(models => models.IsDeleted == false)
+                .Where("it." + whereColumn + " = @0", whereClause).Count();
 
             buildList = db.Builds.Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " " + whereClause)
+                .Where("it." + whereColumn + " = @0", whereClause)
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize).Take(pageSize);
 
@@ -296,7 +298,7 @@ namespace BugTracker.BusinessLogic.Project
 
             result = db.Builds.Where(models => models.BuildID == value.BuildID 
                 && models.IsDeleted == false)
-                .First();
+                .FirstOrDefault();
 
             if (result != null)
             {
@@ -346,7 +348,7 @@ namespace BugTracker.BusinessLogic.Project
             DataEntities.Build result = null;
 
             result = db.Builds.Where(models => models.BuildID == value.BuildID 
-                && models.IsDeleted == false).First();
+                && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -365,7 +367,7 @@ namespace BugTracker.BusinessLogic.Project
             DataEntities.Build result = null;
 
             result = db.Builds.Where(models => models.BuildID == id 
-                && models.IsDeleted == false).First();
+                && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {
@@ -384,7 +386,7 @@ namespace BugTracker.BusinessLogic.Project
             DataEntities.Build result = null;
 
             result = db.Builds.Where(models => models.RowGuid == guid 
-                && models.IsDeleted == false).First();
+                && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
             {

@@ -41,7 +41,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
 
-            var query = db.PlatformTypes.Where(models => models.IsDeleted == false);
+            var query = db.PlatformTypes.Where(models => models.IsActive == true && models.IsDeleted == false);
 
             if (query != null)
             {
@@ -78,7 +78,7 @@ namespace BugTracker.BusinessLogic.Project
             System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
             count = Count();
 
-            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).OrderBy(models => models.PlatformTypeID).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
@@ -114,9 +114,9 @@ namespace BugTracker.BusinessLogic.Project
         public System.Collections.Generic.IList<PlatformType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
-            count = Count();
+            count = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
 
-            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
@@ -176,7 +176,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void MakeInactive(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
             if (PlatformTypeResult != null)
             {
                 PlatformTypeResult.IsActive = false;
@@ -204,7 +204,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
             if (PlatformTypeResult != null)
             {
                 PlatformTypeResult.IsDeleted = true;
@@ -215,7 +215,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(int id)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).First();
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
             if (PlatformTypeResult != null)
             {
                 PlatformTypeResult.IsDeleted = true;
@@ -226,7 +226,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(Guid guid)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var PlatformTypeResult = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
             if (PlatformTypeResult != null)
             {
                 PlatformTypeResult.IsDeleted = true;

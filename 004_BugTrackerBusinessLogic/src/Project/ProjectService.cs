@@ -58,7 +58,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             var values = (IList<BusinessEntities.Entities.Project.Project>)null;
             count = this.Count();
-            var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Skip(pageIndex * pageSize).Take(pageSize);
+            var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.ProjectID).Skip(pageIndex * pageSize).Take(pageSize);
             if (results != null)
             {
                 values = new List<BusinessEntities.Entities.Project.Project>();
@@ -83,8 +83,8 @@ namespace BugTracker.BusinessLogic.Project
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             var values = (IList<BusinessEntities.Entities.Project.Project>)null;
-            count = this.Count();
-            var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            count = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
             if (results != null)
             {
                 values = new List<BusinessEntities.Entities.Project.Project>();
@@ -131,7 +131,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void MakeInactive(BugTracker.BusinessEntities.Entities.Project.Project value)
         {
-            var result = db.Projects.Where(models => models.ProjectID == value.ProjectID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Projects.Where(models => models.ProjectID == value.ProjectID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsActive = false;
@@ -160,7 +160,7 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(BugTracker.BusinessEntities.Entities.Project.Project value)
         {
-            var result = db.Projects.Where(models => models.ProjectID == value.ProjectID && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Projects.Where(models => models.ProjectID == value.ProjectID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -169,7 +169,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public void DeleteObject(int id)
         {
-            var result = db.Projects.Where(models => models.ProjectID == id && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Projects.Where(models => models.ProjectID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;
@@ -178,7 +178,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public void DeleteObject(Guid guid)
         {
-            var result = db.Projects.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).First();
+            var result = db.Projects.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (result != null)
             {
                 result.IsDeleted = true;

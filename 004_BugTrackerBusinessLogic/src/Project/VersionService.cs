@@ -49,7 +49,7 @@ namespace BugTracker.BusinessLogic.Project
         #region Read Methods
 
         /// <summary>
-        /// Retrieve all records that are not deleted
+        /// Retrieve all active records that are not deleted
         /// </summary>
         /// <returns></returns>
         public IList<BugTracker.BusinessEntities.Entities.Project.Version
@@ -59,7 +59,7 @@ namespace BugTracker.BusinessLogic.Project
                          > obj = null;
 
             var result = (from models in db.Versions
-                          where models.IsDeleted == false
+                          where models.IsActive == true && models.IsDeleted == false
                           select models);
 
             if (result != null)
@@ -114,7 +114,7 @@ namespace BugTracker.BusinessLogic.Project
 
             count = Count();
 
-            var result = (from models in db.Versions where models.IsDeleted == false select models).Skip(pageIndex*pageSize).Take(pageSize);
+            var result = (from models in db.Versions where models.IsDeleted == false orderby models.VersionID select models).Skip(pageIndex*pageSize).Take(pageSize);
 
             if (result != null)
             {
@@ -184,11 +184,13 @@ namespace BugTracker.BusinessLogic.Project
             IList<BugTracker.BusinessEntities.Entities.Project.Version
                          > obj = null;
 
-            count = Count();
+            count = (from models in db.Versions
+                     where models.IsDeleted == false
+                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var result = (from models in db.Versions
                           where models.IsDeleted == false
-                          select models).Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex*pageSize).Take(pageSize);
+                          select models).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex*pageSize).Take(pageSize);
 
             if (result != null)
             {
@@ -324,7 +326,7 @@ namespace BugTracker.BusinessLogic.Project
             var result = (from models in db.Versions
                           where models.VersionID == value.VersionID &&
                                 models.IsDeleted == false
-                          select models).First();
+                          select models).FirstOrDefault();
 
             if (result != null)
             {
@@ -369,7 +371,7 @@ namespace BugTracker.BusinessLogic.Project
             var result = (from models in db.Versions
                           where models.VersionID == value.VersionID &&
                                 models.IsDeleted == false
-                          select models).First();
+                          select models).FirstOrDefault();
 
             if (result != null)
             {
@@ -387,7 +389,7 @@ namespace BugTracker.BusinessLogic.Project
             var result = (from models in db.Versions
                           where models.VersionID == id &&
                                 models.IsDeleted == false
-                          select models).First();
+                          select models).FirstOrDefault();
 
             if (result != null)
             {
@@ -405,7 +407,7 @@ namespace BugTracker.BusinessLogic.Project
             var result = (from models in db.Versions
                           where models.RowGuid == guid &&
                                 models.IsDeleted == false
-                          select models).First();
+                          select models).FirstOrDefault();
 
             if (result != null)
             {

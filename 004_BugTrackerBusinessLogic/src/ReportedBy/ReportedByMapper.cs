@@ -64,7 +64,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
         {
             if (includeKey)
             {
-                value.ReportedByID = result.ReportedByID;
+                result.ReportedByID = value.ReportedByID;
             }
 
             result.CompanyID = value.CompanyID;
@@ -83,28 +83,28 @@ namespace BugTracker.BusinessLogic.ReportedBy
         }
 
         /// <summary>
-        /// Maps a business entity type to a datalayer type to UPDATE
+        /// Maps a datalayer type onto a business entity type
         /// </summary>
         public void Map(BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy result, DataAccess.Data.ReportedBy value, bool includeKey = false)
         {
             if (includeKey)
             {
-                value.ReportedByID = result.ReportedByID;
+                result.ReportedByID = value.ReportedByID;
             }
 
-            value.CompanyID = result.CompanyID;
-            value.FirstName = result.FirstName;
-            value.LastName = result.LastName;
-            value.WorkPhone = result.WorkPhone;
-            value.MobilePhone = result.MobilePhone;
-            value.Email = result.Email;
-            value.Detail = result.Detail;
-            value.UserTypeID = result.UserTypeID;
-            value.IsActive = result.IsActive;
-            value.IsDeleted = result.IsDeleted;
-            value.RowGuid = result.RowGuid;
-            value.CreatedOn = result.CreatedOn;
-            value.ModifiedOn = result.ModifiedOn;
+            result.CompanyID = value.CompanyID;
+            result.FirstName = value.FirstName;
+            result.LastName = value.LastName;
+            result.WorkPhone = value.WorkPhone;
+            result.MobilePhone = value.MobilePhone;
+            result.Email = value.Email;
+            result.Detail = value.Detail;
+            result.UserTypeID = value.UserTypeID;
+            result.IsActive = value.IsActive;
+            result.IsDeleted = value.IsDeleted;
+            result.RowGuid = value.RowGuid;
+            result.CreatedOn = value.CreatedOn;
+            result.ModifiedOn = value.ModifiedOn;
         }
         #endregion
     }

@@ -91,6 +91,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
             var selection = (from models in db.ReportedBies
                              where models.IsActive == true
                                       && models.IsDeleted == false
+                             orderby models.ReportedByID
                              select models)
                             .Skip(pageIndex * pageSize)
                             .Take(pageSize);
@@ -139,13 +140,17 @@ namespace BugTracker.BusinessLogic.ReportedBy
         public IList<BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy> list = null;
-            count = Count();
+            count = (from models in db.ReportedBies
+                     where models.IsActive == true
+                              && models.IsDeleted == false
+                     select models)
+                    .Where("it." + whereColumn + " = @0", whereClause).Count();
 
             var selection = (from models in db.ReportedBies
                              where models.IsActive == true
                                       && models.IsDeleted == false
                              select models)
-                            .Where("it." + whereColumn + " " + whereClause)  // System.Linq.Dynamic
+                            .Where("it." + whereColumn + " = @0", whereClause)  // System.Linq.Dynamic
                             .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic
                             .Skip(pageIndex * pageSize)
                             .Take(pageSize);
@@ -244,7 +249,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                              where models.ReportedByID == value.ReportedByID
                                       && models.IsActive == true
                                       && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
             if (selection != null)
             {
                 selection.IsActive = false;
@@ -287,7 +292,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                              where models.ReportedByID == value.ReportedByID
                                       && models.IsActive == true
                                       && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
             if (selection != null)
             {
                 selection.IsDeleted = true;
@@ -304,7 +309,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                              where models.ReportedByID == id
                                       && models.IsActive == true
                                       && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
             if (selection != null)
             {
                 selection.IsDeleted = true;
@@ -321,7 +326,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                              where models.RowGuid == guid
                                       && models.IsActive == true
                                       && models.IsDeleted == false
-                             select models).First();
+                             select models).FirstOrDefault();
             if (selection != null)
             {
                 selection.IsDeleted = true;

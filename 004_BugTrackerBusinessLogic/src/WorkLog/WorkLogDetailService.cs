@@ -54,12 +54,8 @@ namespace BugTracker.BusinessLogic.WorkLog
                                
                            });
 
-            // Counts non-deleted entries whose UserId equals whereParam read as a Guid. A null or
-            // non-Guid whereParam throws before any page is read.
-            count = (from models in db.WorkLogs
-                     join issues in db.Issues on models.IssueID equals issues.IssueID
-                     where models.IsDeleted == false && models.UserId == new Guid(whereParam)
-                     select models).Count();
+            // Counts the entries that whereClause keeps, with whereParam as its @0.
+            count = results.Where(whereClause, whereParam).Count();
 
             // The sort must come before Skip and Take so the page boundaries are fixed. For
             // example, pageIndex 2 with pageSize 20 skips 40 rows and returns rows 41 to 60.

@@ -30,7 +30,7 @@ namespace BugTracker.BusinessLogic.WorkLog
         public IList<WorkLogEntity> Load()
         {
             IList<WorkLogEntity> entities = null;
-            var models = db.WorkLogs.Where(item => item.IsDeleted == false);
+            var models = db.WorkLogs.Where(item => item.IsActive == true && item.IsDeleted == false);
 
             if (models != null)
             {
@@ -69,6 +69,7 @@ namespace BugTracker.BusinessLogic.WorkLog
 
             count = Count();
             var models = db.WorkLogs.Where(item => item.IsDeleted == false)
+                .OrderBy(item => item.WorkLogID)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
@@ -113,8 +114,8 @@ namespace BugTracker.BusinessLogic.WorkLog
         {
             IList<WorkLogEntity> entities = null;
 
-            count = Count();
             var source = db.WorkLogs.Where(item => item.IsDeleted == false);
+            count = source.Where("it." + MemberPath(source, whereColumn) + "=@0", whereClause).Count();
             var models = source
                 .Where("it." + MemberPath(source, whereColumn) + "=@0", whereClause)
                 .OrderBy("it." + MemberPath(source, sortColumn) + " " + SortDirection(sortDirection))
@@ -195,7 +196,7 @@ namespace BugTracker.BusinessLogic.WorkLog
 
         public void MakeInactive(WorkLogEntity value)
         {
-            var model = db.WorkLogs.Where(models => models.WorkLogID == value.WorkLogID && models.IsDeleted == false).First();
+            var model = db.WorkLogs.Where(models => models.WorkLogID == value.WorkLogID && models.IsDeleted == false).FirstOrDefault();
 
             if (model != null)
             {
@@ -223,7 +224,7 @@ namespace BugTracker.BusinessLogic.WorkLog
 
         public void DeleteObject(WorkLogEntity value)
         {
-            var model = db.WorkLogs.Where(models => models.WorkLogID == value.WorkLogID && models.IsDeleted == false).First();
+            var model = db.WorkLogs.Where(models => models.WorkLogID == value.WorkLogID && models.IsDeleted == false).FirstOrDefault();
 
             if (model != null)
             {
@@ -234,7 +235,7 @@ namespace BugTracker.BusinessLogic.WorkLog
 
         public void DeleteObject(int id)
         {
-            var model = db.WorkLogs.Where(models => models.WorkLogID == id && models.IsDeleted == false).First();
+            var model = db.WorkLogs.Where(models => models.WorkLogID == id && models.IsDeleted == false).FirstOrDefault();
 
             if (model != null)
             {
@@ -245,7 +246,7 @@ namespace BugTracker.BusinessLogic.WorkLog
 
         public void DeleteObject(Guid guid)
         {
-            var model = db.WorkLogs.Where(models => models.RowGuid == guid && models.IsDeleted == false).First();
+            var model = db.WorkLogs.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
 
             if (model != null)
             {
