@@ -1,11 +1,20 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Security.Principal;
+using System.Text;
 using System.Threading;
 using System.Web;
+using System.Web.Hosting;
+using System.Web.SessionState;
+using System.Web.UI;
 using BugTracker.BusinessEntities.Entities.Company;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.WebUX;
+using BugTracker.WebUX.Admin.AppCode;
+using BugTracker.WebUX.Admin.Modules.AppCode;
+using BugTracker.WebUX.Admin.Modules.Issue;
 using BugTracker.WebUX.WebCode;
 using Unity;
 using Xunit;
@@ -76,6 +85,113 @@ namespace BugTracker.Tests
         {
             BTLogger.HandleError(new Exception("site-test-failure"));
             AppDomain.CurrentDomain.SetData("result", File.ReadAllText(Path.Combine(HttpRuntime.AppDomainAppPath, "App_Data", "BugTracker.log")));
+        }
+
+        // The workspace pages' base (and its twin) send a signed-in user holding neither role to Login; every base page raises Load.
+        [Fact, Trait("Category", "Database")]
+        public void SecureBasePages_SendAUserWithoutRoleToLogin_AndRaiseLoadForOthers()
+        {
+            Assert.Equal("/Login.aspx, /Login.aspx, load, load, load, load", AccountTests.Run(OpenBasePages));
+        }
+
+        static void OpenBasePages()
+        {
+            AppDomain.CurrentDomain.SetData("result", string.Join(", ", Open(new BaseSecurePage()), Open(new BTBaseSecurePage()),
+                Open(new BaseSecurePage(), "workspace"), Open(new BTBaseSecurePage(), "workspace"),
+                Open(new BaseAdminSecurePage(), "administrator", "workspace"), Open(new BTAdminSecureBasePage(), "administrator", "workspace")));
+        }
+
+        // Where the page's load sends a signed-in user in these roles, or "load" when it raises its Load event.
+        static string Open(Page page, params string[] roles)
+        {
+            Request(page, new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null)), roles);
+            string result = "";
+            page.Load += (s, e) => result = "load";
+            typeof(Control).GetMethod("OnLoad", Fields).Invoke(page, new object[] { EventArgs.Empty });
+            return HttpContext.Current.Response.RedirectLocation ?? result;
+        }
+
+        const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        static void Request(Page page, HttpContext context, params string[] roles)
+        {
+            HttpContext.Current = context;
+            context.User = new GenericPrincipal(new GenericIdentity("cy"), roles);
+            typeof(Page).GetField("_request", Fields).SetValue(page, context.Request);
+            typeof(Page).GetField("_response", Fields).SetValue(page, context.Response);
+        }
+
+        // An admin detail form in add mode: a file posted with Submit after an earlier preview is the one saved; then, editing the
+        // new record, an invalid file stops the update with its warning.
+        [Fact, Trait("Category", "Database")]
+        public void AdminDetailSubmit_SavesThePostedFileOverAnEarlierPreview_AndStopsOnAnInvalidOne()
+        {
+            Assert.Equal("new image, The file is not a valid image., Low", AccountTests.Run(SubmitPriorityType));
+        }
+
+        static void SubmitPriorityType()
+        {
+            var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+            var uc = Post(new UCIssuePriorityTypeDetail(), "icon.png", png);
+            BTSession.Image = new byte[] { 1 }; // the earlier preview's thumbnail
+            uc.GetType().GetProperty("IsFileSelected", Fields).SetValue(uc, true);
+            ((System.Web.UI.WebControls.TextBox)Field(uc, "NameTextBox")).Text = "Low";
+            uc.GetType().GetMethod("SaveAdding", Fields).Invoke(uc, null);
+            var saved = (BusinessEntities.Entities.Issue.IssuePriorityType)uc.Entity;
+            var edit = Post(new UCIssuePriorityTypeDetail(), "notes.txt", Encoding.ASCII.GetBytes("notes"));
+            edit.Entity = saved;
+            ((System.Web.UI.WebControls.TextBox)Field(edit, "NameTextBox")).Text = "High";
+            edit.GetType().GetMethod("SaveEditing", Fields).Invoke(edit, null);
+            var stored = Global.IoC.Container.Resolve<BusinessLogic.Issue.IIssuePriorityTypeService>().LoadByGuid(saved.RowGuid);
+            AppDomain.CurrentDomain.SetData("result", string.Join(", ", saved.Image.Length > 1 ? "new image" : "preview image",
+                ((InfoBox.InfoBox)Field(edit, "ActionInfoBox")).Text, stored.Name));
+        }
+
+        // The control, with a new instance in each designer field, on a page whose request posts this file to its upload.
+        static T Post<T>(T control, string file, byte[] content) where T : BTUserControlBase
+        {
+            Fill(control);
+            HttpContext.Current = null;
+            var page = new Page();
+            control.ID = "uc";
+            Request(page, new HttpContext(new Upload("uc$ImageFileUpload", file, content)));
+            typeof(Page).GetField("isPostBack", Fields).SetValue(page, true);
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            page.Controls.Add(control);
+            return control;
+        }
+
+        static Control Fill(Control control)
+        {
+            foreach (var f in control.GetType().GetFields(Fields | BindingFlags.DeclaredOnly).Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
+            {
+                var child = Fill((Control)Activator.CreateInstance(f.FieldType));
+                child.ID = f.Name;
+                f.SetValue(control, child);
+                control.Controls.Add(child);
+            }
+            return control;
+        }
+
+        static object Field(Control control, string name) { return control.GetType().GetField(name, Fields).GetValue(control); }
+
+        // A browser's multipart post of one file.
+        class Upload : SimpleWorkerRequest
+        {
+            readonly byte[] body;
+            public Upload(string field, string file, byte[] content) : base("", "", TextWriter.Null)
+            {
+                body = Encoding.ASCII.GetBytes("--b\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + file + "\"\r\n\r\n")
+                    .Concat(content).Concat(Encoding.ASCII.GetBytes("\r\n--b--\r\n")).ToArray();
+            }
+            public override string GetHttpVerbName() { return "POST"; }
+            public override string GetKnownRequestHeader(int index)
+            {
+                return index == HeaderContentType ? "multipart/form-data; boundary=b" : index == HeaderContentLength ? body.Length.ToString() : null;
+            }
+            public override byte[] GetPreloadedEntityBody() { return body; }
+            public override bool IsEntireEntityBodyIsPreloaded() { return true; }
         }
     }
 }

@@ -19,14 +19,15 @@ namespace BugTracker.WebUX.WebCode
         protected override void OnLoad(EventArgs e)
         {
             // Redirect to the login page when the user is not
-            // authenticated and is either not an administrator
-            // or is a workspace user
-            if (!BTSecurity.IsAuthenticated() &&
-                !BTSecurity.IsInRole("administrator")|
-                BTSecurity.IsInRole("workspace"))
+            // authenticated or is neither an administrator
+            // nor a workspace user
+            if (!BTSecurity.IsAuthenticated() ||
+                (!BTSecurity.IsInRole("administrator") &&
+                !BTSecurity.IsInRole("workspace")))
             {
                 Response.Redirect(BTHttpApplication.AppPaths.Login);
             }
+            base.OnLoad(e);
         }
 
         #endregion

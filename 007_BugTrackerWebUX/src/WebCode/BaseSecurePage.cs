@@ -14,8 +14,9 @@ namespace BugTracker.WebUX.WebCode
         {
             
             if (!BTSecurity.IsAuthenticated()
-                    && (!BTSecurity.IsInRole("administrator") || BTSecurity.IsInRole("workspace")))
+                    || (!BTSecurity.IsInRole("administrator") && !BTSecurity.IsInRole("workspace")))
                 Response.Redirect(BTHttpApplication.AppPaths.Login);
+            base.OnLoad(e);
         }
     }
 }

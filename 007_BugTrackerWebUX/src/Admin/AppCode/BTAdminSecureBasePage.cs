@@ -16,6 +16,7 @@ namespace BugTracker.WebUX.Admin.AppCode
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
         }
         #endregion
 	}

@@ -10,11 +10,12 @@ namespace BugTracker.WebUX.Admin.AppCode
     public class BaseAdminSecurePage : BugTracker.WebUX.WebCode.BaseBugTrackerPage
     {
         /// <summary>
-        /// Overrides OnLoad without calling base.OnLoad, so the base class's load logic and the
-        /// Load event never run for derived pages.
+        /// Calls base.OnLoad, so the base class's load logic and the Load event run for derived
+        /// pages.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
         }
 
     }

@@ -259,7 +259,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
             entity.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
 
             // If file was selected from the browse and viewed...
-            if (IsFileSelected)
+            if (IsFileSelected && !ImageFileUpload.HasFile)
             {
                 entity.Image = BTSession.Image;
             }

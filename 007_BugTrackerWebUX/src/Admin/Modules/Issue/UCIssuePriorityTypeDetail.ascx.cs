@@ -234,14 +234,14 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             // longer than 50 once encoded.
             entity.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
 
-            if (IsFileSelected)
+            if (IsFileSelected && !ImageFileUpload.HasFile)
             {
                 entity.Image = BTSession.Image;
             }
             else
             {
-                // With no preview done, the file posted with Submit is used; an invalid file shows
-                // a warning and nothing is inserted.
+                // With no preview done, or with a new file, the file posted with Submit is used; an
+                // invalid file shows a warning and nothing is inserted.
                 if (ImageFileUpload.HasFile)
                 {
                     if (IsFileValid(ImageFileUpload.PostedFile))
@@ -314,9 +314,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 }
                 else
                 {
-                    // An invalid upload shows a warning, but the update still goes ahead with the
-                    // image that was already stored.
+                    // An invalid upload shows a warning and nothing is updated.
                     SetInfoBoxFileInvalid();
+                    return;
                 }
             }
             else

@@ -292,8 +292,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 			e.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(this.NameTextBox.Text, 50));
 
 			#region image
-			// A previewed thumbnail takes priority over any file posted with this Submit.
-			if (IsFileSelected)
+			// A file posted with this Submit takes priority over a previewed thumbnail.
+			if (IsFileSelected && !ImageFileUpload.HasFile)
 			{
 				//use the file saved in the Session
 				e.Image = BTSession.Image;
@@ -366,8 +366,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 			e.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(this.NameTextBox.Text, 50));
 			
 			#region Image
-			// Unlike SaveAdding, an invalid file here only shows a message. The save still goes
-			// ahead with whatever e.Image already holds.
+			// As in SaveAdding, an invalid file shows a message and nothing is saved.
 			if (ImageFileUpload.HasFile)
 			{
 				if (IsFileValid(ImageFileUpload.PostedFile))
@@ -384,6 +383,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				else
 				{
 					SetInfoBoxFileInvalid();
+					return;
 				}
 			}
 			else

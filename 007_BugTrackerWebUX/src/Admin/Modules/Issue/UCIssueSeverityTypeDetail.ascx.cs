@@ -15,7 +15,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
     /// <summary>
     /// Survives postbacks in view state; true only after a valid preview stored a thumbnail in the
-    /// session, and SaveAdding then reuses that thumbnail instead of the upload.
+    /// session, and SaveAdding then reuses that thumbnail when no new file is posted.
     /// </summary>
     private bool IsFileSelected
     {
@@ -240,14 +240,14 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         // The name is cut to 50 characters before it is encoded, so the stored encoded text can be
         // longer than 50.
         definedObject.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
-        if (IsFileSelected)
+        if (IsFileSelected && !ImageFileUpload.HasFile)
         { //-----user has clicked view and image is in preview image
           //-----so just use the session image
           definedObject.Image = BTSession.Image;
 
         }
         else {
-          //-----user has used file dialogue but not viewed the photo
+          //-----user has used file dialogue but not viewed this photo
           //-----so load image from file and check its valid
 
           if (ImageFileUpload.HasFile)
@@ -321,9 +321,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
         }
         else {
-          // An invalid upload only warns; the entity keeps the image it loaded with and is still
-          // updated.
+          // An invalid upload only warns, and nothing is updated.
           SetInfoBoxFileInvalid();
+          return;
           
         }
       }

@@ -223,7 +223,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             // can be longer than 50.
             ent.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(this.NameTextBox.Text, 50));
 
-            if (this.IsFileSelected) {
+            if (this.IsFileSelected && !this.ImageFileUpload.HasFile) {
                 ent.Image = BTSession.Image; }
             else
             {
@@ -280,7 +280,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
         /// <summary>
         /// Edit path. A new valid upload replaces the image; with no upload the session image is
-        /// kept. An invalid upload only warns, and the save still runs with the previous image.
+        /// kept. An invalid upload only warns, and nothing is saved.
         /// </summary>
         private void SaveEditing()
         {
@@ -303,6 +303,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 else
                 {
                     SetInfoBoxFileInvalid();
+                    return;
                 }
             }
             else

@@ -231,8 +231,8 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         }
         
         /// <summary>
-        /// New record: the image comes from the previewed session thumbnail if one exists,
-        /// otherwise from the current upload; with neither, nothing is saved.
+        /// New record: the image comes from the current upload if there is one, otherwise from
+        /// the previewed session thumbnail; with neither, nothing is saved.
         /// </summary>
         private void SaveAdding()
         {
@@ -244,7 +244,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             // The name is cut to 50 characters before encoding, so the stored encoded text may be
             // longer than 50.
             news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
-            if (IsFileSelected)
+            if (IsFileSelected && !ImageFileUpload.HasFile)
             {
                 news.Image = BTSession.Image;
             }
@@ -319,9 +319,9 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 }
                 else
                 {
-                    // An invalid upload shows an error but the update below still runs, keeping
-                    // the entity's current image.
+                    // An invalid upload shows an error and nothing is updated.
                     this.SetInfoBoxFileInvalid();
+                    return;
                 }
             }
             else

@@ -260,9 +260,9 @@ namespace BugTracker.WebUX.Admin.Modules.User
 			data.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
 
 			//Determine if a previewed image was selected
-			if (IsFileSelected)
+			if (IsFileSelected && !ImageFileUpload.HasFile)
 			{
-				// A previewed image wins over any file posted with this submit.
+				// A file posted with this submit wins over a previewed image.
 				data.Image = BTSession.Image;
 			}
 			else
@@ -277,8 +277,8 @@ namespace BugTracker.WebUX.Admin.Modules.User
 
 						//Create the thumbnail and assign it to the record
 						byte[] thumbNail = CommonRoutines.MakeThumb(imageData, 32, 32);
-						// Without a preview, the file posted with this submit is validated and
-						// used; an invalid or missing file stops the insert.
+						// Without a preview, or with a new file, the file posted with this submit is
+						// validated and used; an invalid or missing file stops the insert.
 						data.Image = thumbNail;
 
 						//Save the image to the session
@@ -366,9 +366,9 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				}
 				else
 				{
-					// An invalid file only shows a message; the update below still runs and keeps
-					// the image the record already had.
+					// An invalid file only shows a message, and nothing is updated.
 					SetInfoBoxFileInvalid();
+					return;
 				}
 			}
 			else
