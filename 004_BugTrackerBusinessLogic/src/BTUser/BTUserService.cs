@@ -79,8 +79,9 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             IList<BTUserBTUser> list = null;
             var skipAmount = pageIndex * pageSize;
-            count = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            var filtered = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var user = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
             if (user != null)
             {
                 list = new List<BTUserBTUser>();

@@ -132,13 +132,12 @@ namespace BugTracker.BusinessLogic.BTUser
         {
             IList<UserType> list = null;
 
-            count = (from models in db.UserTypes
-                     where models.IsDeleted == false
-                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = (from models in db.UserTypes
+                            where models.IsDeleted == false
+                            select models).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            var query = (from models in db.UserTypes
-                         where models.IsDeleted == false
-                         select models).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var query = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {

@@ -154,15 +154,13 @@ namespace BugTracker.BusinessLogic.Company
             IList<BusinessEntities.Entities.Company.Company> companies = null;
             // get the count before running the sort
             // it's not really that accurate after that
-            count = (from models in db.Companies
-                     where models.IsActive == true
-                     && models.IsDeleted == false
-                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = (from models in db.Companies
+                            where models.IsActive == true
+                            && models.IsDeleted == false
+                            select models).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            var results = (from models in db.Companies
-                           where models.IsActive == true
-                           && models.IsDeleted == false
-                           select models).Where("it." + whereColumn + " = @0", whereClause)
+            var results = filtered
                            .OrderBy("it." + sortColumn + " " + sortDirection)
                            .Skip(pageIndex * pageSize).Take(pageSize);
 

@@ -72,8 +72,9 @@ namespace BugTracker.BusinessLogic.Company
         {
             IList<CompanyType> list = null;
             if (pageIndex < 0) pageIndex = 0;
-            count = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
-            var query = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = db.CompanyTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var query = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
             if (query != null)
             {
                 list = new List<CompanyType>();

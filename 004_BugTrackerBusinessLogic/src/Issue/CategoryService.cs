@@ -116,9 +116,10 @@ namespace BugTracker.BusinessLogic.Issue
 
             string whereCondition = "it." + whereColumn + " = @0";
             string sortCondition = "it." + sortColumn + " " + sortDirection;
-            count = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition, whereClause).Count();
+            var filtered = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition, whereClause);
+            count = filtered.Count();
 
-            var itemList = db.Categories.Where(models => models.IsDeleted == false).Where(whereCondition, whereClause).OrderBy(sortCondition).Skip(pageIndex * pageSize).Take(pageSize);
+            var itemList = filtered.OrderBy(sortCondition).Skip(pageIndex * pageSize).Take(pageSize);
             if (itemList != null)
             {
                 modelList = new List<Category>();

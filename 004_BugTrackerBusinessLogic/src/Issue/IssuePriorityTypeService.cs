@@ -152,13 +152,12 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<B.Issue.IssuePriorityType> list = null;
 
-            count = db.IssuePriorityTypes
+            var filtered = db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause).Count();
+                .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            var issuePriorityTypes = db.IssuePriorityTypes
-                .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause)
+            var issuePriorityTypes = filtered
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);

@@ -156,8 +156,9 @@ namespace BugTracker.BusinessLogic.Issue
         { // METHOD
             IList<IssueResolutionType> valueList = null;
             var query = from models in db.IssueResolutionTypes where models.IsDeleted == false select models;
-            count = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " = @0", whereClause).Count();
-            var dataItems = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " = @0", whereClause).OrderBy("it." + ColumnName(query, sortColumn, "sortColumn") + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = query.Where("it." + ColumnName(query, whereColumn, "whereColumn") + " = @0", whereClause);
+            count = filtered.Count();
+            var dataItems = filtered.OrderBy("it." + ColumnName(query, sortColumn, "sortColumn") + " " + SortDirection(sortDirection)).Skip(pageIndex * pageSize).Take(pageSize);
             if (dataItems != null)
             {
                 valueList = new List<IssueResolutionType>();

@@ -145,10 +145,10 @@ namespace BugTracker.BusinessLogic.Issue {
 		public IList<IBugTrackerEntities.Issue.IssueSeverityType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count) {
 
 			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
-			count = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
-										.Where("it." + whereColumn + " = @0", whereClause).Count();
-            var data = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
-										.Where("it." + whereColumn + " = @0", whereClause)
+			var filtered = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
+										.Where("it." + whereColumn + " = @0", whereClause);
+			count = filtered.Count();
+            var data = filtered
 										.OrderBy("it." + sortColumn + " " + sortDirection)
 										.Skip(pageIndex * pageSize).Take(pageSize);
 												

@@ -143,12 +143,13 @@ namespace BugTracker.BusinessLogic.Issue
             EnsureColumn(whereColumn, "whereColumn");
             EnsureColumn(sortColumn, "sortColumn");
             EnsureDirection(sortDirection);
-            count = db.IssueStatusTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
 
-            var models = (from row in db.IssueStatusTypes
-                         where row.IsDeleted == false
-                         select row)
-                         .Where("it." + whereColumn + " = @0", whereClause)
+            var filtered = (from row in db.IssueStatusTypes
+                           where row.IsDeleted == false
+                           select row)
+                           .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var models = filtered
                          .OrderBy("it." + sortColumn + " " + sortDirection)
                          .Skip((pageIndex * pageSize)).Take(pageSize);
 

@@ -109,12 +109,11 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<IssueType> result = null;
 
-            count = db.IssueTypes
+            var filtered = db.IssueTypes
                 .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause).Count();
-            var lists = db.IssueTypes
-                .Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause)
+                .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var lists = filtered
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);

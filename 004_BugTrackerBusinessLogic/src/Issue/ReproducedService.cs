@@ -110,12 +110,11 @@ namespace BugTracker.BusinessLogic.Issue
         public IList<Reproduced> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<Reproduced> entityList = null;
-            count = db.Reproduceds
+            var filtered = db.Reproduceds
                         .Where(models => models.IsDeleted == false)
-                        .Where("it." + whereColumn + " = @0", whereClause).Count();
-            var dataList = db.Reproduceds
-                        .Where(models => models.IsDeleted == false)
-                        .Where("it." + whereColumn + " = @0", whereClause)
+                        .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var dataList = filtered
                         .OrderBy("it." + sortColumn + " " + sortDirection)
                         .Skip(pageIndex * pageSize).Take(pageSize);
 

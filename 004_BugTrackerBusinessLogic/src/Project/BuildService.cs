@@ -169,11 +169,11 @@ namespace BugTracker.BusinessLogic.Project
             IList<EntityModel.Build> results = null;
             IQueryable<DataEntities.Build> buildList = null;
 
-            count = db.Builds.Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = db.Builds.Where(models => models.IsDeleted == false)
+                .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            buildList = db.Builds.Where(models => models.IsDeleted == false)
-                .Where("it." + whereColumn + " = @0", whereClause)
+            buildList = filtered
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize).Take(pageSize);
 

@@ -114,9 +114,10 @@ namespace BugTracker.BusinessLogic.Project
         public System.Collections.Generic.IList<PlatformType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
-            count = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            var query = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var query = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {

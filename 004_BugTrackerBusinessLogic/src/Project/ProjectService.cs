@@ -83,8 +83,9 @@ namespace BugTracker.BusinessLogic.Project
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             var values = (IList<BusinessEntities.Entities.Project.Project>)null;
-            count = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).Count();
-            var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var results = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
             if (results != null)
             {
                 values = new List<BusinessEntities.Entities.Project.Project>();

@@ -184,13 +184,12 @@ namespace BugTracker.BusinessLogic.Project
             IList<BugTracker.BusinessEntities.Entities.Project.Version
                          > obj = null;
 
-            count = (from models in db.Versions
-                     where models.IsDeleted == false
-                     select models).Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = (from models in db.Versions
+                            where models.IsDeleted == false
+                            select models).Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
 
-            var result = (from models in db.Versions
-                          where models.IsDeleted == false
-                          select models).Where("it." + whereColumn + " = @0", whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex*pageSize).Take(pageSize);
+            var result = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex*pageSize).Take(pageSize);
 
             if (result != null)
             {

@@ -140,17 +140,14 @@ namespace BugTracker.BusinessLogic.ReportedBy
         public IList<BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
             IList<BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy> list = null;
-            count = (from models in db.ReportedBies
-                     where models.IsActive == true
-                              && models.IsDeleted == false
-                     select models)
-                    .Where("it." + whereColumn + " = @0", whereClause).Count();
+            var filtered = (from models in db.ReportedBies
+                            where models.IsActive == true
+                                     && models.IsDeleted == false
+                            select models)
+                           .Where("it." + whereColumn + " = @0", whereClause);  // System.Linq.Dynamic
+            count = filtered.Count();
 
-            var selection = (from models in db.ReportedBies
-                             where models.IsActive == true
-                                      && models.IsDeleted == false
-                             select models)
-                            .Where("it." + whereColumn + " = @0", whereClause)  // System.Linq.Dynamic
+            var selection = filtered
                             .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic
                             .Skip(pageIndex * pageSize)
                             .Take(pageSize);

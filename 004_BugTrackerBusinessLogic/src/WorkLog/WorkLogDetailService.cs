@@ -55,12 +55,12 @@ namespace BugTracker.BusinessLogic.WorkLog
                            });
 
             // Counts the entries that whereClause keeps, with whereParam as its @0.
-            count = results.Where(whereClause, whereParam).Count();
+            var filtered = results.Where(whereClause, whereParam);
+            count = filtered.Count();
 
             // The sort must come before Skip and Take so the page boundaries are fixed. For
             // example, pageIndex 2 with pageSize 20 skips 40 rows and returns rows 41 to 60.
-            return results
-                .Where(whereClause, whereParam)
+            return filtered
                 .OrderBy(sortExpression)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize)

@@ -115,9 +115,9 @@ namespace BugTracker.BusinessLogic.WorkLog
             IList<WorkLogEntity> entities = null;
 
             var source = db.WorkLogs.Where(item => item.IsDeleted == false);
-            count = source.Where("it." + MemberPath(source, whereColumn) + "=@0", whereClause).Count();
-            var models = source
-                .Where("it." + MemberPath(source, whereColumn) + "=@0", whereClause)
+            var filtered = source.Where("it." + MemberPath(source, whereColumn) + "=@0", whereClause);
+            count = filtered.Count();
+            var models = filtered
                 .OrderBy("it." + MemberPath(source, sortColumn) + " " + SortDirection(sortDirection))
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
