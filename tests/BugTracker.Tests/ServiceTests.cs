@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BugTracker.BusinessLogic.Attachments;
 using BugTracker.BusinessLogic.BTUser;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessLogic.Issue;
@@ -39,6 +40,7 @@ namespace BugTracker.Tests
             ("ReportedBy", db => new ReportedByService(db, new ReportedByMapper())),
             ("Issue", db => new IssueService(db, new IssueMapper())),
             ("WorkLog", db => new WorkLogService(db, new WorkLogMapper())),
+            ("Attachment", db => new AttachmentService(db, new AttachmentMapper())),
         };
 
         public static IEnumerable<object[]> Names => Services.Select(s => new object[] { s.Name });

@@ -102,9 +102,10 @@ namespace BugTracker.BusinessLogic.Attachments
         {
             IList<Attachment> results = null;
 
-            count = Count();
-            var query = db.Attachments.Where(models => models.IsActive == true && models.IsDeleted == false)
-                .Where("it." + whereColumn + " " + whereClause).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
+            var filtered = db.Attachments.Where(models => models.IsActive == true && models.IsDeleted == false)
+                .Where("it." + whereColumn + " = @0", whereClause);
+            count = filtered.Count();
+            var query = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
