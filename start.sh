@@ -5,14 +5,14 @@ set -euo pipefail
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
-SITE=$PWD/007_BugTrackerWebUX/src
+SITE=$PWD/BugTracker.WebUX/src
 DATA=$SITE/App_Data
 
 dotnet build BugTracker.sln
 
 mkdir -p "$DATA"
 if [ ! -f "$DATA/BugTracker.sqlite" ]; then
-  sqlite3 "$DATA/BugTracker.sqlite.new" < 008_BugTrackerDataAccessData/BugTracker.sql
+  sqlite3 "$DATA/BugTracker.sqlite.new" < BugTracker.DataAccess.Data/BugTracker.sql
   mv "$DATA/BugTracker.sqlite.new" "$DATA/BugTracker.sqlite"
 fi
 
@@ -20,7 +20,7 @@ fi
 # Passwords are hashed (HMACSHA1) with this install's validation key, which web.config reads from here.
 [ -f "$DATA/machineKey.config" ] || echo "<machineKey validationKey=\"$(openssl rand -hex 64)\" />" > "$DATA/machineKey.config"
 if [ ! -f "$DATA/aspnetdb.sqlite" ]; then
-  sqlite3 "$DATA/aspnetdb.sqlite.new" < 007_BugTrackerWebUX/aspnetdb.sql
+  sqlite3 "$DATA/aspnetdb.sqlite.new" < BugTracker.WebUX/aspnetdb.sql
   # Roles and the administrator "admin": password $ADMIN_PASSWORD, else a random one kept in App_Data/admin-password.txt.
   pw=${ADMIN_PASSWORD:-}
   if [ -z "$pw" ]; then pw=$(openssl rand -base64 12); (umask 077; echo "$pw" > "$DATA/admin-password.txt"); else rm -f "$DATA/admin-password.txt"; fi

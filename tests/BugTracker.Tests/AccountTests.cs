@@ -18,7 +18,7 @@ using Xunit;
 namespace BugTracker.Tests
 {
     // UCRegister's Finish handler and UCUserProfile's Submit, run by the site's own code in one AppDomain of their own
-    // (SiteTests uses it too: Mono crashes on a second one) on a new BugTracker db and a new aspnetdb from 007's aspnetdb.sql.
+    // (SiteTests uses it too: Mono crashes on a second one) on a new BugTracker db and a new aspnetdb from BugTracker.WebUX's aspnetdb.sql.
     [Trait("Category", "Database")]
     public class AccountTests
     {
@@ -102,12 +102,12 @@ namespace BugTracker.Tests
         {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bt-accounts-" + Guid.NewGuid().ToString("N"))).FullName;
             var site = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(site, "007_BugTrackerWebUX"))) site = Path.GetDirectoryName(site.TrimEnd('/'));
+            while (!Directory.Exists(Path.Combine(site, "BugTracker.WebUX"))) site = Path.GetDirectoryName(site.TrimEnd('/'));
             using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(dir, "aspnetdb.sqlite")))
             using (var command = connection.CreateCommand())
             {
                 connection.Open();
-                command.CommandText = File.ReadAllText(Path.Combine(site, "007_BugTrackerWebUX", "aspnetdb.sql")) + "INSERT INTO Roles VALUES ('workspace', '/');";
+                command.CommandText = File.ReadAllText(Path.Combine(site, "BugTracker.WebUX", "aspnetdb.sql")) + "INSERT INTO Roles VALUES ('workspace', '/');";
                 command.ExecuteNonQuery();
             }
             var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);

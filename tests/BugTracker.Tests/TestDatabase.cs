@@ -13,7 +13,7 @@ namespace System.Runtime.CompilerServices
 
 namespace BugTracker.Tests
 {
-    // Makes a fresh SQLite file from the shipped schema (008's BugTracker.sql, copied beside the test dll)
+    // Makes a fresh SQLite file from the shipped schema (BugTracker.DataAccess.Data's BugTracker.sql, copied beside the test dll)
     // and returns the entity connection string for new BugTrackerEntities(...).
     public static class TestDatabase
     {
