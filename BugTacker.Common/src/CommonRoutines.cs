@@ -242,9 +242,7 @@ namespace BugTacker.Common
         /// <returns></returns>
         private static bool IsSSL()
         {
-            if (HttpContext.Current.Request.IsSecureConnection)
-                return true;
-            return false;
+            return HttpContext.Current.Request.IsSecureConnection;
         }
 
         /// <summary>
@@ -294,12 +292,8 @@ namespace BugTacker.Common
         public static string GetPageName(HttpContext context)
         {
 
-            string pagename = string.Empty;
-
             // Only the last path segment is kept. For example, "/a/b/page.aspx" gives "page.aspx".
-            pagename = Path.GetFileName(context.Request.Path);
-
-            return pagename;
+            return Path.GetFileName(context.Request.Path);
 
         }
 
@@ -382,14 +376,12 @@ namespace BugTacker.Common
         /// </summary>
         /// <param name="stream"></param>
         /// <returns></returns>
-        public static byte[] GetBytesFromStream(System.IO.Stream stream)
+        public static byte[] GetBytesFromStream(Stream stream)
         {
-
-            byte[] imageData = null;
 
             // The whole stream is read in one call into a buffer sized from Length. The stream
             // must be seekable, and it is closed afterwards.
-            imageData = new byte[stream.Length];
+            byte[] imageData = new byte[stream.Length];
             stream.Read(imageData, 0, Convert.ToInt32(stream.Length));
             stream.Close();
 
@@ -406,14 +398,12 @@ namespace BugTacker.Common
                                 HttpPostedFile file)
         {
 
-            byte[] imageData = null;
-
             // A null file gives null rather than an empty array.
             if (file == null) return null;
 
             // The posted file's input stream is closed after reading, so it cannot be read again
             // later in the request.
-            imageData = new byte[file.InputStream.Length];
+            byte[] imageData = new byte[file.InputStream.Length];
             file.InputStream.Read(imageData, 0, Convert.ToInt32(file.InputStream.Length));
             file.InputStream.Close();
 
@@ -434,39 +424,35 @@ namespace BugTacker.Common
                                     new MemoryStream(fullsize)
                                 );
 
-            Image thumbImage = null;
-
             int imgWidth = 0;
             int imgHeight = 0;
 
             // The longer side becomes sizeThumb and the other side is scaled in proportion. For
-            // example, a 300x600 source gives imgWidth 69 and imgHeight 34 after 34.5 rounds to
+            // example, a 300x600 source gives imgHeight 69 and imgWidth 34 after 34.5 rounds to
             // even.
             if (fullsizeImage.Height > fullsizeImage.Width)
             {
-                imgWidth = sizeThumb;
-                imgHeight = Convert.ToInt32(
+                imgHeight = sizeThumb;
+                imgWidth = Convert.ToInt32(
                                     fullsizeImage.Width * ((double)sizeThumb / fullsizeImage.Height));
             }
             else
             {
-                imgHeight = sizeThumb;
-                imgWidth = Convert.ToInt32(
+                imgWidth = sizeThumb;
+                imgHeight = Convert.ToInt32(
                                     fullsizeImage.Height * ((double)sizeThumb / fullsizeImage.Width));
             }
 
-            // The first argument here is imgHeight and the second is imgWidth. The saved thumb
-            // takes its size from this call in that order.
-            thumbImage =
+            Image thumbImage =
                 fullsizeImage.GetThumbnailImage(
-                                    imgHeight,
                                     imgWidth,
+                                    imgHeight,
                                     null,
-                                    System.IntPtr.Zero
+                                    IntPtr.Zero
                         );
 
             MemoryStream ms = new MemoryStream();
-            thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+            thumbImage.Save(ms, ImageFormat.Jpeg);
 
             return ms.ToArray();
 
@@ -479,44 +465,42 @@ namespace BugTacker.Common
                                     new MemoryStream(fullsize)
                                 );
 
-            Image thumbImage = null;
-
             // Each ratio is how many source pixels map to one target pixel on that axis. The
             // smaller ratio decides the crop, so the target aspect is kept and the centre of the
-            // source is used. For example, 800x600 into 100x100 gives xRatio 6 and yRatio 8. The
-            // else branch then takes a 600x600 area starting at X = 100.
-            Double xRatio = (double)fullsizeImage.Height / newheight;
-            Double yRatio = (double)fullsizeImage.Width / newwidth;
+            // source is used. For example, 800x600 into 100x100 gives heightRatio 6 and
+            // widthRatio 8. The else branch then takes a 600x600 area starting at X = 100.
+            Double heightRatio = (double)fullsizeImage.Height / newheight;
+            Double widthRatio = (double)fullsizeImage.Width / newwidth;
 
             Rectangle rect = new Rectangle();
 
-            if (xRatio == yRatio)
+            if (heightRatio == widthRatio)
             {
                 rect.Width = fullsizeImage.Width;
                 rect.Height = fullsizeImage.Height;
                 rect.X = 0;
                 rect.Y = 0;
             }
-            else if (xRatio > yRatio)
+            else if (heightRatio > widthRatio)
             {
                 rect.Width = fullsizeImage.Width;
-                rect.Height = Convert.ToInt32(newheight * yRatio);
+                rect.Height = Convert.ToInt32(newheight * widthRatio);
                 rect.X = 0;
                 // Integer division centres the crop. An odd leftover drops its extra pixel on the
                 // bottom side.
-                rect.Y = Convert.ToInt32((fullsizeImage.Height - rect.Height) / 2);
+                rect.Y = (fullsizeImage.Height - rect.Height) / 2;
             }
             else
             {
-                rect.Width = Convert.ToInt32(newwidth * xRatio);
+                rect.Width = Convert.ToInt32(newwidth * heightRatio);
                 rect.Height = fullsizeImage.Height;
-                rect.X = Convert.ToInt32((fullsizeImage.Width - rect.Width) / 2);
+                rect.X = (fullsizeImage.Width - rect.Width) / 2;
                 rect.Y = 0;
             }
 
             // The whole target rectangle is filled from rect, so the output is always exactly
             // newwidth by newheight, even when that means upscaling.
-            thumbImage = new Bitmap(newwidth, newheight);
+            Image thumbImage = new Bitmap(newwidth, newheight);
 
             Graphics g = Graphics.FromImage(thumbImage);
             g.InterpolationMode =
@@ -528,7 +512,7 @@ namespace BugTacker.Common
                             GraphicsUnit.Pixel);
 
             MemoryStream ms = new MemoryStream();
-            thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            thumbImage.Save(ms, ImageFormat.Png);
 
             return ms.ToArray();
 
@@ -552,18 +536,16 @@ namespace BugTacker.Common
             if (fullsizeImage.Width > maxwidth)
             {
 
-                Image thumbImage = null;
                 double fullWidth = fullsizeImage.Width;
                 // Height is divided by the same factor so the aspect is kept. For example,
                 // 1000x500 with maxwidth 250 gives aspect 4 and newHeight 125.
                 double aspect = fullWidth / maxwidth;
-                double adjusted = (double)fullsizeImage.Height / aspect;
-                int newHeight = Convert.ToInt32(adjusted);
+                int newHeight = Convert.ToInt32(fullsizeImage.Height / aspect);
 
-                thumbImage = new Bitmap(fullsizeImage, maxwidth, newHeight);
+                Image thumbImage = new Bitmap(fullsizeImage, maxwidth, newHeight);
 
                 MemoryStream ms = new MemoryStream();
-                thumbImage.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                thumbImage.Save(ms, ImageFormat.Jpeg);
 
                 return ms.ToArray();
 
@@ -582,15 +564,13 @@ namespace BugTacker.Common
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static System.Drawing.Image MakeImage(byte[] value)
+        public static Image MakeImage(byte[] value)
         {
 
             MemoryStream ms = new MemoryStream(value);
             // The stream is left open because GDI+ needs it for the whole life of the returned
             // Image.
-            Image thumbImage = Image.FromStream(ms);
-
-            return thumbImage;
+            return Image.FromStream(ms);
 
         }
 
