@@ -51,36 +51,36 @@ namespace BugTracker.BTGridView {
 			}
 		}
 
-		private BTGridViewPageIndexChangingHandler PageIndexChengingHandler = null;
+		private BTGridViewPageIndexChangingHandler PageIndexChangingHandler = null;
 		public event BTGridViewPageIndexChangingHandler BTGridViewPageIndexChanging {
 			add {
 				BTGridViewPageIndexChangingHandler oldHandler;
-				BTGridViewPageIndexChangingHandler newHandler = PageIndexChengingHandler;
+				BTGridViewPageIndexChangingHandler newHandler = PageIndexChangingHandler;
 
 				// Retries until no other thread has changed the delegate between the read and the
 				// swap, so no handler is lost.
 				do {
 					oldHandler = newHandler;
 					BTGridViewPageIndexChangingHandler combinedHandler = (BTGridViewPageIndexChangingHandler)Delegate.Combine(oldHandler, value);
-					newHandler = System.Threading.Interlocked.CompareExchange(ref PageIndexChengingHandler, combinedHandler, oldHandler);
+					newHandler = System.Threading.Interlocked.CompareExchange(ref PageIndexChangingHandler, combinedHandler, oldHandler);
 				}
 				while (newHandler != oldHandler);
 			}
 			remove {
 				BTGridViewPageIndexChangingHandler oldHandler;
-				BTGridViewPageIndexChangingHandler newHandler = PageIndexChengingHandler;
+				BTGridViewPageIndexChangingHandler newHandler = PageIndexChangingHandler;
 
 				do {
 					oldHandler = newHandler;
 					BTGridViewPageIndexChangingHandler removedHandler = (BTGridViewPageIndexChangingHandler)Delegate.Remove(oldHandler, value);
-					newHandler = System.Threading.Interlocked.CompareExchange(ref PageIndexChengingHandler, removedHandler, oldHandler);
+					newHandler = System.Threading.Interlocked.CompareExchange(ref PageIndexChangingHandler, removedHandler, oldHandler);
 				}
 				while(newHandler != oldHandler);
 			}
 		}
 
 		public void OnBTGridViewPageIndexChanging(object sender, BTPagerEventArgs e) {
-			if (PageIndexChengingHandler != null) PageIndexChengingHandler(sender, e);
+			if (PageIndexChangingHandler != null) PageIndexChangingHandler(sender, e);
 		}
 
 		/// <summary>
