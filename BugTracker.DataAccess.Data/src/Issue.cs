@@ -26,31 +26,31 @@ namespace BugTracker.DataAccess.Data
         {
             // The instance is built detached. The change notifications raised by the setters below
             // are not tracked until it is added to a context.
-            Issue issue1 = new Issue();
-            issue1.IssueID = issueID;
-            issue1.CategoryID = categoryID;
-            issue1.Name = name;
-            issue1.Description = description;
-            issue1.IssueTypeID = issueTypeID;
-            issue1.IssuePriorityTypeID = issuePriorityTypeID;
-            issue1.IssueStatusTypeID = issueStatusTypeID;
-            issue1.IssueAssigneeID = issueAssigneeID;
-            issue1.ProjectID = projectID;
-            issue1.Comments = comments;
-            issue1.IssueSeverityTypeID = issueSeverityTypeID;
-            issue1.IssueResolutionTypeID = issueResolutionTypeID;
-            issue1.ReproducedID = reproducedID;
-            issue1.ReportedByID = reportedByID;
-            issue1.IsActive = isActive;
-            issue1.IsDeleted = isDeleted;
+            Issue issue = new Issue();
+            issue.IssueID = issueID;
+            issue.CategoryID = categoryID;
+            issue.Name = name;
+            issue.Description = description;
+            issue.IssueTypeID = issueTypeID;
+            issue.IssuePriorityTypeID = issuePriorityTypeID;
+            issue.IssueStatusTypeID = issueStatusTypeID;
+            issue.IssueAssigneeID = issueAssigneeID;
+            issue.ProjectID = projectID;
+            issue.Comments = comments;
+            issue.IssueSeverityTypeID = issueSeverityTypeID;
+            issue.IssueResolutionTypeID = issueResolutionTypeID;
+            issue.ReproducedID = reproducedID;
+            issue.ReportedByID = reportedByID;
+            issue.IsActive = isActive;
+            issue.IsDeleted = isDeleted;
             // RowGuid is taken as given and never generated here. Callers that need a fresh row
             // identity must pass a new Guid.
-            issue1.RowGuid = rowGuid;
+            issue.RowGuid = rowGuid;
             // CreatedOn and ModifiedOn are not stamped here. Both come from the caller and are
             // stored unchanged.
-            issue1.CreatedOn = createdOn;
-            issue1.ModifiedOn = modifiedOn;
-            return issue1;
+            issue.CreatedOn = createdOn;
+            issue.ModifiedOn = modifiedOn;
+            return issue;
         }
         /// <summary>
         /// IssueID alone is the entity key. Changing it after the entity is attached or saved is
