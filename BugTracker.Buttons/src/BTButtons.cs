@@ -68,17 +68,17 @@ namespace BugTracker.Buttons
 
                 // Every button on the page runs this, so the header is searched for the link ID
                 // first and the stylesheet is added only once.
-                var find = false; ;
+                var found = false;
                 foreach (Control ctrl in this.Page.Header.Controls)
                 {
                     if (ctrl.ID == link.ID)
                     {
-                        find = true;
+                        found = true;
                         break;
                     }
                 }
 
-                if (!find)
+                if (!found)
                 {
                     this.Page.Header.Controls.Add(link);
                 }
