@@ -144,12 +144,12 @@ namespace BugTracker.BusinessLogic.Attachments
 
         public bool HasChanged(int id)
         {
-            return (db.Attachments.Where(models => models.AttachmentID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn) as IQueryable<DateTime>).Cast<DateTime>().First<DateTime>() > DateTime.Now;
+            return db.Attachments.Where(models => models.AttachmentID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public bool HasChanged(Guid guid)
         {
-            return (db.Attachments.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn) as IQueryable<DateTime>).Cast<DateTime>().First<DateTime>() > DateTime.Now;
+            return db.Attachments.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public void MakeInactive(Attachment value)

@@ -114,12 +114,12 @@ namespace BugTracker.BusinessLogic.BTUser
 
         public Boolean HasChanged(int id)
         {
-            return (Convert.ToDateTime((from models in db.BTUsers where models.BTUserID == id && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First()) > DateTime.Now) ? true : false;
+            return (from models in db.BTUsers where models.BTUserID == id && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First() > DateTime.Now;
         }
 
         public Boolean HasChanged(Guid guid)
         {
-            return (Convert.ToDateTime((from models in db.BTUsers where models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First()) > DateTime.Now) ? true : false;
+            return (from models in db.BTUsers where models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false select models.ModifiedOn).First() > DateTime.Now;
         }
         #endregion
 
@@ -193,7 +193,7 @@ namespace BugTracker.BusinessLogic.BTUser
                     models.IsDeleted == false
                 ).FirstOrDefault();
 
-            return (user != null) ? true : false;
+            return user != null;
         }
         #endregion
 

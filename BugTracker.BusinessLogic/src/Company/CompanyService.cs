@@ -245,7 +245,7 @@ namespace BugTracker.BusinessLogic.Company
                          models.CompanyID == id
                          && models.IsActive == true
                          && models.IsDeleted == false
-                         select models.ModifiedOn).Cast<DateTime>().First();
+                         select models.ModifiedOn).First();
 
             return query > DateTime.Now;
         }
@@ -262,7 +262,7 @@ namespace BugTracker.BusinessLogic.Company
                          models.RowGuid == guid
                          && models.IsActive == true
                          && models.IsDeleted == false
-                         select models.ModifiedOn).Cast<DateTime>().First();
+                         select models.ModifiedOn).First();
 
             return query > DateTime.Now;
         }
@@ -395,7 +395,7 @@ namespace BugTracker.BusinessLogic.Company
                   && models.IsDeleted == false
                  select models).FirstOrDefault();
 
-            return company == null ? false : true;
+            return company != null;
         }
         /// <summary>
         ///     Gets thea Logo 

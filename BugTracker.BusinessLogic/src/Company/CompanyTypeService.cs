@@ -104,11 +104,11 @@ namespace BugTracker.BusinessLogic.Company
         
         public bool HasChanged(int id)
         {
-            return Convert.ToDateTime(db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now;
+            return db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
         public bool HasChanged(Guid guid)
         {
-            return Convert.ToDateTime(db.CompanyTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now;
+            return db.CompanyTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public void MakeInactive(CompanyType value)
@@ -165,9 +165,7 @@ namespace BugTracker.BusinessLogic.Company
         public bool HasDuplicate(CompanyType value)
         {
             var model = db.CompanyTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
-            if (model != null)
-                return true;
-            return false;
+            return model != null;
         }
         public byte[] LoadImageById(int id)
         {

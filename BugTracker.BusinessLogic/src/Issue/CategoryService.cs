@@ -181,7 +181,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public bool HasChanged(int id)
         {
-            return db.Categories.Where(models => models.CategoryID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.Categories.Where(models => models.CategoryID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public bool HasChanged(Guid guid)
         {
-            return db.Categories.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.Categories.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>

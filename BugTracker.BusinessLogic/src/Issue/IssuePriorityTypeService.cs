@@ -233,12 +233,12 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns>true or false</returns>
         public bool HasChanged(int id)
         {
-            DateTime dateModified = Convert.ToDateTime(db.IssuePriorityTypes
+            DateTime dateModified = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == id && models.IsDeleted == false)
                 .Select(models => models.ModifiedOn)
-                .First());
+                .First();
 
-            return dateModified > DateTime.Now ? true : false;
+            return dateModified > DateTime.Now;
         }
 
         /// <summary>
@@ -248,12 +248,12 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns>true or false</returns>
         public bool HasChanged(Guid guid)
         {
-            DateTime dateModified = Convert.ToDateTime(db.IssuePriorityTypes
+            DateTime dateModified = db.IssuePriorityTypes
                 .Where(models => models.RowGuid == guid && models.IsDeleted == false)
                 .Select(models => models.ModifiedOn)
-                .First());
+                .First();
 
-            return dateModified > DateTime.Now ? true : false;
+            return dateModified > DateTime.Now;
         }
 
         #endregion
@@ -350,16 +350,11 @@ namespace BugTracker.BusinessLogic.Issue
 
         public bool HasDuplicate(B.Issue.IssuePriorityType value)
         {
-            bool hasDuplicate = false;
-
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.Name == value.Name && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            if (issuePriorityType != null)
-                hasDuplicate = true;
-
-            return hasDuplicate;
+            return issuePriorityType != null;
         }
 
         #endregion

@@ -357,7 +357,7 @@ namespace BugTracker.BusinessLogic.Issue
         { // METHOD
             var valueItem = (from models in db.IssueResolutionTypes where models.Name == value.Name && models.IsDeleted == false select models).FirstOrDefault();
 
-            return valueItem != null ? true : false;
+            return valueItem != null;
         } // METHOD
 
 

@@ -173,7 +173,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public bool HasChanged(int id)
         {
-            return (DateTime)db.Issues.Where(models => models.IssueID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.Issues.Where(models => models.IssueID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public bool HasChanged(Guid guid)
         {
-            return (DateTime)db.Issues.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.Issues.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace BugTracker.BusinessLogic.Issue
         public bool HasDuplicate(BugTracker.BusinessEntities.Entities.Issue.Issue value)
         {
             var result = db.Issues.Where(models => models.Name == value.Name && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return result == null ? false : true;
+            return result != null;
         }
 
         public IList<BugTracker.BusinessEntities.Entities.Issue.Issue> PageSortWhere(int pageIndex, int pageSize, string whereClause, string sortExpression, out int count)

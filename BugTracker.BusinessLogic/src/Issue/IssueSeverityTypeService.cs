@@ -206,9 +206,9 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// </summary>
         /// <param name="id">A int value.</param>
 		public bool HasChanged(int id) {
-			return Convert.ToDateTime((from models in db.IssueSeverityTypes
+			return (from models in db.IssueSeverityTypes
 				where models.IssueSeverityTypeID == id && models.IsActive == true && models.IsDeleted == false
-				select models.ModifiedOn).Cast<DateTime>().First()) > DateTime.Now;
+				select models.ModifiedOn).First() > DateTime.Now;
 		}
 
 		/// <summary>
@@ -216,9 +216,9 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// </summary>
         /// <param name="guid">A Guid value.</param>
 		public bool HasChanged(Guid guid) {
-			return Convert.ToDateTime((from models in db.IssueSeverityTypes
+			return (from models in db.IssueSeverityTypes
 				where models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false
-				select models.ModifiedOn).Cast<DateTime>().First()) > DateTime.Now;
+				select models.ModifiedOn).First() > DateTime.Now;
 		}
 
 		/// <summary>

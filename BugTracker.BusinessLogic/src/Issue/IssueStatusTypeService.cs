@@ -205,7 +205,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public bool HasChanged(int id)
         {
-            return (Convert.ToDateTime(db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now);
+            return (db.IssueStatusTypes.Where(models => models.IssueStatusTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now);
         }
 
 
@@ -214,7 +214,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         public bool HasChanged(Guid guid)
         {
-            return (Convert.ToDateTime(db.IssueStatusTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now);
+            return (db.IssueStatusTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now);
         }
 
 
@@ -304,7 +304,7 @@ namespace BugTracker.BusinessLogic.Issue
         public bool HasDuplicate(IssueStatusType value)
         {
             var result = db.IssueStatusTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
-            return (result == null) ? false : true;
+            return result != null;
         }
 
         public byte[] LoadImageById(int id)

@@ -152,12 +152,12 @@ namespace BugTracker.BusinessLogic.Issue
 
         public bool HasChanged(int id)
         {
-            return (Convert.ToDateTime(db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now);
+            return (db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now);
         }
 
         public bool HasChanged(Guid guid)
         {
-            return (Convert.ToDateTime(db.IssueTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First()) > DateTime.Now);
+            return (db.IssueTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now);
         }
 
         public void MakeInactive(IssueType value)
@@ -219,7 +219,7 @@ namespace BugTracker.BusinessLogic.Issue
         public bool HasDuplicate(IssueType value)
         {
             var result = db.IssueTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
-            return (result == null) ? false : true;
+            return result != null;
         }
 
         #endregion

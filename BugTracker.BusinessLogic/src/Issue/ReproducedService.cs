@@ -186,7 +186,7 @@ namespace BugTracker.BusinessLogic.Issue
             return (from models in db.Reproduceds
                     where models.ReproducedID == id
                           && models.IsDeleted == false
-                    select models.ModifiedOn).First() > System.DateTime.Now;
+                    select models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace BugTracker.BusinessLogic.Issue
             return (from models in db.Reproduceds
                     where models.RowGuid == guid
                           && models.IsDeleted == false
-                    select models.ModifiedOn).First() > System.DateTime.Now;
+                    select models.ModifiedOn).First() > DateTime.Now;
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace BugTracker.BusinessLogic.Issue
                         where models.Name == value.Name
                         && models.IsDeleted == false
                         select models).FirstOrDefault();
-            return data == null ? false : true;
+            return data != null;
         }
     }
 }

@@ -253,14 +253,9 @@ namespace BugTracker.BusinessLogic.Project
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            currentModified = ((DateTime)result.ModifiedOn);
+            currentModified = result.ModifiedOn;
 
-            if (currentModified > lastModified)
-            {
-                return true;
-            }
-
-            return false;
+            return currentModified > lastModified;
         }
 
         /// <summary>
@@ -278,14 +273,9 @@ namespace BugTracker.BusinessLogic.Project
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            currentModified = ((DateTime)result.ModifiedOn);
+            currentModified = result.ModifiedOn;
 
-            if (currentModified > lastModified)
-            {
-                return true;
-            }
-
-            return false;
+            return currentModified > lastModified;
         }
 
         /// <summary>
@@ -410,12 +400,7 @@ namespace BugTracker.BusinessLogic.Project
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            if (result != null)
-            {
-                return true;
-            }
-
-            return false;
+            return result != null;
         }
 
         #endregion Public Methods

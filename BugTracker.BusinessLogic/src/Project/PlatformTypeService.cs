@@ -161,17 +161,17 @@ namespace BugTracker.BusinessLogic.Project
 
         public bool HasChanged(int id)
         {
-            var modifyDate = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First();
+            var modifyDate = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First();
 
-            return modifyDate > DateTime.Now ? true : false;
+            return modifyDate > DateTime.Now;
         }
 
 
         public bool HasChanged(Guid guid)
         {
-            var modifyDate = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First();
+            var modifyDate = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First();
 
-            return modifyDate > DateTime.Now ? true : false;
+            return modifyDate > DateTime.Now;
         }
 
 
@@ -240,7 +240,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             var PlatformTypeResult = db.PlatformTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
 
-            return PlatformTypeResult != null ? true : false;
+            return PlatformTypeResult != null;
         }
 
         #endregion

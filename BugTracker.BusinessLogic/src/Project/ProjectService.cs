@@ -123,11 +123,11 @@ namespace BugTracker.BusinessLogic.Project
 
         public bool HasChanged(int id)
         {
-            return db.Projects.Where(models => models.ProjectID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > System.DateTime.Now;
+            return db.Projects.Where(models => models.ProjectID == id && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
         public bool HasChanged(Guid guid)
         {
-            return db.Projects.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > System.DateTime.Now;
+            return db.Projects.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public void MakeInactive(BugTracker.BusinessEntities.Entities.Project.Project value)
@@ -190,7 +190,7 @@ namespace BugTracker.BusinessLogic.Project
         public bool HasDuplicate(BugTracker.BusinessEntities.Entities.Project.Project value)
         {
             var result = db.Projects.Where(models => models.Name == value.Name && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
-            return result != null ? true : false;
+            return result != null;
         }
 
     }

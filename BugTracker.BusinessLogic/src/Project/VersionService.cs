@@ -271,12 +271,12 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns></returns>
         public bool HasChanged(int id)
         {
-            var result = (DateTime)(from models in db.Versions
+            var result = (from models in db.Versions
                              where models.VersionID == id &&
                                    models.IsDeleted == false
                              select models.ModifiedOn).First();
 
-            return (result > DateTime.Now) ? true : false;
+            return result > DateTime.Now;
         }
 
         /// <summary>
@@ -286,12 +286,12 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns></returns>
         public bool HasChanged(Guid guid)
         {
-            var result = (DateTime)(from models in db.Versions
+            var result = (from models in db.Versions
                              where models.RowGuid == guid &&
                                    models.IsDeleted == false
                              select models.ModifiedOn).First();
 
-            return (result > DateTime.Now) ? true : false;
+            return result > DateTime.Now;
         }
 
         #endregion Helper Methods
@@ -433,7 +433,7 @@ namespace BugTracker.BusinessLogic.Project
                                 models.IsDeleted == false
                           select models).FirstOrDefault();
 
-            return (result != null) ? true : false;
+            return result != null;
         }
 
         #endregion Validation Methods

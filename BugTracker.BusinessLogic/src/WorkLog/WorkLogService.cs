@@ -186,12 +186,12 @@ namespace BugTracker.BusinessLogic.WorkLog
 
         public bool HasChanged(int id)
         {
-            return db.WorkLogs.Where(models => models.WorkLogID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.WorkLogs.Where(models => models.WorkLogID == id && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public bool HasChanged(Guid guid)
         {
-            return db.WorkLogs.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).Cast<DateTime>().First() > DateTime.Now;
+            return db.WorkLogs.Where(models => models.RowGuid == guid && models.IsDeleted == false).Select(models => models.ModifiedOn).First() > DateTime.Now;
         }
 
         public void MakeInactive(WorkLogEntity value)
@@ -263,7 +263,7 @@ namespace BugTracker.BusinessLogic.WorkLog
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
-            return model != null ? true : false;
+            return model != null;
         }
 
         public IList<WorkLogEntity> PageSortWhere(int pageIndex, int pageSize, string whereClause, string whereParam, string sortExpression, out int count)
