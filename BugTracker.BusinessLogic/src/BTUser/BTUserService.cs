@@ -206,7 +206,7 @@ namespace BugTracker.BusinessLogic.BTUser
                       models.IsActive == true &&
                       models.IsDeleted == false
                       select models.BTUserID).FirstOrDefault();
-            return Convert.ToInt32(id);
+            return id;
         }
         #endregion
     }

@@ -359,13 +359,11 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <returns>Byte</returns>
         public byte[] LoadImageById(int id)
         {
-            var query = (from models in db.UserTypes
+            return (from models in db.UserTypes
                          where models.UserTypeID == id
                          && models.IsActive == true
                          && models.IsDeleted == false
                          select models.Image).FirstOrDefault();
-
-            return query;
         }
     }
 }

@@ -240,14 +240,14 @@ namespace BugTracker.BusinessLogic.Company
         /// <returns>bool</returns>
         public bool HasChanged(int id)
         {
-            var query = (from models in this.db.Companies
+            var modifiedOn = (from models in this.db.Companies
                          where
                          models.CompanyID == id
                          && models.IsActive == true
                          && models.IsDeleted == false
                          select models.ModifiedOn).First();
 
-            return query > DateTime.Now;
+            return modifiedOn > DateTime.Now;
         }
 
         /// <summary>
@@ -257,14 +257,14 @@ namespace BugTracker.BusinessLogic.Company
         /// <returns>bool</returns>
         public bool HasChanged(Guid guid)
         {
-            var query = (from models in this.db.Companies
+            var modifiedOn = (from models in this.db.Companies
                          where
                          models.RowGuid == guid
                          && models.IsActive == true
                          && models.IsDeleted == false
                          select models.ModifiedOn).First();
 
-            return query > DateTime.Now;
+            return modifiedOn > DateTime.Now;
         }
 
         /// <summary>
@@ -403,13 +403,11 @@ namespace BugTracker.BusinessLogic.Company
         /// <returns>byte[]</returns>
         public byte[] LoadImageById(int id)
         {
-            var logo = (from models in this.db.Companies
+            return (from models in this.db.Companies
                         join types in this.db.CompanyTypes on models.CompanyTypeID equals types.CompanyTypeID
                         where models.CompanyID == id
                         && models.IsDeleted == false
                         select types.Image).FirstOrDefault();
-
-            return logo;
         }
         #endregion
     }

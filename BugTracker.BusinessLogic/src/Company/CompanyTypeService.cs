@@ -169,8 +169,7 @@ namespace BugTracker.BusinessLogic.Company
         }
         public byte[] LoadImageById(int id)
         {
-            var model = db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).Select(models => models.Image).FirstOrDefault();
-            return model;
+            return db.CompanyTypes.Where(models => models.CompanyTypeID == id && models.IsDeleted == false).Select(models => models.Image).FirstOrDefault();
         }
     }
 }

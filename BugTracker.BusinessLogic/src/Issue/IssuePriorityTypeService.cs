@@ -206,11 +206,9 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns>number of records</returns>
         public int Count()
         {
-            int count = db.IssuePriorityTypes
+            return db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
                 .Count();
-
-            return count;
         }
 
         /// <summary>
@@ -219,11 +217,9 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns>number of records</returns>
         public int CountIncludeInactive()
         {
-            int count = db.IssuePriorityTypes
+            return db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
                 .Count();
-
-            return count;
         }
 
         /// <summary>
@@ -368,12 +364,10 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns>Returns an issue priority type image as a byte array</returns>
         public byte[] LoadImageById(int id)
         {
-            var data = db.IssuePriorityTypes
+            return db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == id && models.IsActive == true && models.IsDeleted == false)
                 .Select(models => models.Image)
                 .FirstOrDefault();
-
-            return data;
         }
 
         #endregion

@@ -179,12 +179,8 @@ namespace BugTracker.BusinessLogic.Issue
         /// </returns>
         public IssueResolutionType LoadById(int id)
         { // METHOD
-            IssueResolutionType value = null;
-
             var dataItem = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsDeleted == false select models).FirstOrDefault();
-            value = dataItem != null ? mapper.Map(dataItem) : null;
-
-            return value;
+            return dataItem != null ? mapper.Map(dataItem) : null;
         } // METHOD
 
 
@@ -197,12 +193,8 @@ namespace BugTracker.BusinessLogic.Issue
         /// </returns>
         public IssueResolutionType LoadByGuid(Guid guid)
         { // METHOD
-            IssueResolutionType value = null;
-
             var dataItem = (from models in db.IssueResolutionTypes where models.RowGuid == guid && models.IsDeleted == false select models).FirstOrDefault();
-            value = dataItem != null ? mapper.Map(dataItem) : null;
-
-            return value;
+            return dataItem != null ? mapper.Map(dataItem) : null;
         } // METHOD
 
 
@@ -368,8 +360,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// <returns></returns>
         public byte[] LoadImageById(int id)
         { // METHOD
-            byte[] value = (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsActive == true && models.IsDeleted == false select models.Image).FirstOrDefault();
-            return value;
+            return (from models in db.IssueResolutionTypes where models.IssueResolutionTypeID == id && models.IsActive == true && models.IsDeleted == false select models.Image).FirstOrDefault();
         } // METHOD
         #endregion
 

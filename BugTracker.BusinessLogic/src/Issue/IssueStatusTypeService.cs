@@ -309,11 +309,9 @@ namespace BugTracker.BusinessLogic.Issue
 
         public byte[] LoadImageById(int id)
         {
-            var item = (from row in db.IssueStatusTypes
+            return (from row in db.IssueStatusTypes
                         where row.IssueStatusTypeID == id && row.IsActive == true && row.IsDeleted == false
                         select row.Image).FirstOrDefault();
-
-            return item;
         }
 
         private static void EnsureColumn(string column, string paramName)

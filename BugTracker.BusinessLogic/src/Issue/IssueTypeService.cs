@@ -131,7 +131,7 @@ namespace BugTracker.BusinessLogic.Issue
         public IssueType LoadById(int id)
         {
             var result = db.IssueTypes.Where(models => models.IssueTypeID == id && models.IsDeleted == false).FirstOrDefault();
-            return result != null ? mapper.Map(result) : null; ;
+            return result != null ? mapper.Map(result) : null;
         }
 
         public IssueType LoadByGuid(Guid guid)

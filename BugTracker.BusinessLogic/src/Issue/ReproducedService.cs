@@ -238,7 +238,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.ReproducedID == value.ReproducedID
                               && models.IsDeleted == false
-                        select models).First(); ;
+                        select models).First();
             if (data != null)
             {
                 mapper.Map(value, data);
@@ -255,7 +255,7 @@ namespace BugTracker.BusinessLogic.Issue
             var data = (from models in db.Reproduceds
                         where models.ReproducedID == value.ReproducedID
                               && models.IsDeleted == false
-                        select models).FirstOrDefault(); ;
+                        select models).FirstOrDefault();
             if (data != null)
             {
                 data.IsDeleted = true;

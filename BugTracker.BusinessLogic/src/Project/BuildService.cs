@@ -45,9 +45,8 @@ namespace BugTracker.BusinessLogic.Project
         public IList<EntityModel.Build> Load()
         {
             IList<EntityModel.Build> results = null;
-            IQueryable<DataEntities.Build> buildList = null;
 
-            buildList = db.Builds.Where(models => models.IsActive == true && models.IsDeleted == false);
+            IQueryable<DataEntities.Build> buildList = db.Builds.Where(models => models.IsActive == true && models.IsDeleted == false);
 
             if (buildList != null)
             {
@@ -69,9 +68,8 @@ namespace BugTracker.BusinessLogic.Project
         public IList<EntityModel.Build> LoadIncludeInactive()
         {
             IList<EntityModel.Build> results = null;
-            IQueryable<DataEntities.Build> buildList = null;
 
-            buildList = db.Builds.Where(models => models.IsDeleted == false);
+            IQueryable<DataEntities.Build> buildList = db.Builds.Where(models => models.IsDeleted == false);
 
             if (buildList != null)
             {
@@ -96,11 +94,10 @@ namespace BugTracker.BusinessLogic.Project
         public IList<EntityModel.Build> Page(Int32 pageIndex, Int32 pageSize, out Int32 count)
         {
             IList<EntityModel.Build> results = null;
-            IQueryable<DataEntities.Build> buildList = null;
 
             count = Count();
 
-            buildList = db.Builds
+            IQueryable<DataEntities.Build> buildList = db.Builds
                 .Where(models => models.IsDeleted == false)
                 .OrderBy(models => models.BuildID)
                 .Skip(pageIndex * pageSize).Take(pageSize);
@@ -131,11 +128,10 @@ namespace BugTracker.BusinessLogic.Project
             String sortColumn, String sortDirection, out Int32 count)
         {
             IList<EntityModel.Build> results = null;
-            IQueryable<DataEntities.Build> buildList = null;
 
             count = Count();
 
-            buildList = db.Builds.Where(models => models.IsDeleted == false)
+            IQueryable<DataEntities.Build> buildList = db.Builds.Where(models => models.IsDeleted == false)
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize).Take(pageSize);
 
@@ -167,13 +163,12 @@ namespace BugTracker.BusinessLogic.Project
             String sortColumn, String sortDirection, String whereColumn, String whereClause, out Int32 count)
         {
             IList<EntityModel.Build> results = null;
-            IQueryable<DataEntities.Build> buildList = null;
 
             var filtered = db.Builds.Where(models => models.IsDeleted == false)
                 .Where("it." + whereColumn + " = @0", whereClause);
             count = filtered.Count();
 
-            buildList = filtered
+            IQueryable<DataEntities.Build> buildList = filtered
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize).Take(pageSize);
 
@@ -197,9 +192,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns>EntityModel matching the ID; otherwise, null.</returns>
         public EntityModel.Build LoadById(int id)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.BuildID == id 
+            DataEntities.Build result = db.Builds.Where(models => models.BuildID == id 
                 && models.IsDeleted == false).FirstOrDefault();
 
             return result != null ? mapper.Map(result) : null;
@@ -212,9 +205,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns>EntityModel matching the GUID; otherwise, null.</returns>
         public EntityModel.Build LoadByGuid(Guid guid)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.RowGuid == guid 
+            DataEntities.Build result = db.Builds.Where(models => models.RowGuid == guid 
                 && models.IsDeleted == false).FirstOrDefault();
 
             return result != null ? mapper.Map(result) : null;
@@ -284,9 +275,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <param name="value">An instance of the Build to make inactive.</param>
         public void MakeInactive(EntityModel.Build value)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.BuildID == value.BuildID 
+            DataEntities.Build result = db.Builds.Where(models => models.BuildID == value.BuildID 
                 && models.IsDeleted == false)
                 .FirstOrDefault();
 
@@ -315,9 +304,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <param name="value">The Build object to update.</param>
         public void UpdateObject(EntityModel.Build value)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.BuildID == value.BuildID 
+            DataEntities.Build result = db.Builds.Where(models => models.BuildID == value.BuildID 
                 && models.IsDeleted == false)
                 .First();
 
@@ -335,9 +322,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <param name="value">The Build object to delete.</param>
         public void DeleteObject(EntityModel.Build value)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.BuildID == value.BuildID 
+            DataEntities.Build result = db.Builds.Where(models => models.BuildID == value.BuildID 
                 && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
@@ -354,9 +339,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <param name="id">The primary id of the record to mark as deleted.</param>
         public void DeleteObject(Int32 id)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.BuildID == id 
+            DataEntities.Build result = db.Builds.Where(models => models.BuildID == id 
                 && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
@@ -373,9 +356,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <param name="guid">The globally unique identifier of the record to mark as deleted.</param>
         public void DeleteObject(Guid guid)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => models.RowGuid == guid 
+            DataEntities.Build result = db.Builds.Where(models => models.RowGuid == guid 
                 && models.IsDeleted == false).FirstOrDefault();
 
             if (result != null)
@@ -393,9 +374,7 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns>True if the record exists; otherwise; false.</returns>
         public bool HasDuplicate(EntityModel.Build value)
         {
-            DataEntities.Build result = null;
-
-            result = db.Builds.Where(models => 
+            DataEntities.Build result = db.Builds.Where(models => 
                 models.Name == value.Name 
                 && models.IsDeleted == false)
                 .FirstOrDefault();

@@ -32,7 +32,7 @@ namespace BugTracker.BusinessLogic.Project
         // ----------------------------------------------------------------
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> Load()
         {
-            var values = (IList<BusinessEntities.Entities.Project.Project>)null;
+            IList<BusinessEntities.Entities.Project.Project> values = null;
             var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false);
             if (results != null)
             {
@@ -44,7 +44,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> LoadIncludeInactive()
         {
-            var values = (IList<BusinessEntities.Entities.Project.Project>)null;
+            IList<BusinessEntities.Entities.Project.Project> values = null;
             var results = db.Projects.Where(models => models.IsDeleted == false);
             if (results != null)
             {
@@ -56,7 +56,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> Page(int pageIndex, int pageSize, out int count)
         {
-            var values = (IList<BusinessEntities.Entities.Project.Project>)null;
+            IList<BusinessEntities.Entities.Project.Project> values = null;
             count = this.Count();
             var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.ProjectID).Skip(pageIndex * pageSize).Take(pageSize);
             if (results != null)
@@ -69,7 +69,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
         {
-            var values = (IList<BusinessEntities.Entities.Project.Project>)null;
+            IList<BusinessEntities.Entities.Project.Project> values = null;
             count = this.Count();
             var results = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
             if (results != null)
@@ -82,7 +82,7 @@ namespace BugTracker.BusinessLogic.Project
         }
         public IList<BugTracker.BusinessEntities.Entities.Project.Project> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
-            var values = (IList<BusinessEntities.Entities.Project.Project>)null;
+            IList<BusinessEntities.Entities.Project.Project> values = null;
             var filtered = db.Projects.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
             count = filtered.Count();
             var results = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
@@ -145,8 +145,7 @@ namespace BugTracker.BusinessLogic.Project
         // ----------------------------------------------------------------
         public void InsertObject(BugTracker.BusinessEntities.Entities.Project.Project value)
         {
-            DataAccess.Data.Project result = mapper.Map(value);
-            db.Projects.AddObject(result);
+            db.Projects.AddObject(mapper.Map(value));
             db.SaveChanges();
         }
         public void UpdateObject(BugTracker.BusinessEntities.Entities.Project.Project value)

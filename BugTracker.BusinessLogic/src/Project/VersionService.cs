@@ -244,11 +244,9 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns></returns>
         public int Count()
         {
-            var result = (from models in db.Versions
+            return (from models in db.Versions
                           where models.IsDeleted == false
                           select models).Count();
-
-            return result;
         }
 
         /// <summary>
@@ -257,11 +255,9 @@ namespace BugTracker.BusinessLogic.Project
         /// <returns></returns>
         public int CountIncludeInactive()
         {
-            var result = (from models in db.Versions
+            return (from models in db.Versions
                           where models.IsDeleted == false
                           select models).Count();
-
-            return result;
         }
 
         /// <summary>
