@@ -4,11 +4,11 @@ using System.Linq;
 using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.DataAccess.Data;
-using B = BugTracker.BusinessEntities.Entities;
+using Entities = BugTracker.BusinessEntities.Entities;
 
 namespace BugTracker.BusinessLogic.Issue
 {
-    public class IssuePriorityTypeService : IIssuePriorityTypeService, IDataService<B.Issue.IssuePriorityType>
+    public class IssuePriorityTypeService : IIssuePriorityTypeService, IDataService<Entities.Issue.IssuePriorityType>
     {
         private BugTrackerEntities db = null;
         private IIssuePriorityTypeMapper mapper = null;
@@ -37,7 +37,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// Load all issue priority type records
         /// </summary>
         /// <returns>A list of issue priority type objects</returns>
-        public IList<B.Issue.IssuePriorityType> Load()
+        public IList<Entities.Issue.IssuePriorityType> Load()
         {
             IList<BugTracker.BusinessEntities.Entities.Issue.IssuePriorityType> list = null;
 
@@ -46,7 +46,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             if (issuePriorityTypes != null)
             {
-                list = new List<B.Issue.IssuePriorityType>();
+                list = new List<Entities.Issue.IssuePriorityType>();
                 foreach (var issuePriorityType in issuePriorityTypes)
                     list.Add(mapper.Map(issuePriorityType));
             }
@@ -58,7 +58,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// Load all issue priority type records and include records that are marked as inactive
         /// </summary>
         /// <returns>A list of issue priority type objects</returns>
-        public IList<B.Issue.IssuePriorityType> LoadIncludeInactive()
+        public IList<Entities.Issue.IssuePriorityType> LoadIncludeInactive()
         {
             IList<BugTracker.BusinessEntities.Entities.Issue.IssuePriorityType> list = null;
 
@@ -67,7 +67,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             if (issuePriorityTypes != null)
             {
-                list = new List<B.Issue.IssuePriorityType>();
+                list = new List<Entities.Issue.IssuePriorityType>();
                 foreach (var issuePriorityType in issuePriorityTypes)
                     list.Add(mapper.Map(issuePriorityType));
             }
@@ -82,9 +82,9 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="pageSize">number of records to return in the collection</param>
         /// <param name="count">total number of records in the complete collection</param>
         /// <returns>The paged list of issue priority type objects</returns>
-        public IList<B.Issue.IssuePriorityType> Page(int pageIndex, int pageSize, out int count)
+        public IList<Entities.Issue.IssuePriorityType> Page(int pageIndex, int pageSize, out int count)
         {
-            IList<B.Issue.IssuePriorityType> list = null;
+            IList<Entities.Issue.IssuePriorityType> list = null;
 
             count = Count();
 
@@ -96,7 +96,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             if (issuePriorityTypes != null)
             {
-                list = new List<B.Issue.IssuePriorityType>();
+                list = new List<Entities.Issue.IssuePriorityType>();
                 foreach (var issuePriorityType in issuePriorityTypes)
                     list.Add(mapper.Map(issuePriorityType));
             }
@@ -113,9 +113,9 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="sortDirection">direction of sort ("Asc" or "Desc")</param>
         /// <param name="count">total number of records in the complete collection</param>
         /// <returns>The paged and sorted list of issue priority type objects</returns>
-        public IList<B.Issue.IssuePriorityType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
+        public IList<Entities.Issue.IssuePriorityType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
         {
-            IList<B.Issue.IssuePriorityType> list = null;
+            IList<Entities.Issue.IssuePriorityType> list = null;
 
             count = Count();
 
@@ -127,7 +127,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             if (issuePriorityTypes != null)
             {
-                list = new List<B.Issue.IssuePriorityType>();
+                list = new List<Entities.Issue.IssuePriorityType>();
                 foreach (var issuePriorityType in issuePriorityTypes)
                     list.Add(mapper.Map(issuePriorityType));
             }
@@ -147,10 +147,10 @@ namespace BugTracker.BusinessLogic.Issue
         /// <param name="whereClause">clause to filter</param>
         /// <param name="count">total number of records in the complete collection</param>
         /// <returns>The paged and sorted list of issue priority type objects</returns>
-        public IList<B.Issue.IssuePriorityType> PageSortWhere(int pageIndex, int pageSize,
+        public IList<Entities.Issue.IssuePriorityType> PageSortWhere(int pageIndex, int pageSize,
             string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
-            IList<B.Issue.IssuePriorityType> list = null;
+            IList<Entities.Issue.IssuePriorityType> list = null;
 
             var filtered = db.IssuePriorityTypes
                 .Where(models => models.IsDeleted == false)
@@ -164,7 +164,7 @@ namespace BugTracker.BusinessLogic.Issue
 
             if (issuePriorityTypes != null)
             {
-                list = new List<B.Issue.IssuePriorityType>();
+                list = new List<Entities.Issue.IssuePriorityType>();
                 foreach (var issuePriorityType in issuePriorityTypes)
                     list.Add(mapper.Map(issuePriorityType));
             }
@@ -177,7 +177,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         /// <param name="id">record ID</param>
         /// <returns>Returns an issue priority type object</returns>
-        public B.Issue.IssuePriorityType LoadById(int id)
+        public Entities.Issue.IssuePriorityType LoadById(int id)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == id && models.IsDeleted == false)
@@ -191,7 +191,7 @@ namespace BugTracker.BusinessLogic.Issue
         /// </summary>
         /// <param name="guid">record Row GUID</param>
         /// <returns>Returns an issue priority type object</returns>
-        public B.Issue.IssuePriorityType LoadByGuid(Guid guid)
+        public Entities.Issue.IssuePriorityType LoadByGuid(Guid guid)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.RowGuid == guid && models.IsDeleted == false)
@@ -258,7 +258,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         #region MakeInactive
 
-        public void MakeInactive(B.Issue.IssuePriorityType value)
+        public void MakeInactive(Entities.Issue.IssuePriorityType value)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == value.IssuePriorityTypeID && models.IsDeleted == false)
@@ -274,7 +274,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         #region InsertObject
 
-        public void InsertObject(B.Issue.IssuePriorityType value)
+        public void InsertObject(Entities.Issue.IssuePriorityType value)
         {
             db.IssuePriorityTypes.AddObject(mapper.Map(value));
             db.SaveChanges();
@@ -284,7 +284,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         #region UpdateObject
 
-        public void UpdateObject(B.Issue.IssuePriorityType value)
+        public void UpdateObject(Entities.Issue.IssuePriorityType value)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == value.IssuePriorityTypeID && models.IsDeleted == false)
@@ -301,7 +301,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         #region DeleteObject
 
-        public void DeleteObject(B.Issue.IssuePriorityType value)
+        public void DeleteObject(Entities.Issue.IssuePriorityType value)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.IssuePriorityTypeID == value.IssuePriorityTypeID && models.IsDeleted == false)
@@ -344,7 +344,7 @@ namespace BugTracker.BusinessLogic.Issue
 
         #region HasDuplicate
 
-        public bool HasDuplicate(B.Issue.IssuePriorityType value)
+        public bool HasDuplicate(Entities.Issue.IssuePriorityType value)
         {
             var issuePriorityType = db.IssuePriorityTypes
                 .Where(models => models.Name == value.Name && models.IsDeleted == false)

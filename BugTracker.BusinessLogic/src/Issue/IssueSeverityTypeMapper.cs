@@ -4,8 +4,7 @@ using BugTracker.BusinessLogic.Issue;
 using BugTracker.DataAccess.Data;
 using BugTracker.BusinessEntities.Entities;
 
-using ILinqMapping = BugTracker.BusinessLogic.Issue;
-using IBugTrackerEntities = BugTracker.BusinessEntities.Entities;
+using Entities = BugTracker.BusinessEntities.Entities;
 
 namespace BugTracker.BusinessLogic.Issue {
 	/// <summary>
@@ -16,7 +15,7 @@ namespace BugTracker.BusinessLogic.Issue {
         /// <summary>
         /// Maps your BusinessEntities to the the entities that entity frameworks uses under the hood.
         /// </summary>
-        public BugTracker.DataAccess.Data.IssueSeverityType Map(IBugTrackerEntities.Issue.IssueSeverityType value) {
+        public BugTracker.DataAccess.Data.IssueSeverityType Map(Entities.Issue.IssueSeverityType value) {
             return new BugTracker.DataAccess.Data.IssueSeverityType() {
                 IssueSeverityTypeID = value.IssueSeverityTypeID,
                 Name = value.Name,
@@ -33,7 +32,7 @@ namespace BugTracker.BusinessLogic.Issue {
         /// Maps the entities that entity frameworks uses under the hood to your BusinessEntities.
         /// </summary>
         public BugTracker.BusinessEntities.Entities.Issue.IssueSeverityType Map(BugTracker.DataAccess.Data.IssueSeverityType value) {
-            return new IBugTrackerEntities.Issue.IssueSeverityType() {
+            return new Entities.Issue.IssueSeverityType() {
                 IssueSeverityTypeID = value.IssueSeverityTypeID,
                 Name = value.Name,
                 Image = value.Image,
@@ -48,7 +47,7 @@ namespace BugTracker.BusinessLogic.Issue {
         /// <summary>
         /// Maps your BusinessEntities to the entities that entity frameworks uses under the hood.
         /// </summary>
-        public void Map(BugTracker.DataAccess.Data.IssueSeverityType result, IBugTrackerEntities.Issue.IssueSeverityType value, Boolean includeKey = false) {
+        public void Map(BugTracker.DataAccess.Data.IssueSeverityType result, Entities.Issue.IssueSeverityType value, Boolean includeKey = false) {
             if (includeKey) {
                 value.IssueSeverityTypeID = result.IssueSeverityTypeID;
             }
@@ -64,7 +63,7 @@ namespace BugTracker.BusinessLogic.Issue {
         /// <summary>
         /// Maps the entities that entity frameworks uses under the hood to your BusinessEntities.
         /// </summary>
-        public void Map(IBugTrackerEntities.Issue.IssueSeverityType result, BugTracker.DataAccess.Data.IssueSeverityType value, Boolean includeKey = false) {
+        public void Map(Entities.Issue.IssueSeverityType result, BugTracker.DataAccess.Data.IssueSeverityType value, Boolean includeKey = false) {
             if (includeKey) {
                 value.IssueSeverityTypeID = result.IssueSeverityTypeID;
             }

@@ -5,13 +5,13 @@ using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
 using BugTracker.DataAccess.Data;
 
-using IBugTrackerEntities = BugTracker.BusinessEntities.Entities;
+using Entities = BugTracker.BusinessEntities.Entities;
 
 namespace BugTracker.BusinessLogic.Issue {
     /// <summary>
     /// IssueSeverityTypes service class. Provides access to IssueSeverityType entities in the storage.
     /// </summary>
-    public class IssueSeverityTypeService : IIssueSeverityTypeService, IDataService<IBugTrackerEntities.Issue.IssueSeverityType> {
+    public class IssueSeverityTypeService : IIssueSeverityTypeService, IDataService<Entities.Issue.IssueSeverityType> {
 
         #region Private Variables
 
@@ -42,15 +42,15 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// <summary>
 		/// Loads a list of active records. Inactive records are specifically not included.
 		/// </summary>
-		public IList<IBugTrackerEntities.Issue.IssueSeverityType> Load() {
+		public IList<Entities.Issue.IssueSeverityType> Load() {
 
-			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
+			IList<Entities.Issue.IssueSeverityType> items = null;
 			var data = (from models in db.IssueSeverityTypes
 				where models.IsActive == true && models.IsDeleted == false
 				select models);
 
 			if (data != null) {
-				items = new List<IBugTrackerEntities.Issue.IssueSeverityType>();
+				items = new List<Entities.Issue.IssueSeverityType>();
 
 				foreach (var item in data)
 					items.Add(this.mapper.Map(item));
@@ -63,15 +63,15 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// <summary>
 		/// Load all records, those records with their IsActive property set to false included.
 		/// </summary>
-		public IList<IBugTrackerEntities.Issue.IssueSeverityType> LoadIncludeInactive() {
+		public IList<Entities.Issue.IssueSeverityType> LoadIncludeInactive() {
 
-			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
+			IList<Entities.Issue.IssueSeverityType> items = null;
 			var data = (from models in db.IssueSeverityTypes
 						where models.IsDeleted == false
 						select models);
 
 			if (data != null) {
-				items = new List<IBugTrackerEntities.Issue.IssueSeverityType>();
+				items = new List<Entities.Issue.IssueSeverityType>();
 
 				foreach (var item in data)
 					items.Add(this.mapper.Map(item));
@@ -88,15 +88,15 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// <param name="pageIndex">Index of page.</param>
 		/// <param name="pageSize">Size of page.</param>
 		/// <param name="count">Total count of items.</param>
-		public IList<IBugTrackerEntities.Issue.IssueSeverityType> Page(int pageIndex, int pageSize, out int count) {
+		public IList<Entities.Issue.IssueSeverityType> Page(int pageIndex, int pageSize, out int count) {
 
-			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
+			IList<Entities.Issue.IssueSeverityType> items = null;
 			count = this.Count();
             
             var data = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.IssueSeverityTypeID).Skip(pageIndex * pageSize).Take(pageSize);
 												
 			if (data != null) {
-				items = new List<IBugTrackerEntities.Issue.IssueSeverityType>();
+				items = new List<Entities.Issue.IssueSeverityType>();
 
 				foreach (var item in data)
 					items.Add(this.mapper.Map(item));
@@ -114,9 +114,9 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// <param name="sortColumn">Column to set sort on.</param>
 		/// <param name="sortDirection">Direction to sort - ASC | DESC.</param>
 		/// <param name="count">Total count of items.</param>
-		public IList<IBugTrackerEntities.Issue.IssueSeverityType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count) {
+		public IList<Entities.Issue.IssueSeverityType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count) {
 
-			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
+			IList<Entities.Issue.IssueSeverityType> items = null;
 			count = this.Count();
 
             var data = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
@@ -124,7 +124,7 @@ namespace BugTracker.BusinessLogic.Issue {
 										.Skip(pageIndex * pageSize).Take(pageSize);
 												
 			if (data != null) {
-				items = new List<IBugTrackerEntities.Issue.IssueSeverityType>();
+				items = new List<Entities.Issue.IssueSeverityType>();
 
 				foreach (var item in data)
 					items.Add(this.mapper.Map(item));
@@ -142,9 +142,9 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// <param name="sortColumn">Column to set sort on.</param>
 		/// <param name="sortDirection">Direction to sort - ASC | DESC.</param>
 		/// <param name="count">Total count of items.</param>
-		public IList<IBugTrackerEntities.Issue.IssueSeverityType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count) {
+		public IList<Entities.Issue.IssueSeverityType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count) {
 
-			IList<IBugTrackerEntities.Issue.IssueSeverityType> items = null;
+			IList<Entities.Issue.IssueSeverityType> items = null;
 			var filtered = db.IssueSeverityTypes.Where(models => models.IsActive == true && models.IsDeleted == false)
 										.Where("it." + whereColumn + " = @0", whereClause);
 			count = filtered.Count();
@@ -153,7 +153,7 @@ namespace BugTracker.BusinessLogic.Issue {
 										.Skip(pageIndex * pageSize).Take(pageSize);
 												
 			if (data != null) {
-				items = new List<IBugTrackerEntities.Issue.IssueSeverityType>();
+				items = new List<Entities.Issue.IssueSeverityType>();
 
 				foreach (var item in data)
 					items.Add(this.mapper.Map(item));
@@ -167,7 +167,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Returns an entity by its Id.
 		/// </summary>
 		/// <param name="id">Id.</param>
-		public IBugTrackerEntities.Issue.IssueSeverityType LoadById(Int32 id) {
+		public Entities.Issue.IssueSeverityType LoadById(Int32 id) {
             var data = db.IssueSeverityTypes.Where(models => models.IssueSeverityTypeID == id && models.IsActive == true && models.IsDeleted == false)
 										.FirstOrDefault();
 			return data != null ? this.mapper.Map(data) : null;
@@ -177,7 +177,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Returns an entity by its Guid.
 		/// </summary>
 		/// <param name="guid">Guid.</param>
-		public IBugTrackerEntities.Issue.IssueSeverityType LoadByGuid(Guid guid) {
+		public Entities.Issue.IssueSeverityType LoadByGuid(Guid guid) {
             var data = db.IssueSeverityTypes.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false)
 										.FirstOrDefault();
 			return data != null ? this.mapper.Map(data) : null;
@@ -225,7 +225,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Deactivate an entity - without actually deleting it.
 		/// </summary>
         /// <param name="value">An IssueSeverityType instance.</param>
-		public void MakeInactive(IBugTrackerEntities.Issue.IssueSeverityType value) {
+		public void MakeInactive(Entities.Issue.IssueSeverityType value) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
 					select models).FirstOrDefault();
@@ -239,7 +239,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Inserts a new IssueSeverityType object.
 		/// </summary>
 		/// <param name="value">A IssueSeverityType instance.</param>
-		public void InsertObject(IBugTrackerEntities.Issue.IssueSeverityType value) {
+		public void InsertObject(Entities.Issue.IssueSeverityType value) {
 			db.IssueSeverityTypes.AddObject(mapper.Map(value));
 			db.SaveChanges();
 		}
@@ -248,7 +248,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Updates an existing IssueSeverityType object.
 		/// </summary>
 		/// <param name="value">A IssueSeverityType instance.</param>
-		public void UpdateObject(IBugTrackerEntities.Issue.IssueSeverityType value) {			
+		public void UpdateObject(Entities.Issue.IssueSeverityType value) {			
 			var data = (from models in db.IssueSeverityTypes
 				where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
 				select models).First();
@@ -262,7 +262,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Deletes the specified instance.
 		/// </summary>
         /// <param name="value">An instance of a IssueSeverityType</param>
-		public void DeleteObject(IBugTrackerEntities.Issue.IssueSeverityType value) {
+		public void DeleteObject(Entities.Issue.IssueSeverityType value) {
 			var data = (from models in db.IssueSeverityTypes
 					where models.IssueSeverityTypeID == value.IssueSeverityTypeID && models.IsActive == true && models.IsDeleted == false
 						select models).FirstOrDefault();
@@ -296,7 +296,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		/// Check to see if a duplicate exists, based on rules.
 		/// </summary>
         /// <param name="value">An IssueSeverityType instance.</param>
-		public bool HasDuplicate(IBugTrackerEntities.Issue.IssueSeverityType value) {
+		public bool HasDuplicate(Entities.Issue.IssueSeverityType value) {
 			var item = db.IssueSeverityTypes.FirstOrDefault(models => models.Name == value.Name && models.IsActive == true && models.IsDeleted == false);
 			return item != null;
 		}
