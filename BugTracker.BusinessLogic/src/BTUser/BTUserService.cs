@@ -5,11 +5,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using BugTracker.Core.Infrastructure.Interfaces;
-using BTUserBTUser = BugTracker.BusinessEntities.Entities.BTUser.BTUser;
+using BTUserEntity = BugTracker.BusinessEntities.Entities.BTUser.BTUser;
 
 namespace BugTracker.BusinessLogic.BTUser
 {
-    public class BTUserService : IBTUserService, IDataService<BTUserBTUser>
+    public class BTUserService : IBTUserService, IDataService<BTUserEntity>
     {
         private BugTrackerEntities db = null;
         private IBTUserMapper mapper = null;
@@ -23,80 +23,80 @@ namespace BugTracker.BusinessLogic.BTUser
         }
 
         #region IDataService Implementation
-        public IList<BTUserBTUser> Load()
+        public IList<BTUserEntity> Load()
         {
-            IList<BTUserBTUser> list = null;
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false);
-            if (user != null)
+            IList<BTUserEntity> list = null;
+            var users = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false);
+            if (users != null)
             {
-                list = new List<BTUserBTUser>();
-                foreach (var m in user) { list.Add(mapper.Map(m)); }
+                list = new List<BTUserEntity>();
+                foreach (var m in users) { list.Add(mapper.Map(m)); }
             }
             return list;
         }
 
-        public IList<BTUserBTUser> LoadIncludeInactive()
+        public IList<BTUserEntity> LoadIncludeInactive()
         {
-            IList<BTUserBTUser> list = null;
-            var user = db.BTUsers.Where(models => models.IsDeleted == false);
-            if (user != null)
+            IList<BTUserEntity> list = null;
+            var users = db.BTUsers.Where(models => models.IsDeleted == false);
+            if (users != null)
             {
-                list = new List<BTUserBTUser>();
-                foreach (var m in user) { list.Add(mapper.Map(m)); }
+                list = new List<BTUserEntity>();
+                foreach (var m in users) { list.Add(mapper.Map(m)); }
             }
             return list;
         }
 
-        public IList<BTUserBTUser> Page(int pageIndex, int pageSize, out int count)
+        public IList<BTUserEntity> Page(int pageIndex, int pageSize, out int count)
         {
-            IList<BTUserBTUser> list = null;
+            IList<BTUserEntity> list = null;
             var skipAmount = pageIndex * pageSize;
             count = Count();
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.BTUserID).Skip(skipAmount).Take(pageSize);
-            if (user != null)
+            var users = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy(models => models.BTUserID).Skip(skipAmount).Take(pageSize);
+            if (users != null)
             {
-                list = new List<BTUserBTUser>();
-                foreach (var m in user) { list.Add(mapper.Map(m)); }
+                list = new List<BTUserEntity>();
+                foreach (var m in users) { list.Add(mapper.Map(m)); }
             }
             return list;
         }
 
-        public IList<BTUserBTUser> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
+        public IList<BTUserEntity> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
         {
-            IList<BTUserBTUser> list = null;
+            IList<BTUserEntity> list = null;
             var skipAmount = pageIndex * pageSize;
             count = Count();
-            var user = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
-            if (user != null)
+            var users = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            if (users != null)
             {
-                list = new List<BTUserBTUser>();
-                foreach (var m in user) { list.Add(mapper.Map(m)); }
+                list = new List<BTUserEntity>();
+                foreach (var m in users) { list.Add(mapper.Map(m)); }
             }
             return list;
         }
 
-        public IList<BTUserBTUser> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
+        public IList<BTUserEntity> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
-            IList<BTUserBTUser> list = null;
+            IList<BTUserEntity> list = null;
             var skipAmount = pageIndex * pageSize;
             var filtered = db.BTUsers.Where(models => models.IsActive == true && models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
             count = filtered.Count();
-            var user = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
-            if (user != null)
+            var users = filtered.OrderBy("it." + sortColumn + " " + sortDirection).Skip(skipAmount).Take(pageSize);
+            if (users != null)
             {
-                list = new List<BTUserBTUser>();
-                foreach (var m in user) { list.Add(mapper.Map(m)); }
+                list = new List<BTUserEntity>();
+                foreach (var m in users) { list.Add(mapper.Map(m)); }
             }
             return list;
         }
 
-        public BTUserBTUser LoadById(int id)
+        public BTUserEntity LoadById(int id)
         {
             var user = db.BTUsers.Where(models => models.BTUserID == id && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             return user != null ? mapper.Map(user) : null;
         }
 
-        public BTUserBTUser LoadByGuid(Guid guid)
+        public BTUserEntity LoadByGuid(Guid guid)
         {
             var user = db.BTUsers.Where(models => models.RowGuid == guid && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             return user != null ? mapper.Map(user) : null;
@@ -124,7 +124,7 @@ namespace BugTracker.BusinessLogic.BTUser
         #endregion
 
         #region IOnlineBusinessService Implementation
-        public void MakeInactive(BTUserBTUser value)
+        public void MakeInactive(BTUserEntity value)
         {
             var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
@@ -136,13 +136,13 @@ namespace BugTracker.BusinessLogic.BTUser
         #endregion
 
         #region IOnlineDataService Implementation
-        public void InsertObject(BTUserBTUser value)
+        public void InsertObject(BTUserEntity value)
         {
             db.BTUsers.AddObject(mapper.Map(value));
             db.SaveChanges();
         }
 
-        public void UpdateObject(BTUserBTUser value)
+        public void UpdateObject(BTUserEntity value)
         {
             var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).First();
             if (user != null) 
@@ -152,7 +152,7 @@ namespace BugTracker.BusinessLogic.BTUser
             }
         }
 
-        public void DeleteObject(BTUserBTUser value)
+        public void DeleteObject(BTUserEntity value)
         {
             var user = db.BTUsers.Where(models => models.BTUserID == value.BTUserID && models.IsActive == true && models.IsDeleted == false).FirstOrDefault();
             if (user != null) 
@@ -182,7 +182,7 @@ namespace BugTracker.BusinessLogic.BTUser
             }
         }
 
-        public Boolean HasDuplicate(BTUserBTUser value)
+        public Boolean HasDuplicate(BTUserEntity value)
         {
             var user = db.BTUsers
                 .Where(models =>

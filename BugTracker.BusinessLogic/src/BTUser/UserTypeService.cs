@@ -231,14 +231,14 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <param name="value">The value.</param>
         public void MakeInactive(UserType value)
         {
-            BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
+            BugTracker.DataAccess.Data.UserType userType = (from models in db.UserTypes
                              where models.UserTypeID == value.UserTypeID
                              && models.IsDeleted == false
                              select models).FirstOrDefault();
 
-            if (user != null)
+            if (userType != null)
             {
-                user.IsActive = false;
+                userType.IsActive = false;
 
                 // Save Changes
                 db.SaveChanges();
@@ -263,14 +263,14 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <param name="value">The value.</param>
         public void UpdateObject(UserType value)
         {
-            BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
+            BugTracker.DataAccess.Data.UserType userType = (from models in db.UserTypes
                              where models.UserTypeID == value.UserTypeID
                              && models.IsDeleted == false
                              select models).First();
 
-            if (user != null)
+            if (userType != null)
             {
-                mapper.Map(value, user);
+                mapper.Map(value, userType);
 
                 // Save Changes
                 db.SaveChanges();
@@ -283,14 +283,14 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <param name="value">The value.</param>
         public void DeleteObject(UserType value)
         {
-            BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
+            BugTracker.DataAccess.Data.UserType userType = (from models in db.UserTypes
                              where models.UserTypeID == value.UserTypeID
                              && models.IsDeleted == false
                              select models).FirstOrDefault();
 
-            if (user != null)
+            if (userType != null)
             {
-                user.IsDeleted = true;
+                userType.IsDeleted = true;
 
                 // Save Changes
                 db.SaveChanges();
@@ -303,14 +303,14 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <param name="id">The id.</param>
         public void DeleteObject(int id)
         {
-            BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
+            BugTracker.DataAccess.Data.UserType userType = (from models in db.UserTypes
                              where models.UserTypeID == id
                              && models.IsDeleted == false
                              select models).FirstOrDefault();
 
-            if (user != null)
+            if (userType != null)
             {
-                user.IsDeleted = true;
+                userType.IsDeleted = true;
 
                 // Save Changes
                 db.SaveChanges();
@@ -322,14 +322,14 @@ namespace BugTracker.BusinessLogic.BTUser
         /// <param name="guid">The guid.</param>
         public void DeleteObject(Guid guid)
         {
-            BugTracker.DataAccess.Data.UserType user = (from models in db.UserTypes
+            BugTracker.DataAccess.Data.UserType userType = (from models in db.UserTypes
                              where models.RowGuid == guid
                              && models.IsDeleted == false
                              select models).FirstOrDefault();
 
-            if (user != null)
+            if (userType != null)
             {
-                user.IsDeleted = true;
+                userType.IsDeleted = true;
 
                 // Save Changes
                 db.SaveChanges();

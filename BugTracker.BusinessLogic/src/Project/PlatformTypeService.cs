@@ -37,83 +37,83 @@ namespace BugTracker.BusinessLogic.Project
 
         #region Implementation of IDataService
 
-        public System.Collections.Generic.IList<PlatformType> Load()
+        public IList<PlatformType> Load()
         {
-            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            IList<PlatformType> platformTypes = null;
 
             var query = db.PlatformTypes.Where(models => models.IsActive == true && models.IsDeleted == false);
 
             if (query != null)
             {
-                PlatformTypes = new List<PlatformType>();
+                platformTypes = new List<PlatformType>();
 
                 foreach (var platformtype in query)
-                    PlatformTypes.Add(mapper.Map(platformtype));
+                    platformTypes.Add(mapper.Map(platformtype));
             }
 
-            return PlatformTypes;
+            return platformTypes;
         }
 
 
-        public System.Collections.Generic.IList<PlatformType> LoadIncludeInactive()
+        public IList<PlatformType> LoadIncludeInactive()
         {
-            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            IList<PlatformType> platformTypes = null;
 
             var query = db.PlatformTypes.Where(models => models.IsDeleted == false);
 
             if (query != null)
             {
-                PlatformTypes = new List<PlatformType>();
+                platformTypes = new List<PlatformType>();
 
                 foreach (var platformtype in query)
-                    PlatformTypes.Add(mapper.Map(platformtype));
+                    platformTypes.Add(mapper.Map(platformtype));
             }
 
-            return PlatformTypes;
+            return platformTypes;
         }
 
 
-        public System.Collections.Generic.IList<PlatformType> Page(int pageIndex, int pageSize, out int count)
+        public IList<PlatformType> Page(int pageIndex, int pageSize, out int count)
         {
-            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            IList<PlatformType> platformTypes = null;
             count = Count();
 
             var query = db.PlatformTypes.Where(models => models.IsDeleted == false).OrderBy(models => models.PlatformTypeID).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
-                PlatformTypes = new List<PlatformType>();
+                platformTypes = new List<PlatformType>();
 
                 foreach (var platformtype in query)
-                    PlatformTypes.Add(mapper.Map(platformtype));
+                    platformTypes.Add(mapper.Map(platformtype));
             }
 
-            return PlatformTypes;
+            return platformTypes;
         }
 
 
-        public System.Collections.Generic.IList<PlatformType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
+        public IList<PlatformType> PageSort(int pageIndex, int pageSize, string sortColumn, string sortDirection, out int count)
         {
-            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            IList<PlatformType> platformTypes = null;
             count = Count();
 
             var query = db.PlatformTypes.Where(models => models.IsDeleted == false).OrderBy("it." + sortColumn + " " + sortDirection).Skip(pageIndex * pageSize).Take(pageSize);
 
             if (query != null)
             {
-                PlatformTypes = new List<PlatformType>();
+                platformTypes = new List<PlatformType>();
 
                 foreach (var platformtype in query)
-                    PlatformTypes.Add(mapper.Map(platformtype));
+                    platformTypes.Add(mapper.Map(platformtype));
             }
 
-            return PlatformTypes;
+            return platformTypes;
         }
 
 
-        public System.Collections.Generic.IList<PlatformType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
+        public IList<PlatformType> PageSortWhere(int pageIndex, int pageSize, string sortColumn, string sortDirection, string whereColumn, string whereClause, out int count)
         {
-            System.Collections.Generic.IList<PlatformType> PlatformTypes = null;
+            IList<PlatformType> platformTypes = null;
             var filtered = db.PlatformTypes.Where(models => models.IsDeleted == false).Where("it." + whereColumn + " = @0", whereClause);
             count = filtered.Count();
 
@@ -121,29 +121,29 @@ namespace BugTracker.BusinessLogic.Project
 
             if (query != null)
             {
-                PlatformTypes = new List<PlatformType>();
+                platformTypes = new List<PlatformType>();
 
                 foreach (var platformtype in query)
-                    PlatformTypes.Add(mapper.Map(platformtype));
+                    platformTypes.Add(mapper.Map(platformtype));
             }
 
-            return PlatformTypes;
+            return platformTypes;
         }
 
 
         public PlatformType LoadById(int id)
         {
-            var PlatformType = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
+            var platformType = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
 
-            return PlatformType != null ? mapper.Map(PlatformType) : null;
+            return platformType != null ? mapper.Map(platformType) : null;
         }
 
 
         public PlatformType LoadByGuid(Guid guid)
         {
-            var PlatformType = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
+            var platformType = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
 
-            return PlatformType != null ? mapper.Map(PlatformType) : null;
+            return platformType != null ? mapper.Map(platformType) : null;
         }
 
 
@@ -177,10 +177,10 @@ namespace BugTracker.BusinessLogic.Project
 
         public void MakeInactive(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
-            if (PlatformTypeResult != null)
+            var platformType = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
+            if (platformType != null)
             {
-                PlatformTypeResult.IsActive = false;
+                platformType.IsActive = false;
                 db.SaveChanges();
             }
         }
@@ -195,20 +195,20 @@ namespace BugTracker.BusinessLogic.Project
 
         public void UpdateObject(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
-            if (PlatformTypeResult != null)
+            var platformType = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).First();
+            if (platformType != null)
             {
-                mapper.Map(value, PlatformTypeResult);
+                mapper.Map(value, platformType);
                 db.SaveChanges();
             }
         }
 
         public void DeleteObject(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
-            if (PlatformTypeResult != null)
+            var platformType = db.PlatformTypes.Where(models => models.PlatformTypeID == value.PlatformTypeID && models.IsDeleted == false).FirstOrDefault();
+            if (platformType != null)
             {
-                PlatformTypeResult.IsDeleted = true;
+                platformType.IsDeleted = true;
                 db.SaveChanges();
             }
         }
@@ -216,10 +216,10 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(int id)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
-            if (PlatformTypeResult != null)
+            var platformType = db.PlatformTypes.Where(models => models.PlatformTypeID == id && models.IsDeleted == false).FirstOrDefault();
+            if (platformType != null)
             {
-                PlatformTypeResult.IsDeleted = true;
+                platformType.IsDeleted = true;
                 db.SaveChanges();
             }
         }
@@ -227,10 +227,10 @@ namespace BugTracker.BusinessLogic.Project
 
         public void DeleteObject(Guid guid)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
-            if (PlatformTypeResult != null)
+            var platformType = db.PlatformTypes.Where(models => models.RowGuid == guid && models.IsDeleted == false).FirstOrDefault();
+            if (platformType != null)
             {
-                PlatformTypeResult.IsDeleted = true;
+                platformType.IsDeleted = true;
                 db.SaveChanges();
             }
         }
@@ -238,9 +238,9 @@ namespace BugTracker.BusinessLogic.Project
 
         public bool HasDuplicate(PlatformType value)
         {
-            var PlatformTypeResult = db.PlatformTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
+            var platformType = db.PlatformTypes.Where(models => models.Name == value.Name && models.IsDeleted == false).FirstOrDefault();
 
-            return PlatformTypeResult != null;
+            return platformType != null;
         }
 
         #endregion
