@@ -18,7 +18,7 @@ namespace BugTracker.BusinessLogic.Attachments
         BusinessEntities.Entities.Attachments.Attachment Map(DataAccess.Data.Attachment value);
 
         /// <summary>
-        /// Copies values into an existing data-layer attachment. The key is copied only when
+        /// Copies values into an existing business attachment. The key is copied only when
         /// includeKey is true.
         /// </summary>
         void Map(DataAccess.Data.Attachment result, BusinessEntities.Entities.Attachments.Attachment value, bool includeKey = false);

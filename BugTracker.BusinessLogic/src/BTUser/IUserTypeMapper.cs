@@ -18,7 +18,7 @@ namespace BugTracker.BusinessLogic.BTUser
         BusinessEntities.Entities.BTUser.UserType Map(DataAccess.Data.UserType value);
 
         /// <summary>
-        /// Fills an existing data-layer user type. The key is copied only when includeKey is true.
+        /// Fills an existing business user type. The key is copied only when includeKey is true.
         /// </summary>
         void Map(DataAccess.Data.UserType result, BusinessEntities.Entities.BTUser.UserType value, bool includeKey = false);
 

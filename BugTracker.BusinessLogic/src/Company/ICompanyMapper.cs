@@ -18,7 +18,7 @@ namespace BugTracker.BusinessLogic.Company
         BusinessEntities.Entities.Company.Company Map(DataAccess.Data.Company value);
 
         /// <summary>
-        /// Fills an existing data-layer company. The key is copied only when includeKey is true.
+        /// Fills an existing business company. The key is copied only when includeKey is true.
         /// </summary>
         void Map(DataAccess.Data.Company result, BusinessEntities.Entities.Company.Company value, bool includeKey = false);
 

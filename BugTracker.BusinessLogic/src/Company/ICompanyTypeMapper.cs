@@ -18,7 +18,7 @@ namespace BugTracker.BusinessLogic.Company
         BusinessEntities.Entities.Company.CompanyType Map(DataAccess.Data.CompanyType value);
 
         /// <summary>
-        /// Fills an existing data-layer company type. The key is copied only when includeKey is
+        /// Fills an existing business company type. The key is copied only when includeKey is
         /// true.
         /// </summary>
         void Map(DataAccess.Data.CompanyType result, BusinessEntities.Entities.Company.CompanyType value, bool includeKey = false);

@@ -16,7 +16,7 @@ namespace BugTracker.BusinessLogic.Issue
         BusinessEntities.Entities.Issue.Category Map(DataAccess.Data.Category value);
 
         /// <summary>
-        /// Fills an existing data-layer category. The key is copied only when includeKey is true.
+        /// Fills an existing business category. The key is copied only when includeKey is true.
         /// </summary>
         void Map(DataAccess.Data.Category result, BusinessEntities.Entities.Issue.Category value, bool includeKey = false);
 

@@ -16,7 +16,7 @@ namespace BugTracker.BusinessLogic.Issue
         BusinessEntities.Entities.Issue.Issue Map(DataAccess.Data.Issue value);
 
         /// <summary>
-        /// Fills an existing data-layer issue. The key is copied only when includeKey is true.
+        /// Fills an existing business issue. The key is copied only when includeKey is true.
         /// </summary>
         void Map(DataAccess.Data.Issue result, BusinessEntities.Entities.Issue.Issue value, bool includeKey = false);
 

@@ -12,7 +12,7 @@ namespace BugTracker.BusinessLogic.Issue {
 		BEL.IssuePriorityType Map(IDAL.IssuePriorityType value);
 		
 		/// <summary>
-		/// Copies fields onto an existing record; the key is copied only when includeKey is true.
+		/// Copies fields onto an existing domain object; the key is copied only when includeKey is true.
 		/// </summary>
 		void Map(IDAL.IssuePriorityType result, BEL.IssuePriorityType value, bool includeKey = false);
 		void Map(BEL.IssuePriorityType result, IDAL.IssuePriorityType value, bool includeKey = false);
