@@ -238,7 +238,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             DataEntities.Build result = null;
             DateTime currentModified = DateTime.Now;
-            DateTime lastModified = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             result = db.Builds.Where(models => models.BuildID == id 
                 && models.IsDeleted == false)
@@ -246,7 +246,7 @@ namespace BugTracker.BusinessLogic.Project
 
             currentModified = result.ModifiedOn;
 
-            return currentModified > lastModified;
+            return currentModified > now;
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace BugTracker.BusinessLogic.Project
         {
             DataEntities.Build result = null;
             DateTime currentModified = DateTime.Now;
-            DateTime lastModified = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             result = db.Builds.Where(models => models.RowGuid == guid 
                 && models.IsDeleted == false)
@@ -266,7 +266,7 @@ namespace BugTracker.BusinessLogic.Project
 
             currentModified = result.ModifiedOn;
 
-            return currentModified > lastModified;
+            return currentModified > now;
         }
 
         /// <summary>
