@@ -345,11 +345,11 @@ namespace BugTracker.BusinessLogic.BTUser
         /// </returns>
         public bool HasDuplicate(UserType value)
         {
-            var query = (from models in db.UserTypes
+            var userType = (from models in db.UserTypes
                          where models.Name == value.Name && models.IsDeleted == false
                          select models).FirstOrDefault();
 
-            return query != null;
+            return userType != null;
         }
 
         /// <summary>

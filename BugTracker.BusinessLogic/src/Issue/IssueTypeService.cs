@@ -37,11 +37,11 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<IssueType> result = null;
 
-            var lists = db.IssueTypes.Where(models => models.IsActive == true && models.IsDeleted == false);
-            if (lists != null)
+            var issueTypes = db.IssueTypes.Where(models => models.IsActive == true && models.IsDeleted == false);
+            if (issueTypes != null)
             {
                 result = new List<IssueType>();
-                foreach (var item in lists)
+                foreach (var item in issueTypes)
                     result.Add(mapper.Map(item));
             }
                 
@@ -52,11 +52,11 @@ namespace BugTracker.BusinessLogic.Issue
         {
             IList<IssueType> result = null;
 
-            var lists = db.IssueTypes.Where(models => models.IsDeleted == false);
-            if (lists != null)
+            var issueTypes = db.IssueTypes.Where(models => models.IsDeleted == false);
+            if (issueTypes != null)
             {
                 result = new List<IssueType>();
-                foreach (var item in lists)
+                foreach (var item in issueTypes)
                     result.Add(mapper.Map(item));
             }
 
@@ -68,16 +68,16 @@ namespace BugTracker.BusinessLogic.Issue
             IList<IssueType> result = null;
 
             count = Count();
-            var lists = db.IssueTypes
+            var issueTypes = db.IssueTypes
                 .Where(models => models.IsDeleted == false)
                 .OrderBy(models => models.IssueTypeID)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
-            if (lists != null)
+            if (issueTypes != null)
             {
                 result = new List<IssueType>();
-                foreach (var item in lists)
+                foreach (var item in issueTypes)
                     result.Add(mapper.Map(item));
             }
 
@@ -89,16 +89,16 @@ namespace BugTracker.BusinessLogic.Issue
             IList<IssueType> result = null;
 
             count = Count();
-            var lists = db.IssueTypes
+            var issueTypes = db.IssueTypes
                 .Where(models => models.IsDeleted == false)
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
-            if (lists != null)
+            if (issueTypes != null)
             {
                 result = new List<IssueType>();
-                foreach (var item in lists)
+                foreach (var item in issueTypes)
                     result.Add(mapper.Map(item));
             }
 
@@ -113,15 +113,15 @@ namespace BugTracker.BusinessLogic.Issue
                 .Where(models => models.IsDeleted == false)
                 .Where("it." + whereColumn + " = @0", whereClause);
             count = filtered.Count();
-            var lists = filtered
+            var issueTypes = filtered
                 .OrderBy("it." + sortColumn + " " + sortDirection)
                 .Skip(pageIndex * pageSize)
                 .Take(pageSize);
 
-            if (lists != null)
+            if (issueTypes != null)
             {
                 result = new List<IssueType>();
-                foreach (var item in lists)
+                foreach (var item in issueTypes)
                     result.Add(mapper.Map(item));
             }
 
