@@ -195,7 +195,7 @@ namespace BugTracker.BusinessLogic.Company
         ///     Loads a record via a guid
         /// </summary>
         /// <returns>Company</returns>
-        public BusinessEntities.Entities.Company.Company LoadByGuid(System.Guid guid)
+        public BusinessEntities.Entities.Company.Company LoadByGuid(Guid guid)
         {
             DataAccess.Data.Company company =
                 (from models in this.db.Companies

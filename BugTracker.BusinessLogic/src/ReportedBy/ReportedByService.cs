@@ -119,7 +119,7 @@ namespace BugTracker.BusinessLogic.ReportedBy
                              where models.IsActive == true
                                       && models.IsDeleted == false
                              select models)
-                            .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic
+                            .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic.Core
                             .Skip(pageIndex * pageSize)
                             .Take(pageSize);
             if (selection != null)
@@ -144,11 +144,11 @@ namespace BugTracker.BusinessLogic.ReportedBy
                             where models.IsActive == true
                                      && models.IsDeleted == false
                             select models)
-                           .Where("it." + whereColumn + " = @0", whereClause);  // System.Linq.Dynamic
+                           .Where("it." + whereColumn + " = @0", whereClause);  // System.Linq.Dynamic.Core
             count = filtered.Count();
 
             var selection = filtered
-                            .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic
+                            .OrderBy("it." + sortColumn + " " + sortDirection)    // System.Linq.Dynamic.Core
                             .Skip(pageIndex * pageSize)
                             .Take(pageSize);
             if (selection != null)
