@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using Unity;
+using BugTacker.Common;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessLogic.Company;
 using BugTracker.BusinessLogic.Issue;
@@ -53,49 +54,40 @@ namespace BugTracker.WebUX.Shared
                         // with a null buffer.
                         switch (type)
                         {
-                            case 1: // Company Type
-                                ICompanyTypeService ctservice = Global.IoC.Container.Resolve<ICompanyTypeService>();
-                                buffer = ctservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.CompanyType:
+                                buffer = Global.IoC.Container.Resolve<ICompanyTypeService>().LoadImageById(id);
                                 break;
 
-                            case 2: // User Types
-                                IUserTypeService utservice = Global.IoC.Container.Resolve<IUserTypeService>();
-                                buffer = utservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.UserType:
+                                buffer = Global.IoC.Container.Resolve<IUserTypeService>().LoadImageById(id);
                                 break;
 
-                            case 3: // Issue Types
-                                IIssueTypeService itservice = Global.IoC.Container.Resolve<IIssueTypeService>();
-                                buffer = itservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.IssueType:
+                                buffer = Global.IoC.Container.Resolve<IIssueTypeService>().LoadImageById(id);
                                 break;
 
-                            case 4: // Issue Status Types
-                                IIssueStatusTypeService istservice = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
-                                buffer = istservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.IssueStatus:
+                                buffer = Global.IoC.Container.Resolve<IIssueStatusTypeService>().LoadImageById(id);
                                 break;
 
-                            case 5: // Issue Resolution Types
-                                IIssueResolutionTypeService irtservice = Global.IoC.Container.Resolve<IIssueResolutionTypeService>();
-                                buffer = irtservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.IssueResolution:
+                                buffer = Global.IoC.Container.Resolve<IIssueResolutionTypeService>().LoadImageById(id);
                                 break;
 
-                            case 6: // Issue Priority Types
-                                IIssuePriorityTypeService iptservice = Global.IoC.Container.Resolve<IIssuePriorityTypeService>();
-                                buffer = iptservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.IssuePriority:
+                                buffer = Global.IoC.Container.Resolve<IIssuePriorityTypeService>().LoadImageById(id);
                                 break;
 
-                            case 7: // Platform Types
-                                IPlatformTypeService plservice = Global.IoC.Container.Resolve<IPlatformTypeService>();
-                                buffer = plservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.PlatformType:
+                                buffer = Global.IoC.Container.Resolve<IPlatformTypeService>().LoadImageById(id);
                                 break;
 
-                            case 8: // Issue Severity Types
-                                IIssueSeverityTypeService isevservice = Global.IoC.Container.Resolve<IIssueSeverityTypeService>();
-                                buffer = isevservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.IssueSeverity:
+                                buffer = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadImageById(id);
                                 break;
 
-                            case 9: // Company
-                                ICompanyService cservice = Global.IoC.Container.Resolve<ICompanyService>();
-                                buffer = cservice.LoadImageById(id);
+                            case (int)CommonRoutines.ImageAsset.Company:
+                                buffer = Global.IoC.Container.Resolve<ICompanyService>().LoadImageById(id);
                                 break;
                         }
                         // A null buffer, from an unknown type or a record without a picture, sends
