@@ -25,7 +25,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             BindData(e.PageIndex, ModelBTGridView.PageSize);
         }
 
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int total = 0; // Total number of rows
             if (null == ModelBTGridView.PTSorter)
@@ -39,7 +39,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
             if (BTSession.ProjectID.HasValue && (0 != BTSession.ProjectID || !BTSession.ProjectID.HasValue))
             {
-                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, where, order, out total);
+                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, where, order, out total);
                 // Update GridView
                 ModelBTGridView.VirtualCount = total;
                 ModelBTGridView.DataSource = list;
@@ -47,7 +47,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
             else
             {
-                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, "it.IsActive = True", order, out total);
+                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, "it.IsActive = True", order, out total);
                 // Update GridView
                 ModelBTGridView.VirtualCount = total;
                 ModelBTGridView.DataSource = list;

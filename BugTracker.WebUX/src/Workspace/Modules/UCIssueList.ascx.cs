@@ -112,10 +112,10 @@ namespace BugTracker.WebUX.Workspace.Modules
         }
 
         /// <summary>
-        /// pageCount is passed on as the page size for the service call. VirtualCount receives the
+        /// pageSize is passed on to the service call. VirtualCount receives the
         /// total row count so the pager can show pages beyond the one loaded.
         /// </summary>
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int VirtualCount = 0;
             //make sure we always have a sorter
@@ -133,7 +133,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             if (BTSession.ProjectID != null && BTSession.ProjectID != 0)
             {
                 //Do a project specific load
-                issueCollection = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), "ProjectID", BTSession.ProjectID.Value.ToString(), out VirtualCount);
+                issueCollection = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), "ProjectID", BTSession.ProjectID.Value.ToString(), out VirtualCount);
 
                 //Bind Data
                 this.ModelBTGridView.VirtualCount = VirtualCount;
@@ -145,7 +145,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             else
             {
                 //Do a regular load
-                issueCollection = Global.IoC.Container.Resolve<IIssueService>().PageSort(pageIndex, pageCount, this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), out VirtualCount);
+                issueCollection = Global.IoC.Container.Resolve<IIssueService>().PageSort(pageIndex, pageSize, this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), out VirtualCount);
 
                 //Bind Data
                 this.ModelBTGridView.VirtualCount = VirtualCount;

@@ -36,7 +36,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             BindData(e.PageIndex, ModelBTGridView.PageSize);
         }
        
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             var recordCount = 0;
 
@@ -57,7 +57,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             // Not home
             if (BTSession.ProjectID.HasValue && BTSession.ProjectID.Value != 0)
             {
-                var records = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, initialFilter, orderBy, out recordCount);
+                var records = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, initialFilter, orderBy, out recordCount);
                 // VirtualCount is the total number of matching rows, so the pager can show every
                 // page while only one page is loaded.
                 ModelBTGridView.VirtualCount = recordCount;
@@ -66,7 +66,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
             else
             {
-                var records = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageCount, "it.IsActive = False", orderBy, out recordCount);
+                var records = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, "it.IsActive = False", orderBy, out recordCount);
                 ModelBTGridView.VirtualCount = recordCount;
                 ModelBTGridView.DataSource = records;
                 ModelBTGridView.DataBind();

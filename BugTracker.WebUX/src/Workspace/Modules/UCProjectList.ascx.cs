@@ -117,8 +117,8 @@ namespace BugTracker.WebUX.Workspace.Modules
         /// bind queried data to grid container
         /// </summary>
         /// <param name="pageIndex"></param>
-        /// <param name="pageCount"></param>
-        private void BindData(int pageIndex, int pageCount)
+        /// <param name="pageSize"></param>
+        private void BindData(int pageIndex, int pageSize)
         {
             //---Sort By
             IProjectService service = Global.IoC.Container.Resolve<IProjectService>();
@@ -132,7 +132,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
 
             // Returns one page of projects and the total count for the pager.
-            IList<BusinessEntities.Entities.Project.Project> ar = service.PageSort(pageIndex, pageCount, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<BusinessEntities.Entities.Project.Project> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // The total must be set before DataBind so the pager shows every page.
             ModelBTGridView.VirtualCount = _fetchCount;

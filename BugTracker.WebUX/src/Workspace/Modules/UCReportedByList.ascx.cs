@@ -62,7 +62,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         }
 
         //--------------------------------- grid data call
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
 
             int myCount=0;
@@ -76,7 +76,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 // This service is given the plain column name and direction, not an "it."
                 // expression, and it has no per-user filter, so every reporter is listed.
                 var myData = Global.IoC.Container.Resolve<IReportedByService>().PageSort(pageIndex, 
-                                                       pageCount, 
+                                                       pageSize, 
                                                        ModelBTGridView.PTSorter.Column,
                                                        ModelBTGridView.PTSorter.GetDirection(),
                                                        out myCount);

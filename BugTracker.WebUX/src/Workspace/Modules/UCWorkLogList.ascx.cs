@@ -59,7 +59,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         }
 
         //--------------------------------- grid data call
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
 
           int myCount = 0;
@@ -77,7 +77,7 @@ namespace BugTracker.WebUX.Workspace.Modules
           // parameter.
           var myData = Global.IoC.Container.Resolve<IWorkLogService>()
           .PageSortWhere(pageIndex,
-                         pageCount,
+                         pageSize,
                       "it.UserId=Guid(@0)",
                       BTSecurity.GetUserId(),
                       sortExpression,
