@@ -11,6 +11,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Unity;
+using BugTacker.Common;
 using BugTracker.BTGridView;
 using BugTracker.WebUX.WebCode;
 using BugTracker.BusinessEntities.Entities.Project;
@@ -132,15 +133,15 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
 
             // Returns one page of projects and the total count for the pager.
-            IList<BusinessEntities.Entities.Project.Project> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<Project> projects = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // The total must be set before DataBind so the pager shows every page.
             ModelBTGridView.VirtualCount = _fetchCount;
-            ModelBTGridView.DataSource = ar;
+            ModelBTGridView.DataSource = projects;
             ModelBTGridView.DataBind();
         }
 
-        protected void ModelBTGridView_RowDataBound(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
+        protected void ModelBTGridView_RowDataBound(object sender, GridViewRowEventArgs e)
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
@@ -155,9 +156,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 Image PlatformImg = e.Row.FindControl("PlatformImage") as Image;
                 if (PlatformImg != null)
                 {                    
-                    // The platform image query is written out as "?p1=7&p2=" plus the platform ID,
-                    // the same form FETCH_FORMAT produces.
-                    PlatformImg.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=7&p2=" + ((Project)e.Row.DataItem).PlatformTypeID.ToString();
+                    PlatformImg.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format(BTHttpApplication.UrlParam.FETCH_FORMAT, (int)CommonRoutines.ImageAsset.PlatformType, ((Project)e.Row.DataItem).PlatformTypeID.ToString());
                 }
 
                 //--- search in grid to find the platform drop down list
@@ -199,7 +198,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 }
             }
         }
-        protected void ModelBTGridView_RowCommand(object sender, System.Web.UI.WebControls.GridViewCommandEventArgs e)
+        protected void ModelBTGridView_RowCommand(object sender, GridViewCommandEventArgs e)
         {
             GridViewRow _row;
 
@@ -241,7 +240,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 }
             }
         }
-        protected void ModelBTGridView_RowDeleting(object sender, System.Web.UI.WebControls.GridViewDeleteEventArgs e)
+        protected void ModelBTGridView_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
         }
 

@@ -107,7 +107,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 if (CompanyImage != null)
                 {
                     // The image handler is passed the row's CompanyID as p2 along with a fixed p1.
-                    CompanyImage.ImageUrl =  BTHttpApplication.AppPaths.FetchImageHandler + "?p1=9&p2=" + ((BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy)e.Row.DataItem).CompanyID.ToString();
+                    CompanyImage.ImageUrl =  BTHttpApplication.AppPaths.FetchImageHandler + String.Format(BTHttpApplication.UrlParam.FETCH_FORMAT, (int)CommonRoutines.ImageAsset.Company, ((ReportedBy)e.Row.DataItem).CompanyID.ToString());
                 }
 
                 
@@ -121,7 +121,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 if (CompanyDropDown != null)
                 {
                     // Each row's drop-down gets just the company that matches the row's CompanyID.
-                    CompanyDropDown.DataSource = companies.Where(x => x.CompanyID == ((BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy)e.Row.DataItem).CompanyID);
+                    CompanyDropDown.DataSource = companies.Where(x => x.CompanyID == ((ReportedBy)e.Row.DataItem).CompanyID);
                     CompanyDropDown.DataBind();
                 }
 
@@ -130,14 +130,14 @@ namespace BugTracker.WebUX.Workspace.Modules
                 {
                     // Same handler as the company image, with a different p1 and the row's
                     // UserTypeID as p2.
-                    UserImage.ImageUrl =  BTHttpApplication.AppPaths.FetchImageHandler + "?p1=2&p2=" + ((BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy)e.Row.DataItem).UserTypeID.ToString();
+                    UserImage.ImageUrl =  BTHttpApplication.AppPaths.FetchImageHandler + String.Format(BTHttpApplication.UrlParam.FETCH_FORMAT, (int)CommonRoutines.ImageAsset.UserType, ((ReportedBy)e.Row.DataItem).UserTypeID.ToString());
                 }
 
                 DropDownList UserTypeDropDown = e.Row.FindControl("UserTypeDropDown") as DropDownList;
                 if (UserTypeDropDown != null)
                 {
                     // The list is narrowed to the single user type that matches the row.
-                    UserTypeDropDown.DataSource = userTypes.Where(x => x.UserTypeID == ((BugTracker.BusinessEntities.Entities.ReportedBy.ReportedBy)e.Row.DataItem).UserTypeID );
+                    UserTypeDropDown.DataSource = userTypes.Where(x => x.UserTypeID == ((ReportedBy)e.Row.DataItem).UserTypeID );
                     UserTypeDropDown.DataBind();
                 }
 
