@@ -37,9 +37,9 @@ namespace BugTracker.WebUX.Workspace.Modules
 
             string order = "it." + ModelBTGridView.PTSorter.Column + " " + ModelBTGridView.PTSorter.GetDirection();
 
-            if (BTSession.ProjectID.HasValue && (0 != BTSession.ProjectID || !BTSession.ProjectID.HasValue))
+            if (BTSession.ProjectID.HasValue && 0 != BTSession.ProjectID)
             {
-                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, where, order, out total);
+                IList<Issue> list = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, where, order, out total);
                 // Update GridView
                 ModelBTGridView.VirtualCount = total;
                 ModelBTGridView.DataSource = list;
@@ -47,7 +47,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
             else
             {
-                IList<Issue> list = (IList<Issue>)Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, "it.IsActive = True", order, out total);
+                IList<Issue> list = Global.IoC.Container.Resolve<IIssueService>().PageSortWhere(pageIndex, pageSize, "it.IsActive = True", order, out total);
                 // Update GridView
                 ModelBTGridView.VirtualCount = total;
                 ModelBTGridView.DataSource = list;
