@@ -100,7 +100,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 Int32.TryParse(idstr, out id);
                 if (0 != id) // editing the record
                 {
-                    // Save the id as WelteRen key for future use
+                    // Save the id as ViewState key for future use
                     this.Key = id;
                     // Update existing record
                     BindData(id);
@@ -123,7 +123,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 Issue model = Global.IoC.Container.Resolve<IIssueService>().LoadById(id);
                 if (null != model)
                 {
-                    // Save the model as WelteRen entity for future use
+                    // Save the model as ViewState entity for future use
                     this.Entity = model;
 
                     CommonRoutines.DropDownSelectByValue(CategoryDropDown, model.CategoryID);
@@ -137,11 +137,11 @@ namespace BugTracker.WebUX.Workspace.Modules
                     CommonRoutines.DropDownSelectByValue(IssueSeverityTypeDropDown, model.IssueSeverityTypeID);
                     CommonRoutines.DropDownSelectByValue(IssueResolutionTypeDropDown, model.IssueResolutionTypeID);
                     CommonRoutines.DropDownSelectByValue(ReproducedDropDown, model.ReproducedID);
-                    ReportedOnTextBox.Text = CommonRoutines.EnsureDateTime(model.ReportedOn).ToString("dd-MMM-yyyy");
+                    ReportedOnTextBox.Text = CommonRoutines.EnsureDateTime(model.ReportedOn).ToString(BTHttpApplication.Constants.DATETIME_FORMAT);
                     CommonRoutines.DropDownSelectByValue(ReportedByDropDown, model.ReportedByID);
                     if (null != model.ResolvedOn && DateTime.MinValue != model.ResolvedOn)
                     {
-                        ResolvedOnTextBox.Text = CommonRoutines.EnsureDateTime(model.ResolvedOn).ToString("dd-MMM-yyyy");
+                        ResolvedOnTextBox.Text = CommonRoutines.EnsureDateTime(model.ResolvedOn).ToString(BTHttpApplication.Constants.DATETIME_FORMAT);
                     }
                     CommentTextBox.Text = CommonRoutines.Decode(model.Comments);
                     IsActiveCheckBox.Checked = model.IsActive;
@@ -324,7 +324,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         /// <param name="e"></param>
         protected void ReturnButton_Click(object sender, EventArgs e)
         {
-            Response.Redirect(BugTracker.WebUX.WebCode.BTHttpApplication.AppPaths.IssueList);
+            Response.Redirect(BTHttpApplication.AppPaths.IssueList);
         }
         #endregion 
     }
