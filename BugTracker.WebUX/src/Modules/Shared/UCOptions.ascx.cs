@@ -25,7 +25,7 @@ namespace BugTracker.WebUX.Modules.Shared
 
             // Called on every load so BTSession.ProjectID always matches the drop-down, even when
             // no change event is raised.
-            ProjectDropDown_OnSelectedIndexChanged(null, System.EventArgs.Empty);
+            ProjectDropDown_OnSelectedIndexChanged(null, EventArgs.Empty);
         }
 
         private void BindData()

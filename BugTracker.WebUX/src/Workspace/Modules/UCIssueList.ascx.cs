@@ -156,7 +156,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         }
 
         #region + GridView Events
-        protected void ModelBTGridView_RowDataBound(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
+        protected void ModelBTGridView_RowDataBound(object sender, GridViewRowEventArgs e)
         {
 
             // Header, footer and pager rows have no Issue DataItem, so the casts below are made
@@ -243,14 +243,14 @@ namespace BugTracker.WebUX.Workspace.Modules
             }
         }
 
-        protected void ModelBTGridView_RowCommand(object sender, System.Web.UI.WebControls.GridViewCommandEventArgs e)
+        protected void ModelBTGridView_RowCommand(object sender, GridViewCommandEventArgs e)
         {
             // The command source is cast to ImageButton, so these commands must come from image
             // buttons in a row.
             if (e.CommandName.Equals("Select"))
             {
                 //Redirect to Object Details page
-                GridViewRow item = (GridViewRow)((System.Web.UI.WebControls.ImageButton)e.CommandSource).NamingContainer;
+                GridViewRow item = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
                 // The row's data key is passed as the issueid query value to the detail page.
                 string NavigateUrl = BTHttpApplication.AppPaths.IssueDetail + "?issueid=" + this.ModelBTGridView.DataKeys[item.RowIndex].Value.ToString();
                 Response.Redirect(NavigateUrl);
@@ -258,7 +258,7 @@ namespace BugTracker.WebUX.Workspace.Modules
             else if (e.CommandName.Equals("Delete"))
             {
                 //Delete Object
-                GridViewRow item = (GridViewRow)((System.Web.UI.WebControls.ImageButton)e.CommandSource).NamingContainer;
+                GridViewRow item = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
 
                 // Only BugTrackerExpection is caught and shown in the info box; other exceptions
                 // go up to the page.
@@ -295,7 +295,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         /// Left empty so that the "Delete" command, already handled in RowCommand, does not raise
         /// an unhandled RowDeleting error.
         /// </summary>
-        protected void ModelBTGridView_RowDeleting(object sender, System.Web.UI.WebControls.GridViewDeleteEventArgs e)
+        protected void ModelBTGridView_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
         }
 

@@ -100,10 +100,10 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                     NameTextBox.Text = CommonRoutines.Decode(entity.Name);
                     DescriptionTextBox.Text = CommonRoutines.Decode(entity.Description);
-                    BugTacker.Common.CommonRoutines.DropDownSelectByValue(PlatformTypeDropDown, entity.PlatformTypeID);
-                    BugTacker.Common.CommonRoutines.DropDownSelectByValue(ProjectManagerDropDown, entity.ProjectManagerID);
-                    BugTacker.Common.CommonRoutines.DropDownSelectByValue(VersionDropDown, entity.VersionID);
-                    BugTacker.Common.CommonRoutines.DropDownSelectByValue(BuildDropDown, entity.BuildID);
+                    CommonRoutines.DropDownSelectByValue(PlatformTypeDropDown, entity.PlatformTypeID);
+                    CommonRoutines.DropDownSelectByValue(ProjectManagerDropDown, entity.ProjectManagerID);
+                    CommonRoutines.DropDownSelectByValue(VersionDropDown, entity.VersionID);
+                    CommonRoutines.DropDownSelectByValue(BuildDropDown, entity.BuildID);
                     IsActiveCheckBox.Checked = entity.IsActive;
 
                     SetInfoBoxUpdating();

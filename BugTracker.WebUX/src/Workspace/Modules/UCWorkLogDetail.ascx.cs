@@ -76,7 +76,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 if (entity != null)
                 {
                     Entity = entity;
-                    BugTacker.Common.CommonRoutines.DropDownSelectByValue(IssueDropDown, entity.IssueID);
+                    CommonRoutines.DropDownSelectByValue(IssueDropDown, entity.IssueID);
 
                     // Stored text is encoded on save and decoded here for editing.
                     EntryDateTextBox.Text = CommonRoutines.Decode(entity.EntryDate.ToString());

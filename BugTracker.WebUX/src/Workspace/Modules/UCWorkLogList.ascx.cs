@@ -18,7 +18,7 @@ namespace BugTracker.WebUX.Workspace.Modules
     public partial class UCWorkLogList : System.Web.UI.UserControl 
     {
         //===============Resource objects
-        IList<BugTracker.BusinessEntities.Entities.Issue.Issue> issue = new List<BusinessEntities.Entities.Issue.Issue>();
+        IList<Issue> issue = new List<Issue>();
         
         //========Events
         
