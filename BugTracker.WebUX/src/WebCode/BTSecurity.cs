@@ -31,9 +31,8 @@ namespace BugTracker.WebUX.WebCode
 		/// </summary>
 		public static bool IsAuthenticated()
 		{
-			if(System.Web.HttpContext.Current.User == null) return false;
-			else if(System.Web.HttpContext.Current.User.Identity.IsAuthenticated) return true;
-			else return false;
+			if(HttpContext.Current.User == null) return false;
+			return HttpContext.Current.User.Identity.IsAuthenticated;
 		}
 		#endregion
 
@@ -43,10 +42,9 @@ namespace BugTracker.WebUX.WebCode
 		/// </summary>
 		public static bool IsInRole(string role)
 		{
-			if (System.Web.HttpContext.Current.User != null)
+			if (HttpContext.Current.User != null)
 			{
-				if (System.Web.HttpContext.Current.User.IsInRole(role)) return true;
-				else return false;
+				return HttpContext.Current.User.IsInRole(role);
 			}
 			else return false;
 		}

@@ -24,11 +24,11 @@ namespace BugTracker.WebUX.WebCode
             { 
                 // The cast throws if the session slot holds an object that is not a byte array; a
                 // missing slot returns null.
-                return (byte[]) HttpContext.Current.Session["PREVIEW_IMG_KEY"]; 
+                return (byte[]) HttpContext.Current.Session[BTHttpApplication.Constants.PREVIEW_IMG_KEY]; 
             }
             set 
             {
-                HttpContext.Current.Session["PREVIEW_IMG_KEY"] = value; 
+                HttpContext.Current.Session[BTHttpApplication.Constants.PREVIEW_IMG_KEY] = value; 
             }
         }
 
@@ -41,11 +41,11 @@ namespace BugTracker.WebUX.WebCode
             get
             {
                 // A missing slot returns null.
-                return (HttpPostedFile)HttpContext.Current.Session["POSTED_FILE_KEY"];
+                return (HttpPostedFile)HttpContext.Current.Session[BTHttpApplication.Constants.POSTED_FILE_KEY];
             }
             set
             {
-                HttpContext.Current.Session["POSTED_FILE_KEY"] = value;
+                HttpContext.Current.Session[BTHttpApplication.Constants.POSTED_FILE_KEY] = value;
             }
         }
 
@@ -58,14 +58,13 @@ namespace BugTracker.WebUX.WebCode
             get 
             {
                 // A missing slot returns null, which the cast keeps as an empty nullable.
-                int? nullableInt = (int?)HttpContext.Current.Session["PROJECT_KEY"];
                 // An empty value is reported as 0, never as null, so callers cannot tell "no
                 // project chosen" from an id of 0.
-                return nullableInt.HasValue ? nullableInt.GetValueOrDefault() : 0; 
+                return (int?)HttpContext.Current.Session[BTHttpApplication.Constants.PROJECT_KEY] ?? 0; 
             }
             set 
             { 
-                HttpContext.Current.Session["PROJECT_KEY"] = value; 
+                HttpContext.Current.Session[BTHttpApplication.Constants.PROJECT_KEY] = value; 
             }
         }
 
