@@ -58,11 +58,10 @@ namespace BugTracker.WebUX.WebCode {
         private void Configure() {
             // This setting holds the name of a connection string entry, not the connection string
             // itself.
-            var associatedDeveloperDb = WebConfigurationManager.AppSettings["LocalConnection"];
-            string localConn;
+            var connectionName = WebConfigurationManager.AppSettings["LocalConnection"];
             // ConnectionStrings returns null for an unknown name, so a wrong or missing entry
             // throws a NullReferenceException here rather than an ApplicationException.
-            localConn = WebConfigurationManager.ConnectionStrings[associatedDeveloperDb].ConnectionString;
+            string localConn = WebConfigurationManager.ConnectionStrings[connectionName].ConnectionString;
 
             container = new UnityContainer();
 
