@@ -13,7 +13,7 @@ namespace BugTracker.WebUX.Modules.Shared
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl worklogli;
         protected global::System.Web.UI.WebControls.HyperLink workloglink;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl reportedbyli;
-        protected global::System.Web.UI.WebControls.HyperLink rportedbylink;
+        protected global::System.Web.UI.WebControls.HyperLink reportedbylink;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl changepwdli;
         protected global::System.Web.UI.WebControls.HyperLink changepwdlink;
         protected global::System.Web.UI.WebControls.HyperLink adminlink;

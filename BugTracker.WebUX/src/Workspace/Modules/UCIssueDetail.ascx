@@ -22,11 +22,11 @@
         <td><asp:DropDownList ID="IssueAssigneeDropDown" runat="server" DataTextField="Name" DataValueField="BTUserID" /></td></tr>
     <tr><td><asp:Label ID="IssueSeverityTypeLabel" runat="server" AssociatedControlID="IssueSeverityTypeDropDown" Text="Severity" /></td>
         <td><asp:DropDownList ID="IssueSeverityTypeDropDown" runat="server" DataTextField="Name" DataValueField="IssueSeverityTypeID" /></td></tr>
-    <tr><td><asp:Label ID="IssueResolutionType" runat="server" AssociatedControlID="IssueResolutionTypeDropDown" Text="Resolution" /></td>
+    <tr><td><asp:Label ID="IssueResolutionTypeLabel" runat="server" AssociatedControlID="IssueResolutionTypeDropDown" Text="Resolution" /></td>
         <td><asp:DropDownList ID="IssueResolutionTypeDropDown" runat="server" DataTextField="Name" DataValueField="IssueResolutionTypeID" /></td></tr>
     <tr><td><asp:Label ID="ReproducedLabel" runat="server" AssociatedControlID="ReproducedDropDown" Text="Reproduced" /></td>
         <td><asp:DropDownList ID="ReproducedDropDown" runat="server" DataTextField="Name" DataValueField="ReproducedID" /></td></tr>
-    <tr><td><asp:Label ID="ReportedByLabe1" runat="server" AssociatedControlID="ReportedByDropDown" Text="Reported by" /></td>
+    <tr><td><asp:Label ID="ReportedByLabel" runat="server" AssociatedControlID="ReportedByDropDown" Text="Reported by" /></td>
         <td><asp:DropDownList ID="ReportedByDropDown" runat="server" DataTextField="Name" DataValueField="ReportedByID" /></td></tr>
     <tr><td><asp:Label ID="ReportedOnLabel" runat="server" AssociatedControlID="ReportedOnTextBox" Text="Reported on" /></td>
         <td><asp:TextBox ID="ReportedOnTextBox" runat="server" />

@@ -25,7 +25,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         protected global::System.Web.UI.WebControls.DropDownList ProjectDropDown;
         protected global::System.Web.UI.WebControls.Label IssueSeverityTypeLabel;
         protected global::System.Web.UI.WebControls.DropDownList IssueSeverityTypeDropDown;
-        protected global::System.Web.UI.WebControls.Label IssueResolutionType;
+        protected global::System.Web.UI.WebControls.Label IssueResolutionTypeLabel;
         protected global::System.Web.UI.WebControls.DropDownList IssueResolutionTypeDropDown;
         protected global::System.Web.UI.WebControls.Label ReproducedLabel;
         protected global::System.Web.UI.WebControls.DropDownList ReproducedDropDown;
@@ -34,7 +34,7 @@ namespace BugTracker.WebUX.Workspace.Modules
         protected global::System.Web.UI.WebControls.ImageButton ReportedOnImageButton;
         protected global::AjaxControlToolkit.CalendarExtender ReportedOnCalendarExtender;
         protected global::System.Web.UI.WebControls.RequiredFieldValidator ReportedOnValidator;
-        protected global::System.Web.UI.WebControls.Label ReportedByLabe1;
+        protected global::System.Web.UI.WebControls.Label ReportedByLabel;
         protected global::System.Web.UI.WebControls.DropDownList ReportedByDropDown;
         protected global::System.Web.UI.WebControls.Label ResolvedOnLabel;
         protected global::System.Web.UI.WebControls.TextBox ResolvedOnTextBox;
