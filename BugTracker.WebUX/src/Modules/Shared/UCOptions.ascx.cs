@@ -38,11 +38,11 @@ namespace BugTracker.WebUX.Modules.Shared
 
         protected void ProjectDropDown_OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            int retVal = 0;
-            // If the value is empty or not a number, TryParse leaves retVal at 0, so the session
+            int projectId = 0;
+            // If the value is empty or not a number, TryParse leaves projectId at 0, so the session
             // gets project 0.
-            int.TryParse(ProjectDropDown.SelectedValue.ToString(), out retVal);
-            BTSession.ProjectID = retVal;
+            int.TryParse(ProjectDropDown.SelectedValue, out projectId);
+            BTSession.ProjectID = projectId;
             // A real change reloads the page, so lists bound before this event show the new project.
             if (sender != null) Response.Redirect(Request.RawUrl);
         }
