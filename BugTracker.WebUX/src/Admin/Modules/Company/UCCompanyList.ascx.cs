@@ -82,10 +82,10 @@ namespace BugTracker.WebUX.Admin.Modules.Company
         /// <param name="pageIndex">
         /// index of the page
         /// </param>
-        /// <param name="pageCount">
+        /// <param name="pageSize">
         /// size of the page
         /// </param>
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int total = 0;
             // With no sorter set yet, the list defaults to Name ascending, so the first page
@@ -96,7 +96,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
             }
             // The service returns only the requested page and reports the full row count through
             // total, so only one page of rows is ever loaded.
-            IList<BugTracker.BusinessEntities.Entities.Company.Company> repository = (from x in Global.IoC.Container.Resolve<ICompanyService>().PageSort(pageIndex, pageCount, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total) select x).ToList();
+            IList<BugTracker.BusinessEntities.Entities.Company.Company> repository = (from x in Global.IoC.Container.Resolve<ICompanyService>().PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total) select x).ToList();
             // VirtualCount holds the full count rather than the page size so the pager can show
             // every page, e.g. 95 rows at a page size of 10 gives 10 pages.
             ModelBTGridView.VirtualCount = total;

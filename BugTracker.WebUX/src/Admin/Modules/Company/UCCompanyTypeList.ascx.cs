@@ -56,8 +56,8 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 		}
 		#endregion
 
-		#region private void BindData(int pageIndex, int pageCount)
-		private void BindData(int pageIndex, int pageCount)
+		#region private void BindData(int pageIndex, int pageSize)
+		private void BindData(int pageIndex, int pageSize)
 		{
 			int virtualCount = 0;
 
@@ -70,7 +70,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 
 			// Paging happens on the server, and virtualCount tells the pager the full number of
 			// rows.
-			IList<CompanyType> companyTypeCol = Global.IoC.Container.Resolve<ICompanyTypeService>().PageSort(pageIndex, pageCount,
+			IList<CompanyType> companyTypeCol = Global.IoC.Container.Resolve<ICompanyTypeService>().PageSort(pageIndex, pageSize,
 				this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), out virtualCount);
 
 			this.ModelBTGridView.VirtualCount = virtualCount;

@@ -60,8 +60,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         /// Bind data to grid container
         /// </summary>
         /// <param name="pageIndex"></param>
-        /// <param name="pageCount"></param>
-        private void BindData(int pageIndex, int pageCount)
+        /// <param name="pageSize"></param>
+        private void BindData(int pageIndex, int pageSize)
         {
             //---Sort By
 
@@ -78,7 +78,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             ICategoryService service = Global.IoC.Container.Resolve<ICategoryService>();
 
             // The total count comes back through the out parameter and feeds the pager.
-            IList<Category> ar = service.PageSort(pageIndex, pageCount, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<Category> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // Set before DataBind so the pager can compute its page count from all rows, not just
             // this page.

@@ -38,11 +38,11 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             BindData(e.PageIndex, ModelBTGridView.PageSize);
         }
 
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int totalRows = 0;
             if (ModelBTGridView.PTSorter == null) ModelBTGridView.PTSorter = new Sorter("Name", SortDirection.Ascending);
-            IList<IssuePriorityType> Entities = Global.IoC.Container.Resolve<IIssuePriorityTypeService>().PageSort(pageIndex, pageCount,
+            IList<IssuePriorityType> Entities = Global.IoC.Container.Resolve<IIssuePriorityTypeService>().PageSort(pageIndex, pageSize,
                                 ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out totalRows);
             ModelBTGridView.VirtualCount = totalRows;
             ModelBTGridView.DataSource = Entities;

@@ -57,8 +57,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         /// Bind data to grid container
         /// </summary>
         /// <param name="pageIndex"></param>
-        /// <param name="pageCount"></param>
-        private void BindData(int pageIndex, int pageCount)
+        /// <param name="pageSize"></param>
+        private void BindData(int pageIndex, int pageSize)
         {
             //---Sort By
 
@@ -76,7 +76,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
             // The service returns one page of rows and, through the out parameter, the total row
             // count across all pages.
-            IList<IssueResolutionType> ar = service.PageSort(pageIndex, pageCount, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<IssueResolutionType> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // The virtual count, not the page size, drives the pager, so the total must be set
             // before DataBind for the pager to show the right number of pages.

@@ -44,16 +44,15 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
 
         /// <summary>
-        /// pageCount is passed as the page size, not a number of pages; the service returns one
-        /// page of rows and reports the full row count through totalRows.
+        /// The service returns one page of rows and reports the full row count through totalRows.
         /// </summary>
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int totalRows = 0;
             // Defaults to sorting by Name ascending the first time, so PTSorter is never null when
             // its column and direction are read below.
             if (ModelBTGridView.PTSorter == null) ModelBTGridView.PTSorter = new Sorter("Name", SortDirection.Ascending);
-            IList<IssueSeverityType> Entities = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().PageSort(pageIndex, pageCount,
+            IList<IssueSeverityType> Entities = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().PageSort(pageIndex, pageSize,
                                 ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out totalRows);
             // VirtualCount carries the full row count so the pager can show every page while only
             // one page of rows is bound.

@@ -47,11 +47,10 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
 
         /// <summary>
-        /// pageCount holds the page size. The default sort is Name ascending when no sorter is set
-        /// yet. VirtualCount takes the full row count so the pager can show every page while only
-        /// one page is fetched.
+        /// The default sort is Name ascending when no sorter is set yet. VirtualCount takes the full
+        /// row count so the pager can show every page while only one page is fetched.
         /// </summary>
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int total_records = 0;
             if (ModelBTGridView.PTSorter == null)
@@ -59,7 +58,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ModelBTGridView.PTSorter = new BugTracker.BTGridView.Sorter("Name", SortDirection.Ascending);
             }
             var Stx = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
-            IList<IssueStatusType> issue_status_types = Stx.PageSort(pageIndex, pageCount, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total_records);
+            IList<IssueStatusType> issue_status_types = Stx.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total_records);
             ModelBTGridView.VirtualCount = total_records;
             ModelBTGridView.DataSource = issue_status_types;
             ModelBTGridView.DataBind();

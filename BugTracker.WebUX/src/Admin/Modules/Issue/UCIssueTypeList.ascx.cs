@@ -39,7 +39,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
         }
 
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             //Determine page count 
             int virtualCount = 0;
@@ -53,7 +53,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
             IIssueTypeService svcIssueType = Global.IoC.Container.Resolve<IIssueTypeService>();
 
-            IList<IssueType> issueTypes = svcIssueType.PageSort(pageIndex, pageCount
+            IList<IssueType> issueTypes = svcIssueType.PageSort(pageIndex, pageSize
                     , ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out virtualCount);
 
             ModelBTGridView.VirtualCount = virtualCount;

@@ -38,10 +38,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             BindData(e.PageIndex, ModelBTGridView.PageSize);
         }
         /// <summary>
-        /// The second argument is the page size, not a page total; the service returns one page and
-        /// reports the full row count through vcount.
+        /// The service returns one page and reports the full row count through vcount.
         /// </summary>
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             int vcount = 0;
 
@@ -54,7 +53,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             IReproducedService m =
                 Global.IoC.Container.Resolve<IReproducedService>();
             var GVData = (m.PageSort(pageIndex, 
-                                     pageCount, 
+                                     pageSize, 
                                      ModelBTGridView.PTSorter.Column, 
                                      ModelBTGridView.PTSorter.GetDirection(), out vcount));
 

@@ -39,7 +39,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
         }
 
-        private void BindData(int pageIndex, int pageCount)
+        private void BindData(int pageIndex, int pageSize)
         {
             //Determine page count 
             int virtualCount = 0;
@@ -51,7 +51,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             }
             //Request Data
             IBuildService svcBuild = Global.IoC.Container.Resolve<IBuildService>();
-            IList<Build> builds = svcBuild.PageSort(pageIndex, pageCount
+            IList<Build> builds = svcBuild.PageSort(pageIndex, pageSize
                     , ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out virtualCount);
 
             ModelBTGridView.VirtualCount = virtualCount;

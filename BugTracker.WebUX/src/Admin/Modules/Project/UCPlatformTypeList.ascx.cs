@@ -93,8 +93,8 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         /// Binds the data.
         /// </summary>
         /// <param name="pageIndex">Index of the page.</param>
-        /// <param name="pageCount">The page count.</param>
-        private void BindData(int pageIndex, int pageCount)
+        /// <param name="pageSize">The page size.</param>
+        private void BindData(int pageIndex, int pageSize)
         {
             int virtualCount = 0;
 
@@ -107,7 +107,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
             // The service returns one page of rows and, through virtualCount, the total row count.
             IList<PlatformType> theModel =
-                Global.IoC.Container.Resolve<IPlatformTypeService>().PageSort(pageIndex, pageCount,
+                Global.IoC.Container.Resolve<IPlatformTypeService>().PageSort(pageIndex, pageSize,
                                                                    ModelBTGridView.PTSorter.Column,
                                                                    ModelBTGridView.PTSorter.GetDirection(),
                                                                    out virtualCount);

@@ -56,8 +56,8 @@ namespace BugTracker.WebUX.Admin.Modules.User
 		}
 		#endregion
 
-		#region private void BindData(int pageIndex, int pageCount)
-		private void BindData(int pageIndex, int pageCount)
+		#region private void BindData(int pageIndex, int pageSize)
+		private void BindData(int pageIndex, int pageSize)
 		{
 			int virtualCount = 0;
 
@@ -69,7 +69,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 
 			// Only one page is fetched. virtualCount returns the total row count so the pager can
 			// size itself.
-			IList<UserType> userTypeCol = Global.IoC.Container.Resolve<IUserTypeService>().PageSort(pageIndex, pageCount,
+			IList<UserType> userTypeCol = Global.IoC.Container.Resolve<IUserTypeService>().PageSort(pageIndex, pageSize,
 				this.ModelBTGridView.PTSorter.Column, this.ModelBTGridView.PTSorter.GetDirection(), out virtualCount);
 
 			this.ModelBTGridView.VirtualCount = virtualCount;
