@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.UI;
 using Unity;
 using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
 using BugTracker.BusinessLogic.Company;
 
 namespace BugTracker.WebUX.Admin
@@ -46,7 +47,7 @@ namespace BugTracker.WebUX.Admin
                         byte[] buffer = null;
                         switch (type)
                         {
-                            case 1: // Company Type
+                            case (int)CommonRoutines.ImageAsset.CompanyType:
                                 ICompanyTypeService ctservice = Global.IoC.Container.Resolve<ICompanyTypeService>();
                                 buffer = ctservice.LoadImageById(id);
                                 break;

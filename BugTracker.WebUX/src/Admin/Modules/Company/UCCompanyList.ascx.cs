@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
 using Unity;
 using BugTracker.BusinessEntities.Entities.Company;
 using BugTracker.BusinessLogic.Company;
@@ -112,7 +113,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 if (btnDelete != null) { btnDelete.OnClientClick = Phrases.JavaScriptDeleteConfirm; }
                 Image typeImage = e.Row.FindControl("TypeImage") as Image;
                 // The type icon comes from the image handler, keyed by the row's CompanyTypeID.
-                if (typeImage != null) typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=1&p2=" + ((BugTracker.BusinessEntities.Entities.Company.Company)e.Row.DataItem).CompanyTypeID;
+                if (typeImage != null) typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=" + (int)CommonRoutines.ImageAsset.CompanyType + "&p2=" + ((BugTracker.BusinessEntities.Entities.Company.Company)e.Row.DataItem).CompanyTypeID;
                 DropDownList companyTypeDropDown = e.Row.FindControl("CompanyTypeDropDown") as DropDownList;
                 if (companyTypeDropDown != null)
                 {

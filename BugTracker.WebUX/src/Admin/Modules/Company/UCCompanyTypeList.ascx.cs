@@ -93,9 +93,8 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 				Image TypeImage = (e.Row.FindControl("TypeImage") as Image);
 				if (TypeImage != null)
 				{
-					// p1=1 selects the company type image source in the image handler. The user
-					// type list uses 2.
-					TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=1&p2="
+					// p1 selects the company type image source in the image handler.
+					TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=" + (int)CommonRoutines.ImageAsset.CompanyType + "&p2="
 						+ ((CompanyType)e.Row.DataItem).CompanyTypeID.ToString();
 				}
 			}

@@ -14,6 +14,7 @@ using BugTracker.BTGridView;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
 using BugTracker.Core.Infrastructure.Exceptions;
 
 namespace BugTracker.WebUX.Admin.Modules.Issue
@@ -106,7 +107,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 {
                     // The handler query is built from FETCH_FORMAT, so with 5 and an ID of 12 the
                     // address ends in "?p1=5&p2=12".
-                    Img.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format(BTHttpApplication.UrlParam.FETCH_FORMAT, 5, ((IssueResolutionType)e.Row.DataItem).IssueResolutionTypeID.ToString()); 
+                    Img.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + String.Format(BTHttpApplication.UrlParam.FETCH_FORMAT, (int)CommonRoutines.ImageAsset.IssueResolution, ((IssueResolutionType)e.Row.DataItem).IssueResolutionTypeID.ToString()); 
                 }
                 
             }

@@ -11,6 +11,7 @@ using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.Core.Infrastructure.Exceptions;
 using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
 
 namespace BugTracker.WebUX.Admin.Modules.Issue
 {
@@ -78,9 +79,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 Image typeImage = e.Row.FindControl("TypeImage") as Image;
                 if (typeImage != null)
                 {
-                    // The icon is served by the image handler, with p1 fixed at 8 and p2 set to
-                    // the row's IssueSeverityTypeID.
-                    typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + string.Format(@"?p1={0}&p2={1}", 8,
+                    // The icon is served by the image handler, with p1 fixed at IssueSeverity and p2
+                    // set to the row's IssueSeverityTypeID.
+                    typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + string.Format(@"?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueSeverity,
                     ((IssueSeverityType)e.Row.DataItem).IssueSeverityTypeID.ToString());
                 }
             }

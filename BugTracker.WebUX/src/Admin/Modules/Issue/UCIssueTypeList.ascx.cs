@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BugTracker.WebUX.WebCode;
+using BugTacker.Common;
 using BugTracker.BusinessEntities.Entities.Issue;
 using BugTracker.BusinessLogic.Issue;
 using BugTracker.BTGridView;
@@ -79,7 +80,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 if (typeImage != null)
                 {
                     typeImage.ImageUrl = WebCode.BTHttpApplication.AppPaths.FetchImageHandler
-                        + string.Format("?p1={0}&p2={1}", 3
+                        + string.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueType
                         , ((IssueType)e.Row.DataItem).IssueTypeID.ToString());
                 }
       

@@ -92,9 +92,9 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				Image TypeImage = (e.Row.FindControl("TypeImage") as Image);
 				if (TypeImage != null)
 				{
-					// p1=2 selects the user type image source in the image handler. p2 carries the
+					// p1 selects the user type image source in the image handler. p2 carries the
 					// row's ID.
-					TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=2&p2="
+					TypeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler + "?p1=" + (int)CommonRoutines.ImageAsset.UserType + "&p2="
 						+ (((UserType)e.Row.DataItem).UserTypeID).ToString();
 				}
 			}
