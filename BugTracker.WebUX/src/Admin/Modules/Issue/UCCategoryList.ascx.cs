@@ -78,12 +78,12 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             ICategoryService service = Global.IoC.Container.Resolve<ICategoryService>();
 
             // The total count comes back through the out parameter and feeds the pager.
-            IList<Category> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<Category> categories = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // Set before DataBind so the pager can compute its page count from all rows, not just
             // this page.
             ModelBTGridView.VirtualCount = _fetchCount;
-            ModelBTGridView.DataSource = ar;
+            ModelBTGridView.DataSource = categories;
             ModelBTGridView.DataBind();
         }
 

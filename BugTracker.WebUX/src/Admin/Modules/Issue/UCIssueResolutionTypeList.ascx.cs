@@ -77,12 +77,12 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
             // The service returns one page of rows and, through the out parameter, the total row
             // count across all pages.
-            IList<IssueResolutionType> ar = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
+            IList<IssueResolutionType> resolutionTypes = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out _fetchCount);
 
             // The virtual count, not the page size, drives the pager, so the total must be set
             // before DataBind for the pager to show the right number of pages.
             ModelBTGridView.VirtualCount = _fetchCount;
-            ModelBTGridView.DataSource = ar;
+            ModelBTGridView.DataSource = resolutionTypes;
             ModelBTGridView.DataBind();
         }
 

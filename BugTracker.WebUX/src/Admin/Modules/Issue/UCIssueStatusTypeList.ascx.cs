@@ -57,8 +57,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             {
                 ModelBTGridView.PTSorter = new BugTracker.BTGridView.Sorter("Name", SortDirection.Ascending);
             }
-            var Stx = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
-            IList<IssueStatusType> issue_status_types = Stx.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total_records);
+            var service = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
+            IList<IssueStatusType> issue_status_types = service.PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total_records);
             ModelBTGridView.VirtualCount = total_records;
             ModelBTGridView.DataSource = issue_status_types;
             ModelBTGridView.DataBind();
@@ -107,8 +107,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 try
                 {
                     int id = Convert.ToInt32(ModelBTGridView.DataKeys[gvr.RowIndex].Value);
-                    var Stx = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
-                    Stx.DeleteObject(id);
+                    var service = Global.IoC.Container.Resolve<IIssueStatusTypeService>();
+                    service.DeleteObject(id);
                     ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
                     // After a delete the grid goes back to the first page, because the current

@@ -50,9 +50,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             {
                 ModelBTGridView.PTSorter = new BugTracker.BTGridView.Sorter("Name", SortDirection.Ascending);
             }
-            IReproducedService m =
+            IReproducedService service =
                 Global.IoC.Container.Resolve<IReproducedService>();
-            var GVData = (m.PageSort(pageIndex, 
+            var GVData = (service.PageSort(pageIndex, 
                                      pageSize, 
                                      ModelBTGridView.PTSorter.Column, 
                                      ModelBTGridView.PTSorter.GetDirection(), out vcount));
@@ -96,8 +96,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 try
                 {
                     int id = Convert.ToInt32(ModelBTGridView.DataKeys[r.RowIndex].Value);
-                    IReproducedService ent = Global.IoC.Container.Resolve<IReproducedService>();
-                    ent.DeleteObject(id);
+                    IReproducedService service = Global.IoC.Container.Resolve<IReproducedService>();
+                    service.DeleteObject(id);
 
                     ActionInfoBox.Text = Resources.Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;

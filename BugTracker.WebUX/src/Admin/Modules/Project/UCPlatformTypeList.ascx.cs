@@ -183,8 +183,8 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 {
                     // The data key holds the platform type id of the clicked row.
                     int theKey = Convert.ToInt32(ModelBTGridView.DataKeys[theGridViewRow.RowIndex].Value);
-                    IPlatformTypeService theProductTypeService = Global.IoC.Container.Resolve<IPlatformTypeService>();
-                    theProductTypeService.DeleteObject(theKey);
+                    IPlatformTypeService thePlatformTypeService = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                    thePlatformTypeService.DeleteObject(theKey);
                     ActionInfoBox.Text = Phrases.DeleteSuccessful;
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.None;
                     // After a delete the grid returns to page 0, because the current page might no
