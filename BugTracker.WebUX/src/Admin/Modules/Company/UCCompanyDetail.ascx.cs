@@ -77,8 +77,8 @@ namespace BugTracker.WebUX.Admin.Modules.Company
         {
             // Company types come from the service registered in the Unity container; the list
             // order is whatever Load returns.
-            ICompanyTypeService theProductTypeService = Global.IoC.Container.Resolve<ICompanyTypeService>();
-            IList<CompanyType> theModel = theProductTypeService.Load();
+            ICompanyTypeService theCompanyTypeService = Global.IoC.Container.Resolve<ICompanyTypeService>();
+            IList<CompanyType> theModel = theCompanyTypeService.Load();
             CompanyTypeDropDown.DataSource = theModel;
             CompanyTypeDropDown.DataBind();
         }
@@ -97,16 +97,16 @@ namespace BugTracker.WebUX.Admin.Modules.Company
             string theId = Request.QueryString["imageid"];
             if (!string.IsNullOrEmpty(theId))
             {
-                int theProductTypeId = 0;
+                int theCompanyId = 0;
                 // A value that is not a number parses to 0, so it is treated like no record at
                 // all, but unlike an absent key it does not show the adding message.
-                int.TryParse(theId, out theProductTypeId);
-                if (theProductTypeId != 0)
+                int.TryParse(theId, out theCompanyId);
+                if (theCompanyId != 0)
                 {
                     // Key is set before binding so the id is kept even when the service finds no
                     // record and Entity stays null.
-                    Key = theProductTypeId;
-                    BindData(theProductTypeId);
+                    Key = theCompanyId;
+                    BindData(theCompanyId);
                 }
             }
             else
@@ -127,23 +127,23 @@ namespace BugTracker.WebUX.Admin.Modules.Company
         {
             try
             {
-                ICompanyService theProductTypeService = Global.IoC.Container.Resolve<ICompanyService>();
-                Company theProduct = theProductTypeService.LoadById(id);
+                ICompanyService theCompanyService = Global.IoC.Container.Resolve<ICompanyService>();
+                Company theCompany = theCompanyService.LoadById(id);
                 // When no company has this id nothing is bound and Entity stays null, so a later
                 // save inserts a new company instead of updating.
-                if (theProduct != null)
+                if (theCompany != null)
                 {
                     // Storing the loaded entity is what makes Save choose the editing path on
                     // later postbacks.
-                    Entity = theProduct;
-                    NameTextBox.Text = CommonRoutines.Decode(theProduct.Name);
-                    DescriptionTextBox.Text = CommonRoutines.Decode(theProduct.Description);
+                    Entity = theCompany;
+                    NameTextBox.Text = CommonRoutines.Decode(theCompany.Name);
+                    DescriptionTextBox.Text = CommonRoutines.Decode(theCompany.Description);
                     // The stored type id picks the drop down entry, so the drop down must already
                     // be bound, which Page_Load does before this call.
-                    CommonRoutines.DropDownSelectByValue(CompanyTypeDropDown, theProduct.CompanyTypeID);
-                    AddressTextBox.Text = CommonRoutines.Decode(theProduct.Address);
-                    PhoneTextBox.Text = CommonRoutines.Decode(theProduct.Phone);
-                    IsActiveCheckBox.Checked = theProduct.IsActive;
+                    CommonRoutines.DropDownSelectByValue(CompanyTypeDropDown, theCompany.CompanyTypeID);
+                    AddressTextBox.Text = CommonRoutines.Decode(theCompany.Address);
+                    PhoneTextBox.Text = CommonRoutines.Decode(theCompany.Phone);
+                    IsActiveCheckBox.Checked = theCompany.IsActive;
                     SetInfoBoxUpdating();
                 }
             }
@@ -242,11 +242,11 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 
             try
             {
-                ICompanyService theProductTypeService = Global.IoC.Container.Resolve<ICompanyService>();
-                theProductTypeService.InsertObject(item);
+                ICompanyService theCompanyService = Global.IoC.Container.Resolve<ICompanyService>();
+                theCompanyService.InsertObject(item);
                 // Reloading by guid picks up the database-assigned id, and setting Entity switches
                 // the next submit from insert to update.
-                Entity = theProductTypeService.LoadByGuid(guid);
+                Entity = theCompanyService.LoadByGuid(guid);
                 ActionInfoBox.Text = Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
@@ -276,11 +276,11 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 
             try
             {
-                ICompanyService theProductTypeService = Global.IoC.Container.Resolve<ICompanyService>();
-                theProductTypeService.UpdateObject(item);
+                ICompanyService theCompanyService = Global.IoC.Container.Resolve<ICompanyService>();
+                theCompanyService.UpdateObject(item);
                 // Reloading by the unchanged RowGuid replaces Entity with the stored state after
                 // the update.
-                Entity = theProductTypeService.LoadByGuid(item.RowGuid);
+                Entity = theCompanyService.LoadByGuid(item.RowGuid);
                 ActionInfoBox.Text = Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
