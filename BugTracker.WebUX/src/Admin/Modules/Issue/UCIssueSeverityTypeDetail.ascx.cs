@@ -53,16 +53,16 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
       string imageid = Request.QueryString["imageid"];
       if (!string.IsNullOrEmpty(imageid))
       {
-        int myid = 0;
+        int id = 0;
         // A missing or non-numeric id parses to 0 and is treated as adding a new record, so id 0
         // can never be edited.
-        int.TryParse(imageid, out myid);
-        if (myid != 0)
+        int.TryParse(imageid, out id);
+        if (id != 0)
         {
-            Key = myid;
+            Key = id;
             IsEdit = true;
             SetInfoBoxUpdating();
-            BindData(myid);
+            BindData(id);
           
         }
         
@@ -73,17 +73,17 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     {
       try
       {
-        IssueSeverityType someObject = Global.IoC.Container.
+        IssueSeverityType severityType = Global.IoC.Container.
           Resolve<IIssueSeverityTypeService>().LoadById(id);
-        if (someObject != null)
+        if (severityType != null)
         {
           //-----------------------set the session entity
-          this.Entity = someObject;
-          this.NameTextBox.Text = CommonRoutines.Decode(someObject.Name);
-          IsActiveCheckBox.Checked = someObject.IsActive;
+          this.Entity = severityType;
+          this.NameTextBox.Text = CommonRoutines.Decode(severityType.Name);
+          IsActiveCheckBox.Checked = severityType.IsActive;
           // The stored icon goes into the session so the image handler can serve it and a later
           // save without a new upload keeps it.
-          BTSession.Image = someObject.Image;
+          BTSession.Image = severityType.Image;
           // A fresh GUID makes each preview URL unique, so the browser cannot show a cached older
           // image.
           PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
@@ -231,19 +231,19 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     }
     //==================Bound- BusinessLogic service calls
     void SaveAdding()  {
-        var definedObject = new IssueSeverityType();
-        var myGuid = System.Guid.NewGuid();
+        var severityType = new IssueSeverityType();
+        var rowGuid = System.Guid.NewGuid();
 
 
         // Zero marks a new row; the real key comes from the database on insert.
-        definedObject.IssueSeverityTypeID = 0;
+        severityType.IssueSeverityTypeID = 0;
         // The name is cut to 50 characters before it is encoded, so the stored encoded text can be
         // longer than 50.
-        definedObject.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+        severityType.Name = CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
         if (IsFileSelected && !ImageFileUpload.HasFile)
         { //-----user has clicked view and image is in preview image
           //-----so just use the session image
-          definedObject.Image = BTSession.Image;
+          severityType.Image = BTSession.Image;
 
         }
         else {
@@ -257,7 +257,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 //-----copy thumbnail
                 var imageByteArray = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
                 var thumb=CommonRoutines.MakeThumb(imageByteArray, 32, 32);
-                definedObject.Image = thumb;
+                severityType.Image = thumb;
                 BTSession.Image = thumb;
                 PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
 
@@ -276,20 +276,20 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
 
 
-        definedObject.IsActive = IsActiveCheckBox.Checked;
-        definedObject.IsDeleted = false;
+        severityType.IsActive = IsActiveCheckBox.Checked;
+        severityType.IsDeleted = false;
         // The GUID set here is the only way to find the new row again, because the key is assigned
         // during insert.
-        definedObject.RowGuid = myGuid;
-        definedObject.CreatedOn = DateTime.UtcNow;
-        definedObject.ModifiedOn = DateTime.UtcNow;
+        severityType.RowGuid = rowGuid;
+        severityType.CreatedOn = DateTime.UtcNow;
+        severityType.ModifiedOn = DateTime.UtcNow;
         
         
         try
         {
-          Global.IoC.Container.Resolve<IIssueSeverityTypeService>().InsertObject(definedObject);
+          Global.IoC.Container.Resolve<IIssueSeverityTypeService>().InsertObject(severityType);
           // Reloading by GUID puts the stored row, with its real key, into Entity.
-          Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myGuid);
+          Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(rowGuid);
           ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
           ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
           MessageInfoBox.Text = Resources.Phrases.EditingRecord;
@@ -307,8 +307,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     }
     void SaveEditing()
     {
-      IssueSeverityType myObject = (IssueSeverityType)Entity;
-      myObject.Name=CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+      IssueSeverityType severityType = (IssueSeverityType)Entity;
+      severityType.Name=CommonRoutines.Encode(CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
       if (ImageFileUpload.HasFile)
       {
         if (IsFileValid(ImageFileUpload.PostedFile))
@@ -316,7 +316,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             //-----copy thumbnail
             var imageByteArray = CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
             var thumb = CommonRoutines.MakeThumb(imageByteArray, 32, 32);
-            myObject.Image = thumb;
+            severityType.Image = thumb;
             BTSession.Image = thumb;
             PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
         }
@@ -329,20 +329,20 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
       }
       else {//if there is no file then the session has the correct source
         // With no upload the session holds the icon set by BindData or by the last preview.
-        myObject.Image = BTSession.Image;
+        severityType.Image = BTSession.Image;
       }
 
 
 
-      myObject.IsActive = IsActiveCheckBox.Checked;
-      myObject.IsDeleted = false;
-      myObject.ModifiedOn = DateTime.UtcNow;
+      severityType.IsActive = IsActiveCheckBox.Checked;
+      severityType.IsDeleted = false;
+      severityType.ModifiedOn = DateTime.UtcNow;
 
       try
       {
-        Global.IoC.Container.Resolve<IIssueSeverityTypeService>().UpdateObject(myObject);
+        Global.IoC.Container.Resolve<IIssueSeverityTypeService>().UpdateObject(severityType);
         // RowGuid does not change on update, so the same row is reloaded into Entity.
-        Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(myObject.RowGuid);
+        Entity = Global.IoC.Container.Resolve<IIssueSeverityTypeService>().LoadByGuid(severityType.RowGuid);
         ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
         ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
 

@@ -44,14 +44,14 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             string param_id = Request.QueryString["id"];
             if (!String.IsNullOrEmpty(param_id))
             {
-                int status_id = 0;
-                int.TryParse(param_id, out status_id);
-                if (status_id != 0)
+                int reproduced_id = 0;
+                int.TryParse(param_id, out reproduced_id);
+                if (reproduced_id != 0)
                 {
-                    this.Key = status_id;
+                    this.Key = reproduced_id;
                     this.IsEdit = true;
                     SetInfoBoxUpdating();
-                    BindData(status_id);
+                    BindData(reproduced_id);
                 }
             }
         }
@@ -64,13 +64,13 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
-                Reproduced st = (Reproduced)Stx.LoadById(id);
-                if (st != null)
+                var service = Global.IoC.Container.Resolve<IReproducedService>();
+                Reproduced reproduced = service.LoadById(id);
+                if (reproduced != null)
                 {
-                    this.Entity = st;
-                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(st.Name);
-                    IsActiveCheckBox.Checked = st.IsActive;
+                    this.Entity = reproduced;
+                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(reproduced.Name);
+                    IsActiveCheckBox.Checked = reproduced.IsActive;
                 }
             }
             catch (BugTrackerExpection btex)
@@ -118,25 +118,25 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         /// </summary>
         private void SaveAdding()
         {
-            Reproduced news = new Reproduced();
+            Reproduced reproduced = new Reproduced();
             Guid row_guid = System.Guid.NewGuid();
-            news.ReproducedID = 0;
+            reproduced.ReproducedID = 0;
             // The name is cut to 50 characters before encoding, so the stored encoded value may be
             // longer than 50.
-            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
-            news.IsActive = IsActiveCheckBox.Checked;
-            news.IsDeleted = false;
-            news.RowGuid = row_guid;
-            news.CreatedOn = System.DateTime.UtcNow;
-            news.ModifiedOn = System.DateTime.UtcNow;
+            reproduced.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            reproduced.IsActive = IsActiveCheckBox.Checked;
+            reproduced.IsDeleted = false;
+            reproduced.RowGuid = row_guid;
+            reproduced.CreatedOn = System.DateTime.UtcNow;
+            reproduced.ModifiedOn = System.DateTime.UtcNow;
 
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
-                Stx.InsertObject(news);
+                var service = Global.IoC.Container.Resolve<IReproducedService>();
+                service.InsertObject(reproduced);
                 // Setting Entity here means the next Submit goes through SaveEditing rather than
                 // inserting a duplicate.
-                Entity = Stx.LoadByGuid(row_guid);
+                Entity = service.LoadByGuid(row_guid);
 
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
@@ -158,16 +158,16 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         /// </summary>
         private void SaveEditing()
         {
-            Reproduced news = (Reproduced)Entity;
-            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
-            news.IsActive = IsActiveCheckBox.Checked;
-            news.IsDeleted = false;
-            news.ModifiedOn = System.DateTime.UtcNow;
+            Reproduced reproduced = (Reproduced)Entity;
+            reproduced.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            reproduced.IsActive = IsActiveCheckBox.Checked;
+            reproduced.IsDeleted = false;
+            reproduced.ModifiedOn = System.DateTime.UtcNow;
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IReproducedService>();
-                Stx.UpdateObject(news);
-                Entity = Stx.LoadByGuid(news.RowGuid);
+                var service = Global.IoC.Container.Resolve<IReproducedService>();
+                service.UpdateObject(reproduced);
+                Entity = service.LoadByGuid(reproduced.RowGuid);
 
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;

@@ -87,14 +87,14 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         {
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
-                PlatformType st = (PlatformType)Stx.LoadById(id);
-                if (st != null)
+                var service = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                PlatformType platform_type = service.LoadById(id);
+                if (platform_type != null)
                 {
-                    this.Entity = st;
-                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(st.Name);
-                    IsActiveCheckBox.Checked = st.IsActive;
-                    BTSession.Image = st.Image;
+                    this.Entity = platform_type;
+                    NameTextBox.Text = BugTacker.Common.CommonRoutines.Decode(platform_type.Name);
+                    IsActiveCheckBox.Checked = platform_type.IsActive;
+                    BTSession.Image = platform_type.Image;
                     // The fresh GUID makes each preview URL unique so the browser does not reuse a
                     // cached image.
                     PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
@@ -133,7 +133,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         private void SetInfoBoxNoFileSelected()
         {
             ActionInfoBox.Visible = true;
-            ActionInfoBox.Text = Resources.Phrases.NoFileSelected; ;
+            ActionInfoBox.Text = Resources.Phrases.NoFileSelected;
             ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Error;
         }
 
@@ -236,17 +236,17 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         /// </summary>
         private void SaveAdding()
         {
-            PlatformType news = new PlatformType();
+            PlatformType platform_type = new PlatformType();
             // This GUID is the RowGuid used to reload the inserted row, since its database ID is
             // not known here.
-            Guid image_guid = System.Guid.NewGuid();
-            news.PlatformTypeID = 0;
+            Guid row_guid = System.Guid.NewGuid();
+            platform_type.PlatformTypeID = 0;
             // The name is cut to 50 characters before encoding, so the stored encoded text may be
             // longer than 50.
-            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            platform_type.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
             if (IsFileSelected && !ImageFileUpload.HasFile)
             {
-                news.Image = BTSession.Image;
+                platform_type.Image = BTSession.Image;
             }
             else
             {
@@ -256,7 +256,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     {
                         byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
                         byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
-                        news.Image = thumb;
+                        platform_type.Image = thumb;
                         BTSession.Image = thumb;
                         PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
                     }
@@ -272,19 +272,19 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     return;
                 }
             }
-            news.IsActive = IsActiveCheckBox.Checked;
-            news.IsDeleted = false;
-            news.RowGuid = image_guid;
-            news.CreatedOn = System.DateTime.UtcNow;
-            news.ModifiedOn = System.DateTime.UtcNow;
+            platform_type.IsActive = IsActiveCheckBox.Checked;
+            platform_type.IsDeleted = false;
+            platform_type.RowGuid = row_guid;
+            platform_type.CreatedOn = System.DateTime.UtcNow;
+            platform_type.ModifiedOn = System.DateTime.UtcNow;
 
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
-                Stx.InsertObject(news);
+                var service = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                service.InsertObject(platform_type);
                 // After the insert the control switches to edit mode with the reloaded entity, so
                 // a second Submit updates instead of inserting again.
-                Entity = Stx.LoadByGuid(image_guid);
+                Entity = service.LoadByGuid(row_guid);
 
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
@@ -305,15 +305,15 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         /// </summary>
         private void SaveEditing()
         {
-            PlatformType news = (PlatformType)this.Entity;
-            news.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
+            PlatformType platform_type = (PlatformType)this.Entity;
+            platform_type.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
             if (ImageFileUpload.HasFile)
             {
                 if (this.IsFileValid(ImageFileUpload.PostedFile))
                 {
                     byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
                     byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
-                    news.Image = thumb;
+                    platform_type.Image = thumb;
                     BTSession.Image = thumb;
                     PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
                 }
@@ -326,16 +326,16 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             }
             else
             {
-                news.Image = BTSession.Image;
+                platform_type.Image = BTSession.Image;
             }
-            news.IsActive = IsActiveCheckBox.Checked;
-            news.IsDeleted = false;
-            news.ModifiedOn = System.DateTime.UtcNow;
+            platform_type.IsActive = IsActiveCheckBox.Checked;
+            platform_type.IsDeleted = false;
+            platform_type.ModifiedOn = System.DateTime.UtcNow;
             try
             {
-                var Stx = Global.IoC.Container.Resolve<IPlatformTypeService>();
-                Stx.UpdateObject(news);
-                this.Entity = Stx.LoadByGuid(news.RowGuid);
+                var service = Global.IoC.Container.Resolve<IPlatformTypeService>();
+                service.UpdateObject(platform_type);
+                this.Entity = service.LoadByGuid(platform_type.RowGuid);
 
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
