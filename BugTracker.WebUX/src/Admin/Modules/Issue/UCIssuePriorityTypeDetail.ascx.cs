@@ -163,20 +163,14 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
         private bool SessionHasFile()
         {
-            return ((BTSession.Image == null) ? false : true);
+            return BTSession.Image != null;
         }
-
-
-
-
-
-
 
 
         private bool IsFileLengthValid(HttpPostedFile file)
         {
             // A zero-length post counts as no file.
-            return (file.ContentLength > 0) ? true : false;
+            return file.ContentLength > 0;
         }
 
         private bool IsFileExtensionValid(HttpPostedFile file)

@@ -208,8 +208,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		#region private bool SessionHasFile()
 		private bool SessionHasFile()
 		{
-			if (BTSession.Image != null) return true;
-			return false;
+			return BTSession.Image != null;
 		}
 		#endregion
 
@@ -217,8 +216,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private bool IsFileLengthValid(HttpPostedFile file)
 		{
 			// An empty upload, with ContentLength of 0, counts as invalid.
-			if (file.ContentLength > 0) return true;
-			return false;
+			return file.ContentLength > 0;
 		}
 		#endregion
 

@@ -169,17 +169,11 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     //==================Boundary-FileManagement
     bool SessionHasFile() {
       // Both previewing and loading an existing record fill this slot.
-      if (BTSession.Image != null)
-        return true;
-      else
-        return false;
+      return BTSession.Image != null;
     }
     bool IsFileLengthValid(System.Web.HttpPostedFile file) {
       // An empty upload has a ContentLength of 0 and is rejected.
-      if(file.ContentLength > 0)
-        return true;
-      else
-        return false;
+      return file.ContentLength > 0;
     }
     bool IsFileExtensionValid(System.Web.HttpPostedFile file) {
       return CommonRoutines.IsImageFileExtension(file);
@@ -188,10 +182,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     bool IsFileValid(System.Web.HttpPostedFile file) {
 
       // The length check comes first, so an empty file never reaches the extension check.
-      if (IsFileLengthValid(file) && IsFileExtensionValid(file))
-        return true;
-      else
-        return false;
+      return IsFileLengthValid(file) && IsFileExtensionValid(file);
     }
     void SaveFileToSession(System.Web.HttpPostedFile file) {
       BTSession.PostedFile = file;

@@ -29,7 +29,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 			{
 				bool? value = (bool?)ViewState["IsFileSelected"];
 				if (value != null)
-					return Convert.ToBoolean(value);
+					return (bool)value;
 				else
 					return false;
 			}
@@ -187,13 +187,13 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		private bool SessionHasFile()
 		{
 			// True for any non-null image, including one left in the session by an earlier record.
-			return BTSession.Image != null ? true : false;
+			return BTSession.Image != null;
 		}
 
 		private bool IsFileLengthValid(System.Web.HttpPostedFile file)
 		{
 			// Rejects zero-length uploads; a file with a name but no content fails here.
-			return file.ContentLength > 0 ? true : false;
+			return file.ContentLength > 0;
 		}
 
 		private bool IsFileExtensionValid(System.Web.HttpPostedFile file)

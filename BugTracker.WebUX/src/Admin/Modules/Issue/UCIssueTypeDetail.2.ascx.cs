@@ -153,12 +153,12 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
         private bool SessionHasFile()
         {
-            return (BTSession.Image != null) ? true : false;
+            return BTSession.Image != null;
         }
         private bool IsFileLengthValid(System.Web.HttpPostedFile file)
         {
             // An empty upload has zero length and is rejected.
-            return (file.ContentLength > 0) ? true : false;
+            return file.ContentLength > 0;
         }
         private bool IsFileExtensionValid(System.Web.HttpPostedFile file)
         {

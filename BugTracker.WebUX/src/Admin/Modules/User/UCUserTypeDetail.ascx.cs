@@ -26,7 +26,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 			{
 				bool? value = (bool?)ViewState["IsFileSelected"];
 				if (value != null)
-					return Convert.ToBoolean(value);
+					return (bool)value;
 				else
 					return false;
 			}
@@ -182,12 +182,12 @@ namespace BugTracker.WebUX.Admin.Modules.User
 
 		private bool SessionHasFile()
 		{
-			return BTSession.Image != null ? true : false;
+			return BTSession.Image != null;
 		}
 
 		private bool IsFileLengthValid(System.Web.HttpPostedFile file)
 		{
-			return file.ContentLength > 0 ? true : false;
+			return file.ContentLength > 0;
 		}
 
 		private bool IsFileExtensionValid(System.Web.HttpPostedFile file)
