@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="UCIssueTypeDetail.2.ascx.cs" Inherits="BugTracker.WebUX.Admin.Modules.Issue.UCIssueTypeDetail" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="UCIssueTypeDetail.WithImage.ascx.cs" Inherits="BugTracker.WebUX.Admin.Modules.Issue.UCIssueTypeDetail" %>
 <%@ Register Src="~/Admin/Modules/Shared/UCButtonPanel.ascx" TagPrefix="uc" TagName="UCButtonPanel" %>
 <bti:InfoBox ID="MessageInfoBox" runat="server" />
 <bti:InfoBox ID="ActionInfoBox" runat="server" />
