@@ -144,7 +144,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 GridViewRow row = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
                 try
                 {
-                    int id = System.Convert.ToInt32(ModelBTGridView.DataKeys[row.RowIndex].Value);
+                    int id = Convert.ToInt32(ModelBTGridView.DataKeys[row.RowIndex].Value);
                     Global.IoC.Container.Resolve<ICompanyService>().DeleteObject(id);
                     
                     ActionInfoBox.Text = Phrases.DeleteSuccessful;

@@ -265,8 +265,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             entity.IsActive = IsActiveCheckBox.Checked;
             entity.IsDeleted = false;
             entity.RowGuid = guid;
-            entity.CreatedOn = System.DateTime.UtcNow;
-            entity.ModifiedOn = System.DateTime.UtcNow;
+            entity.CreatedOn = DateTime.UtcNow;
+            entity.ModifiedOn = DateTime.UtcNow;
             try
             {
                 Global.IoC.Container.Resolve<IIssuePriorityTypeService>().InsertObject(entity);
@@ -320,7 +320,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             }
             entity.IsActive = IsActiveCheckBox.Checked;
             entity.IsDeleted = false;
-            entity.ModifiedOn = System.DateTime.UtcNow;
+            entity.ModifiedOn = DateTime.UtcNow;
             try
             {
                 Global.IoC.Container.Resolve<IIssuePriorityTypeService>().UpdateObject(entity);

@@ -86,7 +86,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
           BTSession.Image = severityType.Image;
           // A fresh GUID makes each preview URL unique, so the browser cannot show a cached older
           // image.
-          PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+          PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
         }
         
       }
@@ -202,7 +202,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             var imageThumb = CommonRoutines.MakeThumb(imageByteArray, 32, 32);
             //save thumb to session
             BTSession.Image = imageThumb;
-            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler+"?d="+System.Guid.NewGuid().ToString("D");
+            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler+"?d="+Guid.NewGuid().ToString("D");
             //set the IsFileSelected flag
             IsFileSelected = true;
   
@@ -223,7 +223,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
     //==================Bound- BusinessLogic service calls
     void SaveAdding()  {
         var severityType = new IssueSeverityType();
-        var rowGuid = System.Guid.NewGuid();
+        var rowGuid = Guid.NewGuid();
 
 
         // Zero marks a new row; the real key comes from the database on insert.
@@ -250,7 +250,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 var thumb=CommonRoutines.MakeThumb(imageByteArray, 32, 32);
                 severityType.Image = thumb;
                 BTSession.Image = thumb;
-                PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
 
             }
             else {
@@ -309,7 +309,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             var thumb = CommonRoutines.MakeThumb(imageByteArray, 32, 32);
             severityType.Image = thumb;
             BTSession.Image = thumb;
-            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+            PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
         }
         else {
           // An invalid upload only warns, and nothing is updated.

@@ -79,7 +79,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
                 if (typeImage != null)
                 {
-                    typeImage.ImageUrl = WebCode.BTHttpApplication.AppPaths.FetchImageHandler
+                    typeImage.ImageUrl = BTHttpApplication.AppPaths.FetchImageHandler
                         + string.Format("?p1={0}&p2={1}", (int)CommonRoutines.ImageAsset.IssueType
                         , ((IssueType)e.Row.DataItem).IssueTypeID.ToString());
                 }
@@ -93,7 +93,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             if (e.CommandName.Equals("Select")) //Select in the BTGridView
             {
                 GridViewRow gvrow = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
-                string url = WebCode.BTHttpApplication.AppPaths.IssueTypeDetail
+                string url = BTHttpApplication.AppPaths.IssueTypeDetail
                     + "?imageid=" + ModelBTGridView.DataKeys[gvrow.RowIndex].Value.ToString();
                 Response.Redirect(url);
             }
@@ -138,7 +138,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         protected void AddImageButton_Click(object sender, ImageClickEventArgs e)
         {
 
-            string url = WebCode.BTHttpApplication.AppPaths.IssueTypeDetail;
+            string url = BTHttpApplication.AppPaths.IssueTypeDetail;
 
             Response.Redirect(url);
 

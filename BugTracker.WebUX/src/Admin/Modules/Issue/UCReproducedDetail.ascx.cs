@@ -20,7 +20,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         /// Runs on every request: the action box is reset and the button handlers re-attached; the
         /// adding message and the query string are only handled on the first load.
         /// </summary>
-        protected void Page_Load(object sender, System.EventArgs e)
+        protected void Page_Load(object sender, EventArgs e)
         {
             ActionInfoBox.Text = "Ready";
             if (!this.Page.IsPostBack)
@@ -84,8 +84,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             ButtonPanel.PrepareResources();
             ButtonPanel.Submit.Visible = true;
             ButtonPanel.Return.Visible = true;
-            ButtonPanel.Submit.Click += new System.EventHandler(this.SubmitButton_Click);
-            ButtonPanel.Return.Click += new System.EventHandler(this.ReturnButton_Click);
+            ButtonPanel.Submit.Click += new EventHandler(this.SubmitButton_Click);
+            ButtonPanel.Return.Click += new EventHandler(this.ReturnButton_Click);
             if (this.IsEdit)
                 ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
             else
@@ -119,7 +119,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         private void SaveAdding()
         {
             Reproduced reproduced = new Reproduced();
-            Guid row_guid = System.Guid.NewGuid();
+            Guid row_guid = Guid.NewGuid();
             reproduced.ReproducedID = 0;
             // The name is cut to 50 characters before encoding, so the stored encoded value may be
             // longer than 50.
@@ -127,8 +127,8 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             reproduced.IsActive = IsActiveCheckBox.Checked;
             reproduced.IsDeleted = false;
             reproduced.RowGuid = row_guid;
-            reproduced.CreatedOn = System.DateTime.UtcNow;
-            reproduced.ModifiedOn = System.DateTime.UtcNow;
+            reproduced.CreatedOn = DateTime.UtcNow;
+            reproduced.ModifiedOn = DateTime.UtcNow;
 
             try
             {
@@ -162,7 +162,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
             reproduced.Name = BugTacker.Common.CommonRoutines.Encode(BugTacker.Common.CommonRoutines.EnsureMaxLength(NameTextBox.Text, 50));
             reproduced.IsActive = IsActiveCheckBox.Checked;
             reproduced.IsDeleted = false;
-            reproduced.ModifiedOn = System.DateTime.UtcNow;
+            reproduced.ModifiedOn = DateTime.UtcNow;
             try
             {
                 var service = Global.IoC.Container.Resolve<IReproducedService>();
@@ -202,12 +202,12 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         
         #region EventHandlers
 
-        protected void SubmitButton_Click(object sender, System.EventArgs e)
+        protected void SubmitButton_Click(object sender, EventArgs e)
         {
             this.Save();
         }
 
-        protected void ReturnButton_Click(object sender, System.EventArgs e)
+        protected void ReturnButton_Click(object sender, EventArgs e)
         {
             Response.Redirect(BTHttpApplication.AppPaths.ReproducedList);
         }

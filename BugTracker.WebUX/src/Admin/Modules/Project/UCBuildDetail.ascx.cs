@@ -197,7 +197,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
         protected void ReturnButton_Click(object sender, EventArgs e)
         {
-            string url = BugTracker.WebUX.WebCode.BTHttpApplication.AppPaths.BuildList;
+            string url = BTHttpApplication.AppPaths.BuildList;
 
             Response.Redirect(url);
 

@@ -41,7 +41,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         /// Runs on every request: the info boxes are reset (to adding unless editing) and the button
         /// handlers re-attached each time, while the query string is only read on the first load.
         /// </summary>
-        protected void Page_Load(object sender, System.EventArgs e)
+        protected void Page_Load(object sender, EventArgs e)
         {
             ActionInfoBox.Text = "Ready";
             if (!this.IsEdit) SetInfoBoxAdding();
@@ -97,7 +97,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     BTSession.Image = platform_type.Image;
                     // The fresh GUID makes each preview URL unique so the browser does not reuse a
                     // cached image.
-                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                 }
             }
             catch (BugTrackerExpection btex)
@@ -114,9 +114,9 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             ButtonPanel.Return.Visible = true;
             // These subscriptions run on each load, so each postback gets exactly one handler per
             // button.
-            ButtonPanel.Preview.Click += new System.EventHandler(this.PreviewButton_Click);
-            ButtonPanel.Submit.Click += new System.EventHandler(this.SubmitButton_Click);
-            ButtonPanel.Return.Click += new System.EventHandler(this.ReturnButton_Click);
+            ButtonPanel.Preview.Click += new EventHandler(this.PreviewButton_Click);
+            ButtonPanel.Submit.Click += new EventHandler(this.SubmitButton_Click);
+            ButtonPanel.Return.Click += new EventHandler(this.ReturnButton_Click);
             if (this.IsEdit)
                 ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
             else
@@ -216,7 +216,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     byte[] filebytes = BugTacker.Common.CommonRoutines.GetBytesFromPostedFile(ImageFileUpload.PostedFile);
                     byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
                     BTSession.Image = thumb;
-                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                     IsFileSelected = true;
                 }
                 else
@@ -239,7 +239,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             PlatformType platform_type = new PlatformType();
             // This GUID is the RowGuid used to reload the inserted row, since its database ID is
             // not known here.
-            Guid row_guid = System.Guid.NewGuid();
+            Guid row_guid = Guid.NewGuid();
             platform_type.PlatformTypeID = 0;
             // The name is cut to 50 characters before encoding, so the stored encoded text may be
             // longer than 50.
@@ -258,7 +258,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                         byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
                         platform_type.Image = thumb;
                         BTSession.Image = thumb;
-                        PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                        PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                     }
                     else
                     {
@@ -275,8 +275,8 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             platform_type.IsActive = IsActiveCheckBox.Checked;
             platform_type.IsDeleted = false;
             platform_type.RowGuid = row_guid;
-            platform_type.CreatedOn = System.DateTime.UtcNow;
-            platform_type.ModifiedOn = System.DateTime.UtcNow;
+            platform_type.CreatedOn = DateTime.UtcNow;
+            platform_type.ModifiedOn = DateTime.UtcNow;
 
             try
             {
@@ -315,7 +315,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     byte[] thumb = BugTacker.Common.CommonRoutines.MakeThumb(filebytes, 32, 32);
                     platform_type.Image = thumb;
                     BTSession.Image = thumb;
-                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + System.Guid.NewGuid().ToString("D");
+                    PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                 }
                 else
                 {
@@ -330,7 +330,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             }
             platform_type.IsActive = IsActiveCheckBox.Checked;
             platform_type.IsDeleted = false;
-            platform_type.ModifiedOn = System.DateTime.UtcNow;
+            platform_type.ModifiedOn = DateTime.UtcNow;
             try
             {
                 var service = Global.IoC.Container.Resolve<IPlatformTypeService>();
@@ -372,17 +372,17 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
         #region EventHandlers
         
-        protected void PreviewButton_Click(object sender, System.EventArgs e)
+        protected void PreviewButton_Click(object sender, EventArgs e)
         {
             this.ViewImage();
         }
 
-        protected void SubmitButton_Click(object sender, System.EventArgs e)
+        protected void SubmitButton_Click(object sender, EventArgs e)
         {
             this.Save();
         }
 
-        protected void ReturnButton_Click(object sender, System.EventArgs e)
+        protected void ReturnButton_Click(object sender, EventArgs e)
         {
             // Leaving the page throws away any unsaved edits.
             Response.Redirect(BTHttpApplication.AppPaths.PlatformTypeList);

@@ -80,7 +80,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
             if (e.CommandName.Equals("Select")) //Select in the BTGridView
             {
                 GridViewRow gvrow = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
-                string url = WebCode.BTHttpApplication.AppPaths.VersionDetail
+                string url = BTHttpApplication.AppPaths.VersionDetail
                     + "?id=" + ModelBTGridView.DataKeys[gvrow.RowIndex].Value.ToString();
                 Response.Redirect(url);
             }
@@ -125,7 +125,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
         protected void AddImageButton_Click(object sender, ImageClickEventArgs e)
         {
 
-            string url = WebCode.BTHttpApplication.AppPaths.VersionDetail;
+            string url = BTHttpApplication.AppPaths.VersionDetail;
 
             Response.Redirect(url);
 
