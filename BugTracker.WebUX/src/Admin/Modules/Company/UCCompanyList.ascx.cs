@@ -45,8 +45,8 @@ namespace BugTracker.WebUX.Admin.Modules.Company
         /// </summary>
         private void LoadRepositories()
         {
-            var repository = (from x in Global.IoC.Container.Resolve<ICompanyTypeService>().Load() select x);
-            types = repository.ToList();
+            var companyTypes = (from x in Global.IoC.Container.Resolve<ICompanyTypeService>().Load() select x);
+            types = companyTypes.ToList();
         }
         
         /// <summary>
@@ -97,11 +97,11 @@ namespace BugTracker.WebUX.Admin.Modules.Company
             }
             // The service returns only the requested page and reports the full row count through
             // total, so only one page of rows is ever loaded.
-            IList<BugTracker.BusinessEntities.Entities.Company.Company> repository = (from x in Global.IoC.Container.Resolve<ICompanyService>().PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total) select x).ToList();
+            IList<BugTracker.BusinessEntities.Entities.Company.Company> companies = (from x in Global.IoC.Container.Resolve<ICompanyService>().PageSort(pageIndex, pageSize, ModelBTGridView.PTSorter.Column, ModelBTGridView.PTSorter.GetDirection(), out total) select x).ToList();
             // VirtualCount holds the full count rather than the page size so the pager can show
             // every page, e.g. 95 rows at a page size of 10 gives 10 pages.
             ModelBTGridView.VirtualCount = total;
-            ModelBTGridView.DataSource = repository;
+            ModelBTGridView.DataSource = companies;
             ModelBTGridView.DataBind();
         }
 

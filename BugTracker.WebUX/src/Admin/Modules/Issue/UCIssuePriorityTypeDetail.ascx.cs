@@ -77,15 +77,15 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         {
             try
             {
-                var retVal = Global.IoC.Container.Resolve<IIssuePriorityTypeService>().LoadById(id);
-                if (retVal != null)
+                var entity = Global.IoC.Container.Resolve<IIssuePriorityTypeService>().LoadById(id);
+                if (entity != null)
                 {
-                    Entity = retVal;
-                    NameTextBox.Text = CommonRoutines.Decode(retVal.Name);
-                    IsActiveCheckBox.Checked = retVal.IsActive;
+                    Entity = entity;
+                    NameTextBox.Text = CommonRoutines.Decode(entity.Name);
+                    IsActiveCheckBox.Checked = entity.IsActive;
                     // The stored image is copied into the session so the preview handler can serve
                     // it, and so an edit that uploads no new file keeps it.
-                    BTSession.Image = retVal.Image;
+                    BTSession.Image = entity.Image;
                     // A new GUID in the URL makes each preview address unique, so the browser
                     // never shows a cached earlier image.
                     PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
