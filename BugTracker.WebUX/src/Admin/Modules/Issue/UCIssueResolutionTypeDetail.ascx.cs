@@ -76,13 +76,13 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 		#region private void ValidateUrlParam()
 		private void ValidateUrlParam()
 		{
-			string modelId = Request.QueryString["imageid"];
-			if (!string.IsNullOrEmpty(modelId))
+			string queryParamImageId = Request.QueryString["imageid"];
+			if (!string.IsNullOrEmpty(queryParamImageId))
 			{
 				int imageId = 0;
 				// A value that does not parse leaves imageId at 0. The page then stays in add mode
 				// instead of failing.
-				int.TryParse(modelId, out imageId);
+				int.TryParse(queryParamImageId, out imageId);
 
 				if (imageId != 0)
 				{
