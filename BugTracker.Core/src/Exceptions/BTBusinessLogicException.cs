@@ -5,7 +5,7 @@ namespace BugTracker.Core.Infrastructure.Exceptions
     /// <summary>
     /// Business logic exception fro BugTracker
     /// </summary>
-    public class BTBusinessLogicException : BugTrackerExpection
+    public class BTBusinessLogicException : BugTrackerException
     {
         /// <summary>
         /// Constructor will a message parameter

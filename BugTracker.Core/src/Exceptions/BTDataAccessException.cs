@@ -5,7 +5,7 @@ namespace BugTracker.Core.Infrastructure.Exceptions
     /// <summary>
     /// Data access exception fro BugTracker
     /// </summary>
-    public class BTDataAccessException : BugTrackerExpection
+    public class BTDataAccessException : BugTrackerException
     {
 
         /// <summary>

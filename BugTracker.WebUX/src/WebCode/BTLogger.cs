@@ -13,7 +13,7 @@ namespace BugTracker.WebUX.WebCode
             Logger.Write(log);
         }
 
-        public static void HandleError(BugTrackerExpection e)
+        public static void HandleError(BugTrackerException e)
         {
             LogEntry log = new LogEntry{ Message = e.Message };
             Logger.Write(log);

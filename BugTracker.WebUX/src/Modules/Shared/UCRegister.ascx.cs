@@ -76,13 +76,13 @@ namespace BugTracker.WebUX.Modules.Shared
                         Roles.AddUserToRole(BTSecurity.GetUserName(), "workspace");
 
                         // Response.Redirect ends the request by throwing ThreadAbortException,
-                        // which the catch below, being for BugTrackerExpection only, does not
+                        // which the catch below, being for BugTrackerException only, does not
                         // intercept.
                         Response.Redirect(BTHttpApplication.AppPaths.UserProfile);
                     }
                 }
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 SetInfoBoxError(x.Message);
             }

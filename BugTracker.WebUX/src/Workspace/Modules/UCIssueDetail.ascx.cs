@@ -150,7 +150,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 // Update the status of the infobox
                 SetInfoBoxError(ex.Message);
@@ -240,7 +240,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 // Update the status of the infobox
                 SetInfoBoxError(ex.Message);
@@ -283,7 +283,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 // Update the status of the infobox
                 SetInfoBoxError(ex.Message);

@@ -260,7 +260,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 //Delete Object
                 GridViewRow item = (GridViewRow)((ImageButton)e.CommandSource).NamingContainer;
 
-                // Only BugTrackerExpection is caught and shown in the info box; other exceptions
+                // Only BugTrackerException is caught and shown in the info box; other exceptions
                 // go up to the page.
                 try
                 {
@@ -283,7 +283,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     BindData(0, ModelBTGridView.PageSize);
 
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
                     // Shows the exception's message to the user.
                     SetInfoBoxError(ex.Message);

@@ -109,7 +109,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -189,7 +189,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
 
@@ -228,7 +228,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
 

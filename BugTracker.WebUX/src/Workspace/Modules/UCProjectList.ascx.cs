@@ -231,9 +231,9 @@ namespace BugTracker.WebUX.Workspace.Modules
                     // The list returns to page 0 after a delete.
                     BindData(0, this.ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
-                    // Only BugTrackerExpection is shown in the box; other exceptions rise to the
+                    // Only BugTrackerException is shown in the box; other exceptions rise to the
                     // page.
                     SetInfoBoxError(ex.Message);
                     return;

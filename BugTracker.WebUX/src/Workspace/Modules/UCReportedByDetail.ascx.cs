@@ -69,7 +69,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -132,7 +132,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -148,7 +148,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }

@@ -170,7 +170,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     // After a delete the grid goes back to page 0.
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
                     SetInfoBoxError(ex.Message);
                 }

@@ -88,7 +88,7 @@ namespace BugTracker.WebUX.Workspace.Modules
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -168,7 +168,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
 
@@ -203,7 +203,7 @@ namespace BugTracker.WebUX.Workspace.Modules
 
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
 

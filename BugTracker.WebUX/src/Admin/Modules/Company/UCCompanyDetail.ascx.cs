@@ -147,7 +147,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }
@@ -250,7 +250,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 ActionInfoBox.Text = Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }
@@ -284,7 +284,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 ActionInfoBox.Text = Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }

@@ -154,7 +154,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                     BindData(0, ModelBTGridView.PageSize);
                     
                 }
-                catch (BugTrackerExpection x)
+                catch (BugTrackerException x)
                 {
                     SetInfoBoxError(x.Message);
                 }

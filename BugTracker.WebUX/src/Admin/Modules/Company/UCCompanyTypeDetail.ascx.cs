@@ -107,7 +107,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }
@@ -305,7 +305,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 ActionInfoBox.Text = Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }
@@ -355,7 +355,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
                 ActionInfoBox.Text = Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }

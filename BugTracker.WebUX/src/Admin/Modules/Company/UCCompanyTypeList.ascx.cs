@@ -130,7 +130,7 @@ namespace BugTracker.WebUX.Admin.Modules.Company
 					// empty page showing.
 					BindData(0, this.ModelBTGridView.PageSize);
 				}
-				catch (BugTrackerExpection be)
+				catch (BugTrackerException be)
 				{
 					SetInfoBoxError(be.Message);
 				}

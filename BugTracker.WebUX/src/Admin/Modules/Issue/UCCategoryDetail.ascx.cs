@@ -92,7 +92,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -161,7 +161,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -189,7 +189,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }

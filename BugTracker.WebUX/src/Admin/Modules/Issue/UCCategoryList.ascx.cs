@@ -137,7 +137,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     // delete.
                     BindData(0, this.ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
                     SetInfoBoxError(ex.Message);
                     return;

@@ -91,7 +91,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                 }
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 SetInfoBoxError(x.Message);
             }
@@ -281,7 +281,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
                 IsEdit = true;
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 SetInfoBoxError(x.Message);
             }
@@ -331,7 +331,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
 
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 SetInfoBoxError(x.Message);
             }

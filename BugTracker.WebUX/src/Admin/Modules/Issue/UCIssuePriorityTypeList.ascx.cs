@@ -88,7 +88,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
                     SetInfoBoxError(ex.Message);
                 }

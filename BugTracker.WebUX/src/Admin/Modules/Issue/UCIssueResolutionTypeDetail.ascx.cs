@@ -117,9 +117,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 						+ Guid.NewGuid().ToString("D");
 				}
 			}
-			catch (BugTrackerExpection be)
+			catch (BugTrackerException be)
 			{
-				// Only BugTrackerExpection is shown to the user. Other exceptions propagate.
+				// Only BugTrackerException is shown to the user. Other exceptions propagate.
 				SetInfoBoxError(be.Message);
 			}
 		}
@@ -347,7 +347,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				this.IsEdit = true;
 			}
 
-			catch (BugTrackerExpection be)
+			catch (BugTrackerException be)
 			{
 				SetInfoBoxError(be.Message);
 			}
@@ -404,7 +404,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
 				this.ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
 			}
-			catch (BugTrackerExpection be)
+			catch (BugTrackerException be)
 			{
 				SetInfoBoxError(be.Message);
 			}

@@ -152,9 +152,9 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     // may no longer exist.
                     BindData(0, this.ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
-                    // Only BugTrackerExpection is caught here; any other exception from the
+                    // Only BugTrackerException is caught here; any other exception from the
                     // service or the conversion rises to the page.
                     SetInfoBoxError(ex.Message);
                     return;

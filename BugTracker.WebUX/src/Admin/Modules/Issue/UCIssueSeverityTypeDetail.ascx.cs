@@ -90,7 +90,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         }
         
       }
-      catch (BugTrackerExpection ex)
+      catch (BugTrackerException ex)
       {
         SetInfoBoxError(ex.Message);
         
@@ -289,7 +289,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
           IsEdit = true;
 
         }
-        catch (BugTrackerExpection ex)
+        catch (BugTrackerException ex)
         {
 
           SetInfoBoxError(ex.Message);
@@ -338,7 +338,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
         ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Success;
 
       }
-      catch (BugTrackerExpection ex)
+      catch (BugTrackerException ex)
       {
         SetInfoBoxError(ex.Message);
       }

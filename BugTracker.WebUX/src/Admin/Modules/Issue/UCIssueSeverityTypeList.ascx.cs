@@ -120,7 +120,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     // now be empty.
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex)
+                catch (BugTrackerException ex)
                 {
                     SetInfoBoxError(ex.Message);
                 }

@@ -102,7 +102,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
 				}
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}
@@ -336,7 +336,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
 				this.IsEdit = true;
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}
@@ -401,7 +401,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 				this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
 				this.ActionInfoBox.MessageType = InfoBox.MsgType.Notice;
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}

@@ -115,7 +115,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     // page may now be out of range.
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection btex)
+                catch (BugTrackerException btex)
                 {
                     SetInfoBoxError(btex.Message);
                 }

@@ -85,7 +85,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                                                  "?d=" + Guid.NewGuid().ToString("D");
                 }
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 this.SetInfoBoxError(x.Message);
             }
@@ -273,7 +273,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
                 this.ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 this.SetInfoBoxError(x.Message);
             }
@@ -326,7 +326,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 this.ActionInfoBox.MessageType = InfoBox.InfoBox.MsgType.Information;
             }
-            catch (BugTrackerExpection x)
+            catch (BugTrackerException x)
             {
                 this.SetInfoBoxError(x.Message);
             }

@@ -80,7 +80,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -145,7 +145,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -171,7 +171,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }

@@ -116,7 +116,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex) //Model Know the Exception
+                catch (BugTrackerException ex) //Model Know the Exception
                 {
                     SetInfoBoxError(ex.Message);
                 }

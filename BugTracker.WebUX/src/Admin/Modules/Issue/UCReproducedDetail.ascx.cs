@@ -73,7 +73,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     IsActiveCheckBox.Checked = reproduced.IsActive;
                 }
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }
@@ -146,7 +146,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
 
                 this.IsEdit = true;
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }
@@ -172,7 +172,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }

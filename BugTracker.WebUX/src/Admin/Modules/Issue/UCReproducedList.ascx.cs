@@ -106,7 +106,7 @@ namespace BugTracker.WebUX.Admin.Modules.Issue
                     // not left on screen.
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection x)
+                catch (BugTrackerException x)
                 {
                     SetInfoBoxError(x.Message);
                 }

@@ -71,7 +71,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
                 }
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -137,7 +137,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 ActionInfoBox.Text = Resources.Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }
@@ -164,7 +164,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection ex)
+            catch (BugTrackerException ex)
             {
                 SetInfoBoxError(ex.Message);
             }

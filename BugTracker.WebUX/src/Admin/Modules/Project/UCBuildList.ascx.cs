@@ -103,7 +103,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection ex) //Model Know the Exception
+                catch (BugTrackerException ex) //Model Know the Exception
                 {
                     SetInfoBoxError(ex.Message);
                 }

@@ -100,7 +100,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     PreviewImage.ImageUrl = BTHttpApplication.AppPaths.FetchSessionImageHandler + "?d=" + Guid.NewGuid().ToString("D");
                 }
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 SetInfoBoxError(btex.Message);
             }
@@ -294,7 +294,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
 
                 this.IsEdit = true;
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 this.SetInfoBoxError(btex.Message);
             }
@@ -340,7 +340,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
                 ActionInfoBox.MessageType = BugTracker.InfoBox.InfoBox.MsgType.Success;
             }
-            catch (BugTrackerExpection btex)
+            catch (BugTrackerException btex)
             {
                 this.SetInfoBoxError(btex.Message);
             }

@@ -191,9 +191,9 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     // longer exist.
                     BindData(0, ModelBTGridView.PageSize);
                 }
-                catch (BugTrackerExpection bt)
+                catch (BugTrackerException bt)
                 {
-                    // Only BugTrackerExpection is shown in the action box; other exceptions
+                    // Only BugTrackerException is shown in the action box; other exceptions
                     // propagate out of the page.
                     SetInfoBoxError(bt.Message);
                 }

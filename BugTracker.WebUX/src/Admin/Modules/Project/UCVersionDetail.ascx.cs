@@ -113,7 +113,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                     SetInfoBoxUpdating();
                 }
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }
@@ -208,7 +208,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 ActionInfoBox.Text = Phrases.InsertSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }
@@ -236,7 +236,7 @@ namespace BugTracker.WebUX.Admin.Modules.Project
                 ActionInfoBox.Text = Phrases.UpdateSuccessful;
                 SetInfoBoxUpdating();
             }
-            catch (BugTrackerExpection bt)
+            catch (BugTrackerException bt)
             {
                 SetInfoBoxError(bt.Message);
             }

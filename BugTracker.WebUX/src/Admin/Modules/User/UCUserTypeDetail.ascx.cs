@@ -99,7 +99,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 
 				}
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}
@@ -330,7 +330,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				ButtonPanel.Submit.Text = Resources.Controls.ButtonText_Update;
 				this.IsEdit = true;
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}
@@ -394,7 +394,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 				this.ActionInfoBox.Text = Resources.Phrases.UpdateSuccessful;
 				this.ActionInfoBox.MessageType = InfoBox.MsgType.Notice;
 			}
-			catch (BugTrackerExpection ex)
+			catch (BugTrackerException ex)
 			{
 				SetInfoBoxError(ex.Message);
 			}

@@ -130,7 +130,7 @@ namespace BugTracker.WebUX.Admin.Modules.User
 					// on a page that may now be empty.
 					BindData(0, this.ModelBTGridView.PageSize);
 				}
-				catch (BugTrackerExpection be)
+				catch (BugTrackerException be)
 				{
 					SetInfoBoxError(be.Message);
 				}

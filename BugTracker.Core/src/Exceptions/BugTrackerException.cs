@@ -5,13 +5,13 @@ namespace BugTracker.Core.Infrastructure.Exceptions
     /// <summary>
     /// Base exception class for BugTracker exceptions
     /// </summary>
-    public class BugTrackerExpection : Exception
+    public class BugTrackerException : Exception
     {
         /// <summary>
         /// Constructor will a message parameter
         /// </summary>
         /// <param name="message">Exception message</param>
-        public BugTrackerExpection(string message)
+        public BugTrackerException(string message)
             : base(message)
         { }
 
@@ -20,7 +20,7 @@ namespace BugTracker.Core.Infrastructure.Exceptions
         /// </summary>
         /// <param name="message">Exception message</param>
         /// <param name="e">Inner exception</param>
-        public BugTrackerExpection(string message, Exception e)
+        public BugTrackerException(string message, Exception e)
             : base(message, e)
         { }
     }
